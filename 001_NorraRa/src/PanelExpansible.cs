@@ -286,7 +286,7 @@ namespace NorraRa
                 nuevoAltoOriginal = Renglones.Length * (Convert.ToInt32(gBuffer.MeasureString(Renglones[0].Trim(), Fuente).Height) + 2);
                 // The widest letter is added to the widest line as slack, so the wrapped text is
                 // not clipped at the right border.
-                nuevoAnchoOriginal = (Utiles.LineaMasAncha(Renglones, Fuente)) + (Utiles.LetraMasAncha(Fuente));
+                nuevoAnchoOriginal = (Utiles.LineaMasAncha(Renglones, Fuente, 1)) + (Utiles.LetraMasAncha(Fuente, 1));
 
                 // Multi-line text gets 4 extra px of height and single-line text gets none. Width
                 // always gets 4 extra px. Continuing the example, 45 becomes 49.

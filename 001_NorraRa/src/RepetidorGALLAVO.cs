@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using fwTrInfo.Logica;
 using System.Linq;
 namespace NorraRa
 {

@@ -1,0 +1,9 @@
+using Xunit;
+namespace PriraZo.Tests.NorraRa
+{
+    public class ParserMatematicoTests
+    {
+        [Fact]
+        public void Placeholder() { Assert.True(true); }
+    }
+}

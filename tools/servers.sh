@@ -1,0 +1,37 @@
+#!/usr/bin/env bash
+# Starts or stops the local servers that the programs and tests use, all on 127.0.0.1:
+#   MariaDB (sql_mode=MSSQL) with its own data folder under $PRIRAZO_RUN (default /tmp/prirazo-run).
+# Usage: bash tools/servers.sh start|stop
+set -euo pipefail
+RUN=${PRIRAZO_RUN:-/tmp/prirazo-run}
+MARIADB_PORT=${MARIADB_PORT:-3307}
+mkdir -p "$RUN"
+cd "$(dirname "$0")/.."
+
+wait_port() { for _ in $(seq 1 150); do (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.2; done; echo "port $1 did not open" >&2; return 1; }
+
+start() {
+  if [ ! -d "$RUN/mariadb" ]; then
+    mariadb-install-db --no-defaults --datadir="$RUN/mariadb" --auth-root-authentication-method=normal --skip-test-db >"$RUN/mariadb-install.log" 2>&1
+  fi
+  mariadbd --no-defaults --datadir="$RUN/mariadb" --socket="$RUN/mariadb.sock" --pid-file="$RUN/mariadb.pid" \
+    --bind-address=127.0.0.1 --port="$MARIADB_PORT" --sql-mode=MSSQL --user=root \
+    --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
+    >"$RUN/mariadb.log" 2>&1 &
+  echo $! >"$RUN/mariadb.server.pid"
+  wait_port "$MARIADB_PORT"
+}
+
+stop() {
+  for f in "$RUN"/*.server.pid; do
+    [ -f "$f" ] || continue
+    kill "$(cat "$f")" 2>/dev/null || true
+    rm -f "$f"
+  done
+}
+
+case "${1:-}" in
+  start) start ;;
+  stop) stop ;;
+  *) echo "usage: $0 start|stop" >&2; exit 2 ;;
+esac
