@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts or stops the local servers that the programs and tests use, all on 127.0.0.1:
-#   MariaDB (sql_mode=MSSQL) with its own data folder under $PRIRAZO_RUN (default /tmp/prirazo-run).
+#   MariaDB (sql_mode=MSSQL) with its own data folder under $PRIRAZO_RUN (default /tmp/prirazo-run),
+#   port $MARIADB_PORT (3307); user sa, password PriraZo.123 (the login the settings and tests use).
 # Usage: bash tools/servers.sh start|stop
 set -euo pipefail
 RUN=${PRIRAZO_RUN:-/tmp/prirazo-run}
@@ -20,6 +21,8 @@ start() {
     >"$RUN/mariadb.log" 2>&1 &
   echo $! >"$RUN/mariadb.server.pid"
   wait_port "$MARIADB_PORT"
+  mariadb --protocol=tcp -h127.0.0.1 -P"$MARIADB_PORT" -uroot -e \
+    "CREATE USER IF NOT EXISTS 'sa'@'%' IDENTIFIED BY 'PriraZo.123'; GRANT ALL ON *.* TO 'sa'@'%' WITH GRANT OPTION;"
 }
 
 stop() {
