@@ -102,7 +102,7 @@ namespace ServicioSincronizador
                 }
 
                 if (ConfiguracionLeida.UsaRutasDiscv)
-                    ConectorDiscv.GenerarArchivos(vendedor.Codigo, datosRuta.Codigo, Directorio, ConfiguracionLeida.VersionSuperior371);
+                    ConectorDiscv.GenerarArchivos(vendedor.Codigo, datosRuta.Codigo, Directorio, ConfiguracionLeida.VersionSuperior371, ConfiguracionLeida.CodigoSeleccionProductos, ConfiguracionLeida.SegundaUnidadDiscv, ConfiguracionLeida.ModificarBonificacionAsignada, new List<string> { ConfiguracionLeida.ListaClientesNuevos });
 
                 if (File.Exists("ConversorEntrada.exe"))
                 {
