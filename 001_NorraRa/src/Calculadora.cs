@@ -115,14 +115,14 @@ namespace NorraRa
                         break;
                     case "1/x":
                         // 1/x inverts the right operand if it is present, otherwise the left
-                        // operand.
+                        // operand, in parentheses since it can be a negative result.
                         if (operandos[2] != "")
                         {
                             operandos[2] = ParserMatematico.Calcular("1/" + operandos[2]).ToString();
                         }
                         else
                         {
-                            operandos[0] = ParserMatematico.Calcular("1/" + operandos[0]).ToString();
+                            operandos[0] = ParserMatematico.Calcular("1/(" + operandos[0] + ")").ToString();
                         }
                         Resolver("");
                         break;

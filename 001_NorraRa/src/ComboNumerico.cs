@@ -190,9 +190,9 @@ namespace NorraRa
 
         internal void BTNs_Click(object sender, EventArgs e)
         {
-            // Zero keeps its sign. Each sign flip adds or removes one character, so the stored
-            // cursor moves by one to match.
-            if (TextBoxNumericoInterno.Valor() != 0)
+            // Zero keeps its sign, and without Negativos nothing flips. Each sign flip adds or
+            // removes one character, so the stored cursor moves by one to match.
+            if (TextBoxNumericoInterno.Valor() != 0 && Negativos)
             {
                 if (TextBoxNumericoInterno.Valor() < 0)
                 {
