@@ -2645,7 +2645,7 @@ namespace ServicioExportador
 		{
 			if ((this.PropertyChanging != null))
 			{
-				this.PropertyChanging(this, ServicioExportador.TRANSAC460.emptyChangingEventArgs);
+				this.PropertyChanging(this, global::ServicioExportador.TRANSAC460.emptyChangingEventArgs);
 			}
 		}
 		
