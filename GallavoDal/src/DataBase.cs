@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace GallavoDal
 {
@@ -51,7 +52,7 @@ namespace GallavoDal
         public IDbCommand Command(string sql, params IDbDataParameter[] parameters)
         {
             IDbCommand command = Connection.CreateCommand();
-            command.CommandText = sql;
+            command.CommandText = IsSqlite ? TSqlToSqlite(sql) : sql;
             command.CommandTimeout = 0;
             if (Transaction != null) command.Transaction = Transaction;
             if (parameters != null)
@@ -110,24 +111,73 @@ namespace GallavoDal
             return parameter;
         }
 
-        /// <summary>A parameter named after the column that property <paramref name="field"/> of <paramref name="type"/> maps, with its type and size.</summary>
+        /// <summary>
+        /// A parameter named after the column that property <paramref name="field"/> of
+        /// <paramref name="type"/> maps, with its type and size; for a field the type does not map,
+        /// a plain "@field" typed after the value.
+        /// </summary>
         public IDbDataParameter ParameterFromField(Type type, string field, object value)
         {
-            FieldAttributes campo = Campo(type, field);
+            FieldAttributes campo = BuscarCampo(type, field);
+            if (campo == null) return Parameter(field, DbTypeFromValue(value), value);
             IDbDataParameter parameter = Parameter(campo.ColumnName, campo.dbType, value);
             if (campo.Size > 0 && campo.dbType == DbType.String) parameter.Size = campo.Size;
             return parameter;
         }
 
         /// <summary>The FieldAttributes of <paramref name="type"/> whose property or column is named <paramref name="field"/>.</summary>
-        public static FieldAttributes Campo(Type type, string field)
+        public static FieldAttributes BuscarCampo(Type type, string field)
         {
             FieldAttributes[] campos = FieldsFromType(type);
-            FieldAttributes campo = campos.FirstOrDefault(c => c.Property.Name == field)
+            return campos.FirstOrDefault(c => c.Property.Name == field)
                 ?? campos.FirstOrDefault(c => string.Equals(c.ColumnName, field, StringComparison.OrdinalIgnoreCase));
-            if (campo == null)
-                throw new ArgumentException("El campo " + field + " no existe en " + type.Name);
-            return campo;
+        }
+
+        public static DbType DbTypeFromValue(object value)
+        {
+            if (value is Enum) return DbType.Int32;
+            switch (Type.GetTypeCode(value == null ? typeof(string) : value.GetType()))
+            {
+                case TypeCode.Int32: return DbType.Int32;
+                case TypeCode.Int64: return DbType.Int64;
+                case TypeCode.Int16: return DbType.Int16;
+                case TypeCode.Byte: return DbType.Byte;
+                case TypeCode.Boolean: return DbType.Boolean;
+                case TypeCode.Double: return DbType.Double;
+                case TypeCode.Single: return DbType.Single;
+                case TypeCode.Decimal: return DbType.Decimal;
+                case TypeCode.DateTime: return DbType.DateTime;
+            }
+            if (value is byte[]) return DbType.Binary;
+            if (value is Guid) return DbType.Guid;
+            return DbType.String;
+        }
+
+        /// <summary>True when the connection is the handheld's SQLite file.</summary>
+        public bool IsSqlite
+        {
+            get { return Connection != null && Connection.GetType().Name.StartsWith("Sqlite", StringComparison.OrdinalIgnoreCase); }
+        }
+
+        private static readonly RegexOptions Opciones = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
+
+        /// <summary>
+        /// The T-SQL forms that the business classes send, in SQLite's words: DELETE without FROM,
+        /// SELECT TOP (n), LEN, ISNULL, GETDATE(), CONVERT(date, x) and CONVERT(nvarchar, x, 111).
+        /// </summary>
+        public static string TSqlToSqlite(string sql)
+        {
+            sql = Regex.Replace(sql, @"^(\s*DELETE)\s+(?!FROM\b)([\w\[\]]+)\s+WHERE\b", "$1 FROM $2 WHERE", Opciones);
+            Match top = Regex.Match(sql, @"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?", Opciones);
+            if (top.Success)
+                sql = top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*getdate\s*\(\s*\)\s*\)", "date('now','localtime')", Opciones);
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*([^(),]+?)\s*\)", "date($1)", Opciones);
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*n?varchar\s*,\s*([^(),]+?)\s*,\s*111\s*\)", "strftime('%Y/%m/%d', $1)", Opciones);
+            sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", Opciones);
+            sql = Regex.Replace(sql, @"\bLEN\s*\(", "LENGTH(", Opciones);
+            sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", Opciones);
+            return sql;
         }
 
         /// <summary>
