@@ -1,4 +1,3 @@
-using PriraZo.Comunes;
 using System;
 using System.Data;
 using System.Linq;
