@@ -4,7 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using PriraZo.Negocio;
-using PriraZo.Negocio.AgrupacionProducto;
+using static PriraZo.Negocio.AgrupacionProducto;
 using System.Linq;
 using PriraZo.Negocio.Utilitarios;
 
