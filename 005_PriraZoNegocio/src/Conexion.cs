@@ -90,9 +90,10 @@ namespace PriraZo.Negocio
             get { return TipoConexion != TiposConexion.SQLCE; }
         }
 
-        private string CadenaConexion(string baseDatos)
+        private string CadenaConexion(string baseDatos, bool pooling = true)
         {
             SqlConnectionStringBuilder cadena = new SqlConnectionStringBuilder();
+            cadena.Pooling = pooling;
             cadena.DataSource = Servidor;
             cadena.InitialCatalog = baseDatos;
             if (Usuario.Length > 0)
@@ -194,11 +195,12 @@ namespace PriraZo.Negocio
         {
             try
             {
-                using (SqlConnection prueba = new SqlConnection(CadenaConexion(BaseDatos))) prueba.Open();
+                // Unpooled: a failed login would otherwise block the pool that Conectar uses next.
+                using (SqlConnection prueba = new SqlConnection(CadenaConexion(BaseDatos, false))) prueba.Open();
             }
             catch (SqlException)
             {
-                using (SqlConnection master = new SqlConnection(CadenaConexion("master")))
+                using (SqlConnection master = new SqlConnection(CadenaConexion("master", false)))
                 using (SqlCommand crear = new SqlCommand("CREATE DATABASE [" + BaseDatos + "]", master))
                 {
                     master.Open();
@@ -333,10 +335,11 @@ namespace PriraZo.Negocio
             return duena == null ? null : duena.DataBase.Transaction;
         }
 
+        /// <summary>Makes the folder if needed and removes the table files a previous route or batch left there.</summary>
         private static void PrepararDirectorio(string directorio)
         {
             Directory.CreateDirectory(directorio);
-            foreach (string archivo in Directory.GetFiles(directorio)) File.Delete(archivo);
+            foreach (string archivo in Directory.GetFiles(directorio, "*.txt")) File.Delete(archivo);
         }
 
         /// <summary>
@@ -382,6 +385,7 @@ namespace PriraZo.Negocio
             PrepararDirectorio(pathTemp);
             DataBase origen = new DataBase(conexion) { Transaction = transaccion };
             string archivoSqlite = Path.Combine(pathTemp, "PriraZo.db");
+            if (File.Exists(archivoSqlite)) File.Delete(archivoSqlite);
             using (SqliteConnection sqlite = new SqliteConnection("Data Source=" + archivoSqlite + ";Version=3;"))
             {
                 sqlite.Open();

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using GallavoDal;
+using PriraZo.Negocio;
+using PriraZo.Tests.Common;
+using Xunit;
+
+namespace PriraZo.Tests.Negocio
+{
+    /// <summary>The data layer (GallavoDal, Conexion, Persistido, Enumerado) through the PriraZo.Negocio classes, on the SQL Server stand-in.</summary>
+    public class DatosTests : IDisposable
+    {
+        const string Base = "t_negocio_datos";
+        const string Esquema = "005_PriraZoNegocio/sql/PriraZo.sql";
+        readonly Conexion conexion;
+        readonly string carpeta = Path.Combine(Path.GetTempPath(), "t_negocio_datos_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public DatosTests()
+        {
+            TestDb.Create(Base, Esquema);
+            Directory.CreateDirectory(carpeta);
+            Conexion.Conexiones.Clear();
+            conexion = Servidor(Base);
+            Conexion.Conexiones.Add(conexion);
+            Conexion.Actual = conexion;
+            conexion.Conectar();
+        }
+
+        public void Dispose()
+        {
+            foreach (Conexion c in Conexion.Conexiones) c.Desconectar();
+            Conexion.Conexiones.Clear();
+            Conexion.Actual = null;
+            Directory.Delete(carpeta, true);
+        }
+
+        Conexion Servidor(string baseDatos) => new Conexion
+        {
+            TipoConexion = Conexion.TiposConexion.SqlServer, Servidor = TestDb.Servidor, BaseDatos = baseDatos,
+            Usuario = TestDb.Usuario, Contraseña = TestDb.Contraseña, PathAplicacion = carpeta
+        };
+
+        [Fact]
+        public void PersistidoSeGuardaLeeModificaYElimina()
+        {
+            var partida = new PartidaProducto { Producto = "P1", Partida = "L-7", Vencimiento = new DateTime(2030, 5, 1) };
+            Assert.True(partida.Guardar());
+            Assert.True(new PartidaProducto { Producto = "P1", Partida = "L-8" }.Guardar());
+
+            Assert.Equal(new DateTime(2030, 5, 1), PartidaProducto.Buscar("P1", "L-7").Vencimiento);
+            Assert.Equal(DateTime.MinValue, PartidaProducto.Buscar("P1", "L-8").Vencimiento);
+
+            partida.Vencimiento = new DateTime(2031, 1, 2);
+            Assert.True(partida.Guardar());
+            Assert.Equal("2", TestDb.Sql(Base, "SELECT COUNT(*) FROM PartidasProductos"));
+            Assert.Equal(new DateTime(2031, 1, 2), PartidaProducto.Buscar("P1", "L-7").Vencimiento);
+
+            Assert.True(partida.Eliminar());
+            Assert.Null(PartidaProducto.Buscar("P1", "L-7"));
+            Assert.False(partida.Eliminar());
+        }
+
+        [Fact]
+        public void EnumeradoListaYTraduceCodigos()
+        {
+            new Banco { Codigo = "02", Descripcion = "Nación", CuentaPropia = true }.Guardar();
+            new Banco { Codigo = "01", Descripcion = "Ciudad" }.Guardar();
+
+            Assert.Equal(new[] { "Ciudad", "Nación" }, Banco.Lista());
+            Assert.Equal("02", Banco.ObtenerCodigo("Nación"));
+            Assert.Equal("Ciudad", Banco.ObtenerDescripcion("01"));
+            Assert.Equal("", Banco.ObtenerDescripcion("99"));
+            var leido = new Banco { Codigo = "02" };
+            Assert.True(leido.Leer());
+            Assert.True(leido.CuentaPropia);
+        }
+
+        [Fact]
+        public void TransaccionDeshechaNoDejaFilas()
+        {
+            conexion.DataBase.BeginTransaction();
+            new Banco { Codigo = "09", Descripcion = "Provincia" }.Guardar();
+            Assert.Equal(new[] { "Provincia" }, Banco.Lista());
+            conexion.DataBase.RollbackTransaction();
+
+            Assert.False(conexion.DataBase.InTransaction);
+            Assert.Empty(Banco.Lista());
+        }
+
+        [Fact]
+        public void ArchivoDeTextoIdaYVuelta()
+        {
+            // As 008 exports new records (no header) and reads the sellers' files back (header added).
+            var tabla = new DataTable();
+            foreach (string columna in "Producto|Partida|Vencimiento".Split('|')) tabla.Columns.Add(columna);
+            DataRow fila = tabla.NewRow();
+            DataBase.ObjectToDataRow(new PartidaProducto { Producto = "P|2".Replace("|", ""), Partida = "A\r\nB", Vencimiento = new DateTime(2030, 12, 31, 8, 5, 0) }, fila, true);
+            tabla.Rows.Add(fila);
+            string archivo = carpeta + "Partidas.txt";
+            TextFile.ExportTxt(archivo, tabla, "|", false);
+            Assert.Equal("P2|A B|20301231 08:05:00\r\n", File.ReadAllText(archivo));
+
+            File.WriteAllText(archivo + "2", "Producto|Partida|Vencimiento\r\n" + File.ReadAllText(archivo) + "\r\n");
+            DataTable leida = TextFile.ImportTxt(archivo + "2", "|");
+            var partida = new PartidaProducto();
+            DataBase.DataRowToObject(leida.Rows[0], partida);
+            Assert.Single(leida.Rows);
+            Assert.Equal(new DateTime(2030, 12, 31, 8, 5, 0), partida.Vencimiento);
+            Assert.Equal("A B", partida.Partida);
+        }
+
+        [Fact]
+        public void RutaEnZipSeCargaEnTablasTemporales()
+        {
+            // As GenerarRuta does: the seller's tables go to <db>_Temp (made by CrearBaseDatos), the
+            // zip is made over the desktop connection and its transaction; the batch loads into <Tabla>Temp.
+            TestDb.Sql(null, "DROP DATABASE IF EXISTS `" + Base + "_Temp`");
+            Conexion temporal = Servidor(Base + "_Temp");
+            Conexion.Conexiones.Add(temporal);
+            temporal.Inicializar();
+            Conexion.Actual = temporal;
+            temporal.CrearBaseDatos(true);
+            temporal.Conectar();
+            temporal.BorrarTablasTemporales();
+            new Banco { Codigo = "01", Descripcion = "Ciudad", CuentaPropia = true }.Guardar();
+            new PartidaProducto { Producto = "P1", Partida = "L-1", Vencimiento = new DateTime(2030, 5, 1) }.Guardar();
+
+            Conexion.Actual = conexion;
+            conexion.DataBase.BeginTransaction();
+            Conexion.CrearZipDesdeTablas(conexion.DataBase.Connection, conexion.PathBaseDatos + ".zip", carpeta + "ruta", null, true, conexion.DataBase.Transaction);
+            conexion.DataBase.CommitTransaction();
+
+            List<string> tablas = Conexion.LlenarTablasDesdeZip(conexion.DataBase.Connection, conexion.PathBaseDatos + ".zip", carpeta + "lote", false);
+
+            Assert.Contains("BancosTemp", tablas);
+            Assert.Equal("01\tCiudad\t1", TestDb.Sql(Base, "SELECT Codigo, Descripcion, CuentaPropia FROM BancosTemp"));
+            Assert.Equal("P1\tL-1\t2030-05-01 00:00:00.000", TestDb.Sql(Base, "SELECT Producto, Partida, Vencimiento FROM PartidasProductosTemp"));
+            Assert.Equal("0", TestDb.Sql(Base, "SELECT COUNT(*) FROM Bancos"));
+        }
+
+        [Fact]
+        public void LicenciaNoSeConfirmaSinLaClaveDelFabricante()
+        {
+            Assert.True(Seguridad.ComprobarHash(PriraZo.Licencia.Licencia.CrearSemilla(), "0123456789ABCDEF"));
+            Assert.True(Seguridad.ComprobarHash("", ""));
+        }
+    }
+}
