@@ -1,6 +1,28 @@
 -- The PriraZo database's tables that the PriraZo.Negocio classes map ([TableAttributes]/[FieldAttributes]),
 -- in MariaDB SQL for the SQL Server stand-in (see RULES: type mapping). Conexion.CrearBaseDatos makes the same tables.
 -- Staging tables (names ending in Temp) are made by Conexion.LlenarTablasDesdeZip.
+CREATE TABLE IF NOT EXISTS [AgrupacionesProductos] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [Fecha] DATETIME(3) NULL,
+  [TipoAgrupacion] VARCHAR(25) NULL,
+  [Habilitada] TINYINT(1) NULL,
+  [Modificable] TINYINT(1) NULL,
+  [Categoria] VARCHAR(25) NULL,
+  [VigenciaDesde] DATETIME(3) NULL,
+  [VigenciaHasta] DATETIME(3) NULL,
+  [Precio] DOUBLE NULL,
+  [ListasAsociadas] VARCHAR(50) NULL,
+  [TipoBonificacionProducto] VARCHAR(10) NULL,
+  [AtributoCliente] VARCHAR(10) NULL,
+  [ValoresAtributoCliente] VARCHAR(50) NULL,
+  [DiasVigencia] VARCHAR(60) NULL,
+  [Destino] VARCHAR(20) NULL,
+  [CantidadDisponible] INT NULL,
+  [TipoObjetivo] VARCHAR(20) NULL,
+  [TipoValor] VARCHAR(20) NULL,
+  PRIMARY KEY ([Codigo])
+);
 CREATE TABLE IF NOT EXISTS [AlertasCliente] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Descripcion] VARCHAR(100) NULL,
@@ -53,6 +75,86 @@ CREATE TABLE IF NOT EXISTS [BonificacionesAgrupacionesProductos] (
   [Porcentaje] DOUBLE NULL,
   PRIMARY KEY ([Idi])
 );
+CREATE TABLE IF NOT EXISTS [Calendarios] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Vendedor] VARCHAR(25) NULL,
+  [Ruta] VARCHAR(3) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [CantidadesMaximasProductos] (
+  [Producto] VARCHAR(20) NOT NULL,
+  [TipoCliente] VARCHAR(10) NOT NULL,
+  [CantidadMaximaUnidad1] DOUBLE NULL,
+  [CantidadMaximaUnidad2] DOUBLE NULL,
+  PRIMARY KEY ([Producto], [TipoCliente])
+);
+CREATE TABLE IF NOT EXISTS [Cierres] (
+  [Idi] INT NOT NULL,
+  [Cliente] INT NOT NULL,
+  [Visita] INT NOT NULL,
+  [Fecha] DATETIME(3) NULL,
+  [TiposEvento] VARCHAR(4000) NULL,
+  [ObservacionNoVisita] VARCHAR(10) NULL,
+  [TipoVisita] VARCHAR(10) NULL,
+  [Lote] INT NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  PRIMARY KEY ([Idi], [Cliente], [Visita])
+);
+CREATE TABLE IF NOT EXISTS [CierresActividad] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Fecha] DATETIME(3) NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Clientes] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Codigo] VARCHAR(10) NULL,
+  [Boca] VARCHAR(10) NULL,
+  [Nombre] VARCHAR(50) NULL,
+  [Secuencia] INT NULL,
+  [AlertaCliente] VARCHAR(10) NULL,
+  [Deposito] VARCHAR(50) NULL,
+  [Bonificacion] DOUBLE NULL,
+  [CodigoPostal] VARCHAR(25) NULL,
+  [Domicilio] VARCHAR(50) NULL,
+  [Localidad] VARCHAR(50) NULL,
+  [Provincia] VARCHAR(50) NULL,
+  [Telefono] VARCHAR(50) NULL,
+  [Fax] VARCHAR(50) NULL,
+  [CuentaActiva] TINYINT(1) NULL,
+  [ResponsabilidadIva] VARCHAR(25) NULL,
+  [NumeroIdentificacionImpositiva] VARCHAR(25) NULL,
+  [IdentificacionImpositiva] VARCHAR(25) NULL,
+  [CreditoAsignado] DOUBLE NULL,
+  [CarteraValores] DOUBLE NULL,
+  [DeudaCuentaCorriente] DOUBLE NULL,
+  [DeudaCuentaCorrienteSegundaMoneda] DOUBLE NULL,
+  [UltimoPlazoPago] VARCHAR(10) NULL,
+  [CondicionVenta] VARCHAR(10) NULL,
+  [ListaPrecios] VARCHAR(10) NULL,
+  [SubListaPrecios] VARCHAR(10) NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [ClientesAgrupacionesProductos] (
+  [Cliente] VARCHAR(50) NOT NULL,
+  [Agrupacion] VARCHAR(10) NOT NULL,
+  PRIMARY KEY ([Cliente], [Agrupacion])
+);
+CREATE TABLE IF NOT EXISTS [CondicionesVentaClientes] (
+  [Cliente] INT NOT NULL,
+  [CondicionVenta] VARCHAR(10) NOT NULL,
+  [ListaPrecios] VARCHAR(10) NULL,
+  PRIMARY KEY ([Cliente], [CondicionVenta])
+);
 CREATE TABLE IF NOT EXISTS [DependenciasCampos] (
   [Idi] INT NOT NULL,
   [CampoIgnorado] INT NULL,
@@ -73,6 +175,75 @@ CREATE TABLE IF NOT EXISTS [DestinosMercaderia] (
   [Provincia] VARCHAR(50) NULL,
   [CUIT] VARCHAR(15) NULL,
   PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [DetalleLineasPedidos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [LineaPedido] INT NULL,
+  [Fecha] DATETIME(3) NULL,
+  [NumeroFormulario] VARCHAR(100) NULL,
+  [Colegio] VARCHAR(25) NULL,
+  [RazonSocial] VARCHAR(50) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [DetalleLineasPedidosAgrupaciones] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [LineaPedido] INT NULL,
+  [Producto] VARCHAR(20) NULL,
+  [Cantidad] DOUBLE NULL,
+  [Bonificacion] DOUBLE NULL,
+  [Bonificacion2] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Devoluciones] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [Visita] INT NULL,
+  [Numero] INT NULL,
+  [Impresiones] INT NULL,
+  [IdentificadorPrecinto] VARCHAR(25) NULL,
+  [Anulada] TINYINT(1) NULL,
+  [Prefijo] INT NULL,
+  [CAI] VARCHAR(14) NULL,
+  [VencimientoCAI] DATETIME(3) NULL,
+  [DestinoMercaderia] VARCHAR(10) NULL,
+  [NumeroRemito] INT NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [DocumentosCierresActividad] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [CierreActividad] INT NULL,
+  [TipoComprobante] VARCHAR(10) NULL,
+  [Documento] INT NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  [IdentificacionComprobante] VARCHAR(20) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [DocumentosCtaCte] (
+  [Idi] INT NOT NULL,
+  [Numero] VARCHAR(50) NULL,
+  [TipoComprobante] VARCHAR(10) NULL,
+  [DescripcionComprobante] VARCHAR(50) NULL,
+  [Fecha] DATETIME(3) NULL,
+  [Vencimiento] DATETIME(3) NULL,
+  [Cliente] INT NULL,
+  [Sucursal] VARCHAR(10) NULL,
+  [Importe] DOUBLE NULL,
+  [SaldoAdeudado] DOUBLE NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [DescuentoProntoPago] DOUBLE NULL,
+  [VencimientoDescuentoProntoPago] DATETIME(3) NULL,
+  [Moneda] VARCHAR(25) NULL,
+  [CondicionVenta] VARCHAR(20) NULL,
+  PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [DomiciliosEntrega] (
   [Idi] INT NOT NULL,
@@ -100,6 +271,18 @@ CREATE TABLE IF NOT EXISTS [Echeqs] (
   [Caracter] VARCHAR(20) NULL,
   PRIMARY KEY ([IdCheque])
 );
+CREATE TABLE IF NOT EXISTS [EncuestasPrecios] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Producto] VARCHAR(10) NULL,
+  [DescripcionProducto] VARCHAR(50) NULL,
+  [Competencia] VARCHAR(10) NULL,
+  [Precio] DOUBLE NULL,
+  [Visita] INT NULL,
+  [Fecha] DATETIME(3) NULL,
+  PRIMARY KEY ([Idi])
+);
 CREATE TABLE IF NOT EXISTS [EscalasAgrupacionesProductos] (
   [Idi] INT NOT NULL,
   [Agrupacion] VARCHAR(10) NULL,
@@ -110,12 +293,121 @@ CREATE TABLE IF NOT EXISTS [EscalasAgrupacionesProductos] (
   [Producto] VARCHAR(20) NULL,
   PRIMARY KEY ([Idi])
 );
+CREATE TABLE IF NOT EXISTS [Gastos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  [Fecha] DATETIME(3) NULL,
+  [TipoGasto] VARCHAR(10) NULL,
+  [Importe] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Interdepositos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  [Fecha] DATETIME(3) NULL,
+  [Banco] VARCHAR(50) NULL,
+  [Numero] VARCHAR(50) NULL,
+  [Importe] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasAgrupacionesProductos] (
+  [Idi] INT NOT NULL,
+  [Agrupacion] VARCHAR(10) NULL,
+  [Producto] VARCHAR(20) NULL,
+  [Cantidad] DOUBLE NULL,
+  [Bonificacion] DOUBLE NULL,
+  [Precio] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasDevoluciones] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Devolucion] INT NULL,
+  [Producto] VARCHAR(20) NULL,
+  [CantidadUnidadMedida1] DOUBLE NULL,
+  [CantidadUnidadMedida2] DOUBLE NULL,
+  [DescripcionProducto] VARCHAR(50) NULL,
+  [UnidadMedida] VARCHAR(25) NULL,
+  [DescripcionUnidadMedida] VARCHAR(10) NULL,
+  [Retorno] TINYINT(1) NULL,
+  [ObservacionDevolucion] VARCHAR(10) NULL,
+  [Destino] VARCHAR(25) NULL,
+  [FechaVencimiento] DATETIME(3) NULL,
+  [PorcentajeDescuento] DOUBLE NULL,
+  [Partida] VARCHAR(25) NULL,
+  [IdiUnidad] INT NULL,
+  [Unidad] VARCHAR(50) NULL,
+  [ComprobanteOriginal] VARCHAR(20) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasPedidos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Pedido] INT NULL,
+  [Producto] VARCHAR(20) NULL,
+  [Cantidad] DOUBLE NULL,
+  [PrecioProducto] DOUBLE NULL,
+  [UnidadMedida] VARCHAR(25) NULL,
+  [DescripcionUnidadMedida] VARCHAR(10) NULL,
+  [TotalLinea] DOUBLE NULL,
+  [Bonificacion] DOUBLE NULL,
+  [Bonificacion2] DOUBLE NULL,
+  [DescripcionProducto] VARCHAR(50) NULL,
+  [Presentacion] INT NULL,
+  [ObservacionDevolucion] VARCHAR(10) NULL,
+  [BonificacionAutomatica] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasRecibosImputaciones] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Recibo] INT NULL,
+  [Documento] INT NULL,
+  [Importe] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasRecibosPagos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Recibo] INT NULL,
+  [MedioPago] VARCHAR(25) NULL,
+  [Importe] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
 CREATE TABLE IF NOT EXISTS [ListasPrecios] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Descripcion] VARCHAR(100) NULL,
   [Moneda] VARCHAR(25) NULL,
   [IncluyeImpuestos] TINYINT(1) NULL,
   PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [MediosPago] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [Tipo] INT NULL,
+  [Moneda] VARCHAR(25) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [MediosPagoCierresActividad] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [CierreActividad] INT NULL,
+  [Importe] DOUBLE NULL,
+  [MedioPago] VARCHAR(20) NULL,
+  [LineaReciboPago] INT NULL,
+  [Vendedor] VARCHAR(50) NULL,
+  [NumeroRecibo] INT NULL,
+  [NroMedioPago] VARCHAR(15) NULL,
+  PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [ObservacionesDevolucion] (
   [Codigo] VARCHAR(25) NOT NULL,
@@ -139,17 +431,111 @@ CREATE TABLE IF NOT EXISTS [PartidasProductos] (
   [Vencimiento] DATETIME(3) NULL,
   PRIMARY KEY ([Producto], [Partida])
 );
+CREATE TABLE IF NOT EXISTS [Pedidos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [Visita] INT NULL,
+  [Numero] INT NULL,
+  [FechaEntrega] DATETIME(3) NULL,
+  [CondicionVenta] VARCHAR(10) NULL,
+  [ObservacionPedido] VARCHAR(10) NULL,
+  [Comentario] VARCHAR(255) NULL,
+  [Impresiones] INT NULL,
+  [Prefijo] INT NULL,
+  [PieFactura] VARCHAR(250) NULL,
+  [Anulado] TINYINT(1) NULL,
+  [SuperaLimiteDeCredito] DOUBLE NULL,
+  [DomicilioEntrega] INT NULL,
+  [Moneda] VARCHAR(50) NULL,
+  [DestinoMercaderia] VARCHAR(10) NULL,
+  [Transporte] VARCHAR(10) NULL,
+  [ObservacionTransporte] VARCHAR(255) NULL,
+  [EsCotizacion] TINYINT(1) NULL,
+  [Concepto] VARCHAR(10) NULL,
+  PRIMARY KEY ([Idi])
+);
 CREATE TABLE IF NOT EXISTS [PPCTipoCliente] (
   [AtributoCliente] VARCHAR(10) NOT NULL,
   [ValorAtributo] VARCHAR(10) NOT NULL,
   [ValorPPC] INT NULL,
   PRIMARY KEY ([AtributoCliente], [ValorAtributo])
 );
+CREATE TABLE IF NOT EXISTS [PreciosProductos] (
+  [Lista] VARCHAR(10) NOT NULL,
+  [SubLista] VARCHAR(10) NOT NULL,
+  [Producto] VARCHAR(20) NOT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [PrecioLista1] DOUBLE NULL,
+  [PrecioLista2] DOUBLE NULL,
+  [PrecioLista3] DOUBLE NULL,
+  [PrecioOferta1] DOUBLE NULL,
+  [PrecioOferta2] DOUBLE NULL,
+  [PrecioOferta3] DOUBLE NULL,
+  [EnOferta] TINYINT(1) NULL,
+  [DescripcionOferta] VARCHAR(255) NULL,
+  [PrecioPiso1] DOUBLE NULL,
+  [PrecioPiso2] DOUBLE NULL,
+  [PrecioPiso3] DOUBLE NULL,
+  PRIMARY KEY ([Lista], [SubLista], [Producto])
+);
 CREATE TABLE IF NOT EXISTS [PresentacionesProductos] (
   [Idi] INT NOT NULL,
   [Descripcion] VARCHAR(50) NULL,
   [Producto] VARCHAR(20) NULL,
   [UnidadesPorPresentacion] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Productos] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [CodigoAlternativo] VARCHAR(20) NULL,
+  [UnidadMedida1] VARCHAR(10) NULL,
+  [UnidadMedida2] VARCHAR(10) NULL,
+  [UnidadMedida3] VARCHAR(10) NULL,
+  [Unidad2porUnidad1] DOUBLE NULL,
+  [Unidad3porUnidad1] DOUBLE NULL,
+  [UnidadMedidaVenta] VARCHAR(25) NULL,
+  [ImpuestoInterno] DOUBLE NULL,
+  [TasaIva] DOUBLE NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [BonificacionMaxima] DOUBLE NULL,
+  [Bonificacion] DOUBLE NULL,
+  [DescripcionRubroProducto] VARCHAR(50) NULL,
+  [Stock] DOUBLE NULL,
+  [Alternativos] VARCHAR(255) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [Recibos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [Visita] INT NULL,
+  [Numero] INT NULL,
+  [Impresiones] INT NULL,
+  [Prefijo] INT NULL,
+  [Anulado] TINYINT(1) NULL,
+  [Moneda] VARCHAR(50) NULL,
+  [Anticipo] DOUBLE NULL,
+  [SuperaPPC] TINYINT(1) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Respuestas] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [Visita] INT NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Rutas] (
+  [Idi] INT NOT NULL,
+  [Xml] LONGTEXT NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [UltimasCompras] (
@@ -162,9 +548,35 @@ CREATE TABLE IF NOT EXISTS [UltimasCompras] (
   [Cantidad2] DOUBLE NULL,
   PRIMARY KEY ([Producto], [Cliente])
 );
+CREATE TABLE IF NOT EXISTS [Usuarios] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Nombre] VARCHAR(50) NULL,
+  PRIMARY KEY ([Codigo])
+);
 CREATE TABLE IF NOT EXISTS [ValoresAtributos] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Descripcion] VARCHAR(100) NULL,
   [Atributo] VARCHAR(20) NOT NULL,
   PRIMARY KEY ([Codigo], [Atributo])
+);
+CREATE TABLE IF NOT EXISTS [Vendedores] (
+  [Codigo] VARCHAR(50) NOT NULL,
+  [Nombre] VARCHAR(50) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [VendedoresAgrupacionesProductos] (
+  [Vendedor] VARCHAR(50) NOT NULL,
+  [Agrupacion] VARCHAR(10) NOT NULL,
+  PRIMARY KEY ([Vendedor], [Agrupacion])
+);
+CREATE TABLE IF NOT EXISTS [Visitas] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Cliente] INT NULL,
+  [Vendedor] VARCHAR(25) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [ObservacionNoVisita] VARCHAR(10) NULL,
+  PRIMARY KEY ([Idi])
 );
