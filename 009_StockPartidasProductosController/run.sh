@@ -3,7 +3,8 @@
 # Debian's xsp4 4.2 stops at start on Mono 6.8 (its TLS code needs Mono.Security classes that Mono 6.8 dropped),
 # so the ASP.NET host of the same family, Debian's fastcgi-mono-server4 (mono-fastcgi-server4), runs the
 # application behind Debian's nginx (nginx-light). The database is the SQL Server stand-in (Web.config, BAS).
-# Usage: bash 009_StockPartidasProductosController/run.sh   (builds, serves in the foreground; Ctrl-C stops)
+# Needs: apt-get install mono-fastcgi-server4 nginx-light. Usage: bash 009_StockPartidasProductosController/run.sh
+# (builds, serves in the foreground until Ctrl-C; PORT and FCGI_PORT choose the ports).
 set -euo pipefail
 APP=$(cd "$(dirname "$0")" && pwd)
 PORT=${PORT:-8089}
@@ -37,6 +38,6 @@ fastcgi-mono-server4 /applications=/:"$APP" /socket=tcp:127.0.0.1:$FCGI_PORT >"$
 fcgi=$!
 nginx -c "$RUN/nginx.conf" -p "$RUN" &
 web=$!
-trap 'kill $web $fcgi 2>/dev/null; wait 2>/dev/null' EXIT INT TERM
+trap 'kill $web $fcgi 2>/dev/null; wait 2>/dev/null; rm -rf "$RUN"' EXIT INT TERM
 echo "serving http://127.0.0.1:$PORT/api/stockpartidas (logs in $RUN)"
 wait -n $web $fcgi
