@@ -14,7 +14,7 @@ namespace PriraZo.Negocio
     public abstract class Persistido
     {
         /// <summary>The table of this object's class.</summary>
-        public string Tabla
+        private string TablaMapeada
         {
             get { return DataBase.TableFromType(GetType()); }
         }
@@ -57,7 +57,7 @@ namespace PriraZo.Negocio
             DataBase db = Conexion.Actual.DataBase;
             List<IDbDataParameter> parametros = new List<IDbDataParameter>();
             string where = CondicionClave(db, parametros);
-            DataTable tabla = db.DataTable("SELECT * FROM [" + Tabla + "] WHERE " + where, parametros.ToArray());
+            DataTable tabla = db.DataTable("SELECT * FROM [" + TablaMapeada + "] WHERE " + where, parametros.ToArray());
             if (tabla.Rows.Count == 0) return false;
             DataBase.DataRowToObject(tabla.Rows[0], this);
             return true;
@@ -69,7 +69,7 @@ namespace PriraZo.Negocio
             DataBase db = Conexion.Actual.DataBase;
             List<IDbDataParameter> parametrosClave = new List<IDbDataParameter>();
             string where = CondicionClave(db, parametrosClave);
-            bool existe = Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM [" + Tabla + "] WHERE " + where, parametrosClave.ToArray())) > 0;
+            bool existe = Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM [" + TablaMapeada + "] WHERE " + where, parametrosClave.ToArray())) > 0;
 
             List<IDbDataParameter> parametros = new List<IDbDataParameter>();
             if (existe)
@@ -83,7 +83,7 @@ namespace PriraZo.Negocio
                 }
                 if (asignaciones.Count == 0) return true;
                 parametros.AddRange(parametrosClave.Select(p => db.Parameter(p.ParameterName, p.DbType, p.Value)));
-                return db.NonQuery("UPDATE [" + Tabla + "] SET " + string.Join(", ", asignaciones.ToArray()) + " WHERE " + where, parametros.ToArray()) > 0;
+                return db.NonQuery("UPDATE [" + TablaMapeada + "] SET " + string.Join(", ", asignaciones.ToArray()) + " WHERE " + where, parametros.ToArray()) > 0;
             }
             List<string> columnas = new List<string>(), valores = new List<string>();
             foreach (FieldAttributes campo in Campos)
@@ -93,7 +93,7 @@ namespace PriraZo.Negocio
                 columnas.Add("[" + campo.ColumnName + "]");
                 valores.Add(parametro.ParameterName);
             }
-            return db.NonQuery("INSERT INTO [" + Tabla + "] (" + string.Join(", ", columnas.ToArray()) + ") VALUES (" + string.Join(", ", valores.ToArray()) + ")", parametros.ToArray()) > 0;
+            return db.NonQuery("INSERT INTO [" + TablaMapeada + "] (" + string.Join(", ", columnas.ToArray()) + ") VALUES (" + string.Join(", ", valores.ToArray()) + ")", parametros.ToArray()) > 0;
         }
 
         /// <summary>Deletes the row with this object's key; true when there was one.</summary>
@@ -102,7 +102,7 @@ namespace PriraZo.Negocio
             DataBase db = Conexion.Actual.DataBase;
             List<IDbDataParameter> parametros = new List<IDbDataParameter>();
             string where = CondicionClave(db, parametros);
-            return db.NonQuery("DELETE FROM [" + Tabla + "] WHERE " + where, parametros.ToArray()) > 0;
+            return db.NonQuery("DELETE FROM [" + TablaMapeada + "] WHERE " + where, parametros.ToArray()) > 0;
         }
     }
 }
