@@ -203,7 +203,7 @@ namespace PriraZo.Negocio
             {
                 string ubicacion = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                 
-                ubicacion = ubicacion.Replace("file:\\", string.Empty).Replace("/", @"\");
+                ubicacion = ubicacion.Replace("file:\\", string.Empty).Replace("file:", string.Empty).Replace("/", @"\");
                 
                 string archivo = ubicacion + @"\ConfiguracionLocal.cfg";
                 return archivo;
