@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts or stops the local servers that the programs and tests use, all on 127.0.0.1:
 #   MariaDB (sql_mode=MSSQL) with its own data folder under $PRIRAZO_RUN (default /tmp/prirazo-run),
-#   port $MARIADB_PORT (3307); user sa, password PriraZo.123 (the login the settings and tests use).
+#   port $MARIADB_PORT (3307); user sa, password PriraZo.123 (the login the settings and tests use);
+#   the SQL Server stand-in (stubs/SqlServer) on port $SQLSERVER_PORT (1433), handing statements to that MariaDB.
 # Usage: bash tools/servers.sh start|stop
 set -euo pipefail
 RUN=${PRIRAZO_RUN:-/tmp/prirazo-run}
@@ -23,6 +24,13 @@ start() {
   wait_port "$MARIADB_PORT"
   mariadb --protocol=tcp -h127.0.0.1 -P"$MARIADB_PORT" -uroot -e \
     "CREATE USER IF NOT EXISTS 'sa'@'%' IDENTIFIED BY 'PriraZo.123'; GRANT ALL ON *.* TO 'sa'@'%' WITH GRANT OPTION;"
+  # SQL Server stand-in (stubs/SqlServer): TDS on 127.0.0.1:$SQLSERVER_PORT (1433), each statement handed to MariaDB.
+  # It runs from a copy of its build output, so that a rebuild of the solution does not touch the running files.
+  [ -f stubs/SqlServer/bin/SqlServerStandIn.exe ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -v q >"$RUN/sqlserver-build.log" 2>&1
+  rm -rf "$RUN/sqlserver-bin" && cp -r stubs/SqlServer/bin "$RUN/sqlserver-bin"
+  mono "$RUN/sqlserver-bin/SqlServerStandIn.exe" "${SQLSERVER_PORT:-1433}" "$MARIADB_PORT" >"$RUN/sqlserver.log" 2>&1 &
+  echo $! >"$RUN/sqlserver.server.pid"
+  wait_port "${SQLSERVER_PORT:-1433}"
 }
 
 stop() {

@@ -246,53 +246,67 @@ namespace SqlServerStandIn
                     mps.Add(new MySqlParameter(pname, p.Value ?? DBNull.Value));
                 }
             }
-            var stmts = new List<(Act, string)>();
-            if (ready != null) stmts.Add((Act.Sql, ready));
-            else
-            {
-                try { foreach (var st in TSql.Split(TSql.Tokenize(tsql ?? ""))) { var a = TSql.Statement(st, strParams, out var sql); stmts.Add((a, sql)); } }
+            var stmts = new List<List<Tok>>();
+            if (ready == null)
+                try { stmts = TSql.Split(TSql.Tokenize(tsql ?? "")); }
                 catch (Exception e) { t.Message(true, 102, 15, "Incorrect syntax: the stand-in could not read the statement (" + e.Message + ")."); t.Done(Tokens.Error, 0, doneToken); return false; }
-            }
-            if (Program.Log) Console.Error.WriteLine("T-SQL: " + tsql + "\n  => " + string.Join(" ;; ", stmts.Select(s => s.Item1 + ":" + s.Item2)));
-            foreach (var (act, sql) in stmts)
+            if (Program.Log) Console.Error.WriteLine("T-SQL: " + (tsql ?? ready));
+            if (ready != null) return Statement(t, Act.Sql, ready, null, mps, strParams, doneToken);
+            foreach (var st in stmts) if (!Statement(t, null, null, st, mps, strParams, doneToken)) return false;
+            return true;
+        }
+
+        /// <summary>Runs one statement (tokens, or an action ready to run); false after an error.</summary>
+        bool Statement(Tokens t, Act? ready, string readySql, List<Tok> st, List<MySqlParameter> mps, HashSet<string> strParams, byte doneToken)
+        {
+            try
             {
-                try
+                string sql = readySql; Act act;
+                try { act = ready ?? TSql.Statement(st, strParams, out sql); }
+                catch (Exception e) { t.Message(true, 102, 15, "Incorrect syntax: the stand-in could not rewrite the statement (" + e.Message + ")."); t.Done(Tokens.Error, 0, doneToken); return false; }
+                if (Program.Log) Console.Error.WriteLine("  => " + act + ": " + sql);
+                switch (act)
                 {
-                    switch (act)
-                    {
-                        case Act.Nop: continue;
-                        case Act.NoCountOn: noCount = true; continue;
-                        case Act.NoCountOff: noCount = false; continue;
-                        case Act.FmtOnlyOn: fmtOnly = true; continue;
-                        case Act.FmtOnlyOff: fmtOnly = false; continue;
-                        case Act.Begin: Begin(t); t.Done(0, 0, doneToken); continue;
-                        case Act.Commit: case Act.Rollback: End(t, act == Act.Commit); t.Done(0, 0, doneToken); continue;
-                        case Act.Use:
-                            {
-                                var name = SystemDbs.Contains(sql, StringComparer.OrdinalIgnoreCase) ? loginDb : sql;
-                                if (name != "") Exec("USE `" + name + "`");
-                                t.EnvChange(1, sql, currentDb == "" ? "master" : currentDb); currentDb = name;
-                                t.Message(false, 5701, 0, "Changed database context to '" + sql + "'.");
-                                t.Done(0, 0, doneToken); continue;
-                            }
-                    }
-                    if (fmtOnly && !sql.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)) continue;
-                    using (var cmd = new MySqlCommand(sql, db))
-                    {
-                        foreach (var p in mps) cmd.Parameters.Add(p.Clone());
-                        using (var rd = cmd.ExecuteReader())
+                    case Act.Nop: return true;
+                    case Act.NoCountOn: noCount = true; return true;
+                    case Act.NoCountOff: noCount = false; return true;
+                    case Act.FmtOnlyOn: fmtOnly = true; return true;
+                    case Act.FmtOnlyOff: fmtOnly = false; return true;
+                    case Act.Begin: Begin(t); t.Done(0, 0, doneToken); return true;
+                    case Act.Commit: case Act.Rollback: End(t, act == Act.Commit); t.Done(0, 0, doneToken); return true;
+                    case Act.Use:
                         {
-                            do
-                            {
-                                if (rd.FieldCount > 0) Results(t, rd, doneToken);
-                                else t.Done(noCount ? (ushort)0 : Tokens.Count, Math.Max(0, rd.RecordsAffected), doneToken, 0xC3);
-                            } while (rd.NextResult());
+                            var name = SystemDbs.Contains(sql, StringComparer.OrdinalIgnoreCase) ? loginDb : sql;
+                            if (name != "") Exec("USE `" + name + "`");
+                            t.EnvChange(1, sql, currentDb == "" ? "master" : currentDb); currentDb = name;
+                            t.Message(false, 5701, 0, "Changed database context to '" + sql + "'.");
+                            t.Done(0, 0, doneToken); return true;
                         }
+                    case Act.If:
+                        {
+                            bool yes;
+                            using (var cmd = new MySqlCommand(sql, db)) { foreach (var p in mps) cmd.Parameters.Add(p.Clone()); yes = Convert.ToInt32(cmd.ExecuteScalar()) == 1; }
+                            var parts = TSql.IfParts(st);
+                            var branch = yes ? st.Skip(parts[0]).Take((parts[1] < 0 ? st.Count : parts[1]) - parts[0]).ToList() : parts[1] < 0 ? null : st.Skip(parts[1] + 1).ToList();
+                            return branch == null || branch.Count == 0 || Statement(t, null, null, branch, mps, strParams, doneToken);
+                        }
+                }
+                if (fmtOnly && !sql.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)) return true;
+                using (var cmd = new MySqlCommand(sql, db))
+                {
+                    foreach (var p in mps) cmd.Parameters.Add(p.Clone());
+                    using (var rd = cmd.ExecuteReader())
+                    {
+                        do
+                        {
+                            if (rd.FieldCount > 0) Results(t, rd, doneToken);
+                            else t.Done(noCount ? (ushort)0 : Tokens.Count, Math.Max(0, rd.RecordsAffected), doneToken, 0xC3);
+                        } while (rd.NextResult());
                     }
                 }
-                catch (MySqlException e) { if (Program.Log) Console.Error.WriteLine("  !! " + e.Message); Error(t, e, doneToken); return false; }
+                return true;
             }
-            return true;
+            catch (MySqlException e) { if (Program.Log) Console.Error.WriteLine("  !! " + e.Message); Error(t, e, doneToken); return false; }
         }
 
         void Error(Tokens t, MySqlException e, byte doneToken)

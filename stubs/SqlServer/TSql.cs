@@ -17,7 +17,7 @@ namespace SqlServerStandIn
     }
 
     /// <summary>What a statement asks for: run SQL, or something the stand-in does itself.</summary>
-    enum Act { Sql, Nop, Use, NoCountOn, NoCountOff, FmtOnlyOn, FmtOnlyOff, Begin, Commit, Rollback }
+    enum Act { Sql, Nop, If, Use, NoCountOn, NoCountOff, FmtOnlyOn, FmtOnlyOff, Begin, Commit, Rollback }
 
     static class TSql
     {
@@ -93,9 +93,30 @@ namespace SqlServerStandIn
             return res.Where(s => !(s.Count == 1 && s[0].Is("GO"))).ToList();
         }
 
+        /// <summary>IF cond stmt [ELSE stmt]: where the branches start (ELSE at -1 when there is none), or null.</summary>
+        public static int[] IfParts(List<Tok> st)
+        {
+            if (!st[0].Is("IF")) return null;
+            int k1 = -1, els = -1, cases = 0;
+            for (int i = 1; i < st.Count; i++)
+            {
+                if (k1 < 0) { if (st[i].K == 'w' && StmtStart.Contains(st[i].U)) k1 = i; continue; }
+                if (st[i].Is("CASE")) cases++; else if (st[i].Is("END")) cases--;
+                else if (st[i].Is("ELSE") && cases == 0) { els = i; break; }
+            }
+            return k1 < 0 ? null : new[] { k1, els };
+        }
+
         static bool StartsNew(List<Tok> cur, Tok t)
         {
             var first = cur[0]; var prev = cur[cur.Count - 1];
+            if (first.Is("IF"))
+            {
+                var parts = IfParts(cur);
+                if (parts == null || prev.Is("ELSE")) return false;
+                var branch = cur.Skip(parts[1] >= 0 ? parts[1] + 1 : parts[0]).ToList();
+                return StartsNew(branch, t);
+            }
             if (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "ON", "THEN", "ELSE", "NOT", "EXISTS", "FOR", "AFTER", "OF")) return false;
             if (first.Is("CREATE", "ALTER") && cur.Any(x => x.Is("PROCEDURE", "PROC", "FUNCTION", "TRIGGER", "VIEW"))) return false;
             if (first.Is("BEGIN", "COMMIT", "ROLLBACK", "SAVE") && t.Is("TRAN", "TRANSACTION")) return false;
@@ -145,6 +166,8 @@ namespace SqlServerStandIn
                 int k = 1; while (k + 2 < st.Count && st[k + 1].K == 'o' && st[k + 1].S == ".") k += 2;
                 sql = "CALL " + Name(st[k]) + "(" + Emit(Rewrite(st.Skip(k + 1).ToList(), strParams)) + ")"; return Act.Sql;
             }
+            if (f.Is("IF")) { var p = IfParts(st); if (p != null) { sql = "SELECT CASE WHEN " + Emit(Rewrite(st.Skip(1).Take(p[0] - 1).ToList(), strParams)) + " THEN 1 ELSE 0 END"; return Act.If; } }
+            if (f.Is("DELETE") && !st.Any(x => x.Is("FROM"))) st = new[] { f, new Tok('w', "FROM") }.Concat(st.Skip(1)).ToList();
             sql = Emit(Rewrite(st, strParams));
             return Act.Sql;
         }
@@ -266,6 +289,7 @@ namespace SqlServerStandIn
                 case "REPLICATE": return new Tok('r', "REPEAT(" + A(0) + ", " + A(1) + ")", true);
                 case "IIF": return new Tok('r', "IF(" + A(0) + ", " + A(1) + ", " + A(2) + ")", IsStr(a[1], sp));
                 case "DB_NAME": return new Tok('r', "DATABASE()", true);
+                case "DB_ID": return new Tok('r', "(SELECT 1 FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = " + A(0) + ")");
                 case "SQUARE": return new Tok('r', "POW(" + A(0) + ", 2)");
                 case "EOMONTH": return new Tok('r', "LAST_DAY(" + A(0) + ")");
                 case "STUFF": return new Tok('r', "INSERT(" + A(0) + ", " + A(1) + ", " + A(2) + ", " + A(3) + ")", true);
@@ -324,8 +348,8 @@ namespace SqlServerStandIn
 
         static readonly Dictionary<int, string> Styles = new Dictionary<int, string>
         {
-            [1] = "%m/%d/%y", [101] = "%m/%d/%Y", [2] = "%y.%m.%d", [102] = "%Y.%m.%d", [3] = "%d/%m/%y", [103] = "%d/%m/%Y", [4] = "%d.%m.%y", [104] = "%d.%m.%Y",
-            [5] = "%d-%m-%y", [105] = "%d-%m-%Y", [10] = "%m-%d-%y", [110] = "%m-%d-%Y", [11] = "%y/%m/%d", [111] = "%Y/%m/%d", [12] = "%y%m%d", [112] = "%Y%m%d",
+            [101] = "%m/%d/%Y", [102] = "%Y.%m.%d", [103] = "%d/%m/%Y", [104] = "%d.%m.%Y",
+            [105] = "%d-%m-%Y", [110] = "%m-%d-%Y", [111] = "%Y/%m/%d", [112] = "%Y%m%d",
             [8] = "%H:%i:%s", [108] = "%H:%i:%s", [20] = "%Y-%m-%d %H:%i:%s", [120] = "%Y-%m-%d %H:%i:%s", [21] = "%Y-%m-%d %H:%i:%s.%f", [121] = "%Y-%m-%d %H:%i:%s.%f",
             [23] = "%Y-%m-%d", [126] = "%Y-%m-%dT%H:%i:%s.%f", [127] = "%Y-%m-%dT%H:%i:%s.%f",
         };
@@ -356,7 +380,7 @@ namespace SqlServerStandIn
                 case "UNIQUEIDENTIFIER": return new Tok('r', "CAST(" + e + " AS CHAR(36))");
                 case "BINARY": case "VARBINARY": case "IMAGE": case "TIMESTAMP": case "ROWVERSION": return new Tok('r', "CAST(" + e + " AS BINARY)");
             }
-            if (style >= 0 && Styles.TryGetValue(style, out var fmt)) return new Tok('r', "DATE_FORMAT(" + e + ", '" + fmt + "')", true);
+            if (Styles.TryGetValue(style, out var fmt)) return new Tok('r', "DATE_FORMAT(" + e + ", '" + fmt + "')", true);
             var len = p.Count > 0 && int.TryParse(p[0], out var n) ? "(" + n + ")" : "";
             return new Tok('r', "CAST(" + e + " AS CHAR" + len + ")", true);
         }

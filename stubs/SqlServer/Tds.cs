@@ -267,7 +267,7 @@ namespace SqlServerStandIn
                 case 0x3A: case 0x3D: case 0x6F:
                     type = "datetime"; if (nul) return null;
                     if (len == 4) { int d = U16(), m = U16(); return new DateTime(1900, 1, 1).AddDays(d).AddMinutes(m); }
-                    { int d = I32(); uint ti = (uint)I32(); return new DateTime(1900, 1, 1).AddDays(d).AddTicks((long)Math.Round(ti * (double)TimeSpan.TicksPerSecond / 300)); }
+                    { int d = I32(); uint ti = (uint)I32(); return new DateTime(1900, 1, 1).AddDays(d).AddMilliseconds(Math.Round(ti * 1000.0 / 300)); } // DATETIME(3) keeps milliseconds
                 case 0x24: type = "uniqueidentifier"; return nul ? null : (object)new Guid(Bytes(16));
                 case 0x6A: case 0x6C:
                     {
