@@ -7,7 +7,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 sql() { mariadb --protocol=tcp -h127.0.0.1 -P"${MARIADB_PORT:-3307}" -usa -pPriraZo.123 "$@"; }
 crear() { local db=$1; shift; sql -e "DROP DATABASE IF EXISTS \`$db\`; CREATE DATABASE \`$db\`;"; cat "$@" | sql "$db"; }
-crear ImportadorPriraZo PRIRAZO_SCHEMA sql/PriraZo.sql ejemplo/PriraZo-ejemplo.sql
+crear ImportadorPriraZo ../005_PriraZoNegocio/sql/PriraZo.sql sql/PriraZo.sql ejemplo/PriraZo-ejemplo.sql
 crear ImportadorBAS ../stubs/SqlServer/sql/BAS.sql ejemplo/BAS-ejemplo.sql
 crear ImportadorICR ../stubs/SqlServer/sql/ICR.sql
 cd bin
