@@ -270,7 +270,7 @@ namespace PriraZo.Negocio
                 case DbType.Int64: return "BIGINT";
                 case DbType.Byte: return "TINYINT";
                 case DbType.Boolean: return "BIT";
-                case DbType.Double: return "FLOAT";
+                case DbType.Double: return "FLOAT(53)";
                 case DbType.Single: return "REAL";
                 case DbType.Decimal: return "DECIMAL(18,4)";
                 case DbType.Currency: return servidor ? "MONEY" : "DECIMAL(19,4)";

@@ -96,7 +96,7 @@ namespace PriraZo.Tests.Negocio
             var tabla = new DataTable();
             foreach (string columna in "Producto|Partida|Vencimiento".Split('|')) tabla.Columns.Add(columna);
             DataRow fila = tabla.NewRow();
-            DataBase.ObjectToDataRow(new PartidaProducto { Producto = "P|2".Replace("|", ""), Partida = "A\r\nB", Vencimiento = new DateTime(2030, 12, 31, 8, 5, 0) }, fila, true);
+            DataBase.ObjectToDataRow(new PartidaProducto { Producto = "P2", Partida = "A\r\nB", Vencimiento = new DateTime(2030, 12, 31, 8, 5, 0) }, fila, true);
             tabla.Rows.Add(fila);
             string archivo = carpeta + "Partidas.txt";
             TextFile.ExportTxt(archivo, tabla, "|", false);
@@ -124,8 +124,7 @@ namespace PriraZo.Tests.Negocio
             temporal.CrearBaseDatos(true);
             temporal.Conectar();
             temporal.BorrarTablasTemporales();
-            new Banco { Codigo = "01", Descripcion = "Ciudad", CuentaPropia = true }.Guardar();
-            new PartidaProducto { Producto = "P1", Partida = "L-1", Vencimiento = new DateTime(2030, 5, 1) }.Guardar();
+            new Gasto { Vendedor = "V1", Fecha = new DateTime(2024, 3, 1, 10, 30, 0), TipoGasto = "NAF", Importe = 12.5 }.Guardar();
 
             Conexion.Actual = conexion;
             conexion.DataBase.BeginTransaction();
@@ -134,10 +133,12 @@ namespace PriraZo.Tests.Negocio
 
             List<string> tablas = Conexion.LlenarTablasDesdeZip(conexion.DataBase.Connection, conexion.PathBaseDatos + ".zip", carpeta + "lote", false);
 
-            Assert.Contains("BancosTemp", tablas);
-            Assert.Equal("01\tCiudad\t1", TestDb.Sql(Base, "SELECT Codigo, Descripcion, CuentaPropia FROM BancosTemp"));
-            Assert.Equal("P1\tL-1\t2030-05-01 00:00:00.000", TestDb.Sql(Base, "SELECT Producto, Partida, Vencimiento FROM PartidasProductosTemp"));
-            Assert.Equal("0", TestDb.Sql(Base, "SELECT COUNT(*) FROM Bancos"));
+            Assert.Contains("GastosTemp", tablas);
+            GastoTemporal gasto = GastoTemporal.Buscar(1);
+            Assert.Equal(new DateTime(2024, 3, 1, 10, 30, 0), gasto.Fecha);
+            Assert.Equal(12.5, gasto.Importe);
+            Assert.True(gasto.Convertir().Guardar());
+            Assert.Equal("1\tV1\tNAF", TestDb.Sql(Base, "SELECT Idi, Vendedor, TipoGasto FROM Gastos"));
         }
 
         [Fact]
