@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Xml.Serialization;
@@ -164,6 +165,200 @@ namespace PriraZo.Negocio
             /// Money handed to the seller for expenses.
             /// </summary>
             public double AnticipoGastos { get { return _AnticipoGastos; } set { _AnticipoGastos = value; } }
+
+            /// <summary>
+            /// What the handheld does when a control fails.
+            /// </summary>
+            public enum AccionesControles
+            {
+                Ninguna,
+                Alertar,
+                Prohibir
+            }
+
+            // The route's settings as the desktop and the synchronizing service fill them from
+            // their configuration, the seller and the data entered for the route; the handheld
+            // reads them.
+            public AccionesControles AccionesCantidadMaxima { get; set; } = AccionesControles.Ninguna;
+            public AccionesControles AccionesControlFechasEnCheques { get; set; } = AccionesControles.Ninguna;
+            public AccionesControles AccionesControlStockCero { get; set; } = AccionesControles.Ninguna;
+            public AccionesControles AccionesLimiteDeCredito { get; set; } = AccionesControles.Ninguna;
+            public AccionesControles AccionesPPC { get; set; } = AccionesControles.Ninguna;
+
+            public bool AdvertenciaRepetirProductos { get; set; } = false;
+            public bool AplicarComprobantesDiferenteSucursal { get; set; } = false;
+            public bool AplicarDiferenteCondicionVenta { get; set; } = false;
+            public bool AsociarDescuentosConPPC { get; set; } = false;
+            public bool AsociarMonedaCondicionVenta { get; set; } = false;
+            public bool AutoBackupHabilitado { get; set; } = false;
+            public bool AvisarNecesidadRecibirRuta { get; set; } = false;
+            public bool AvisoDeVisita { get; set; } = false;
+            public bool BonificacionesAutomaticas { get; set; } = false;
+            public bool CalcularPPC { get; set; } = false;
+            public bool CantidadesEnNegativo { get; set; } = false;
+            public bool CargaManualEcheq { get; set; } = false;
+            public bool CierreRealizado { get; set; } = false;
+            public bool ControlPagosaCuenta { get; set; } = false;
+            public bool ControlaBonificacionPrecioPiso { get; set; } = false;
+            public bool ControlarCantidadesMaximas { get; set; } = false;
+            public bool ControlarFechasEnCheques { get; set; } = false;
+            public bool ControlarLimiteDeCredito { get; set; } = false;
+            public bool ControlarPartidas { get; set; } = false;
+            public bool ControlarStockCero { get; set; } = false;
+            public bool EnviarLoteAlFinalizarLaVisita { get; set; } = false;
+            public bool EnvioDeOfertas { get; set; } = false;
+            public bool EstadoDeCuenta { get; set; } = false;
+            public bool ExigirComprobanteOriginal { get; set; } = false;
+            public bool GeolocalizacionFinalizarVisita { get; set; } = false;
+            public bool HabilitarSSL { get; set; } = false;
+            public bool ImprimirComprobantesMonedaPrincipal { get; set; } = false;
+            public bool ImprimirComprobantesSegundaMoneda { get; set; } = false;
+            public bool ImprimirDevolucionEnPdfYEnviarPorCorreo { get; set; } = false;
+            public bool ImprimirEnPdfInformes { get; set; } = false;
+            public bool ImprimirPedidoEnPdfYEnviarPorCorreo { get; set; } = false;
+            public bool ImprimirReciboEnPdfYEnviarPorCorreo { get; set; } = false;
+            public bool ImprimirRemitoEnPdfYEnviarPorCorreo { get; set; } = false;
+            public bool LogHabilitado { get; set; } = false;
+            public bool ModificarBonificacionAsignada { get; set; } = false;
+            public bool ModuloCobranza { get; set; } = false;
+            public bool ModuloDevoluciones { get; set; } = false;
+            public bool ModuloFacturacion { get; set; } = false;
+            public bool ModuloGastos { get; set; } = false;
+            public bool ModuloPedidos { get; set; } = false;
+            public bool ModuloRemitos { get; set; } = false;
+            public bool MostrarBotonProcesarRuta { get; set; } = false;
+            public bool MostrarProductosConPrecio { get; set; } = false;
+            public bool MostrarProductosConPrecioDevoluciones { get; set; } = false;
+            public bool NoMostrarStock { get; set; } = false;
+            public bool PermisoAlterarOrdenRuta { get; set; } = false;
+            public bool PermisoAnularRecibosImpresos { get; set; } = false;
+            public bool PermisoCambiarCondicionVenta { get; set; } = false;
+            public bool PermisoCambiarCotizacion { get; set; } = false;
+            public bool PermisoCambiarDeposito { get; set; } = false;
+            public bool PermisoCambiarPrecios { get; set; } = false;
+            public bool PermisoCrearClientes { get; set; } = false;
+            public bool PermisoEfectuarCierreDeActividades { get; set; } = false;
+            public bool PermisoEfectuarCierreDelDia { get; set; } = false;
+            public bool PermisoEnviarMensajesLabs { get; set; } = false;
+            public bool PermisoSobrepasarCredito { get; set; } = false;
+            public bool ProhibirCargaRecibo { get; set; } = false;
+            public bool SolicitarFechaDeEntrega { get; set; } = false;
+            public bool SolicitarTipoVisita { get; set; } = false;
+            public bool TomarDescuentosEnAplicacionesParciales { get; set; } = false;
+            public bool TransmitirEventosPendientes { get; set; } = false;
+            public bool UtilizarEnterosUnidad1 { get; set; } = false;
+            public bool UtilizarEnterosUnidad2 { get; set; } = false;
+            public bool VerListaDePrecios { get; set; } = false;
+
+            public int DesdeRecargo { get; set; } = 0;
+            public int DiasDeVencimiento { get; set; } = 0;
+            public int DiasVencimientoCAI { get; set; } = 0;
+            public int HastaDescuento { get; set; } = 0;
+            public int LimiteCopiasDevolucion { get; set; } = 0;
+            public int LimiteCopiasPedido { get; set; } = 0;
+            public int LimiteCopiasRecibo { get; set; } = 0;
+            public int LimiteDevolucionesCliente { get; set; } = 0;
+            public int LimitePedidosCliente { get; set; } = 0;
+            public int LimiteRecibosCliente { get; set; } = 0;
+            public int PrefijoDevolucion { get; set; } = 0;
+            public int PrefijoPedido { get; set; } = 0;
+            public int PrefijoPedidoInterno { get; set; } = 0;
+            public int PrefijoRecibo { get; set; } = 0;
+            public int PrefijoRemito { get; set; } = 0;
+            public int PrefijoRemitoInterno { get; set; } = 0;
+            public int UltimoNumeroCotizacion { get; set; } = 0;
+            public int UltimoNumeroPedidoInterno { get; set; } = 0;
+            public int UltimoNumeroRemitoDevolucion { get; set; } = 0;
+            public int UltimoNumeroRemitoInterno { get; set; } = 0;
+            public int ValorMaximoPPC { get; set; } = 0;
+
+            public double Cotizacion { get; set; } = 0;
+            public double KgObjetivoVentas { get; set; } = 0;
+
+            public DateTime FechaControlPPC { get; set; } = DateTime.MinValue;
+            public DateTime FechaEntregaPedidos { get; set; } = DateTime.MinValue;
+            public DateTime FechaRuta { get; set; } = DateTime.MinValue;
+            public DateTime FechaToken { get; set; } = DateTime.MinValue;
+            public DateTime VencimientoCAI { get; set; } = DateTime.MinValue;
+
+            public List<string> CompletarNumeroMedioPago { get; set; } = new List<string>();
+
+            public string AsuntoCierreActividad { get; set; } = "";
+            public string AsuntoDevolucion { get; set; } = "";
+            public string AsuntoPedido { get; set; } = "";
+            public string AsuntoRecibo { get; set; } = "";
+            public string AsuntoRemito { get; set; } = "";
+            public string CAI { get; set; } = "";
+            public string CategoriaIVA { get; set; } = "";
+            public string CiudadEmpresa { get; set; } = "";
+            public string CiudadRegistroPublico { get; set; } = "";
+            public string Clave { get; set; } = "";
+            public string ClientId { get; set; } = "";
+            public string ClientSecret { get; set; } = "";
+            public string Code { get; set; } = "";
+            public string Codigo { get; set; } = "";
+            public string CodigoPostal { get; set; } = "";
+            public string CodigoRemito { get; set; } = "";
+            public string ConCopiaDevoluciones { get; set; } = "";
+            public string ConCopiaPedidos { get; set; } = "";
+            public string ConCopiaRecibos { get; set; } = "";
+            public string ConCopiaRemitos { get; set; } = "";
+            public string ConceptoDefectoPedidos { get; set; } = "";
+            public string ConceptoDefectoRemitos { get; set; } = "";
+            public string CondicionVentaClientesNuevos { get; set; } = "";
+            public string ContraseñaCorreo { get; set; } = "";
+            public string CuerpoDevolucion { get; set; } = "";
+            public string CuerpoPedido { get; set; } = "";
+            public string CuerpoRecibo { get; set; } = "";
+            public string CuerpoRemito { get; set; } = "";
+            public string CuitEmpresa { get; set; } = "";
+            public string DerechoRegistroInspeccion { get; set; } = "";
+            public string DestinatariosCierreActividad { get; set; } = "";
+            public string DestinatariosRechazoEcheq { get; set; } = "";
+            public string DestinoMercaderia { get; set; } = "";
+            public string DestinoMercaderiaMonedaPrincipal { get; set; } = "";
+            public string DestinoMercaderiaSegundaMoneda { get; set; } = "";
+            public string DireccionEmpresa { get; set; } = "";
+            public string ExternalPosId { get; set; } = "";
+            public string FaxEmpresa { get; set; } = "";
+            public string FechaInicioActividades { get; set; } = "";
+            public string FormatoDevolucion { get; set; } = "";
+            public string FormatoImpresion { get; set; } = "";
+            public string HostCorreo { get; set; } = "";
+            public string IngresosBrutosEmpresa { get; set; } = "";
+            public string LetraPedido { get; set; } = "";
+            public string LetraRecibo { get; set; } = "";
+            public string LetraRemito { get; set; } = "";
+            public string LeyendaEncabezadoDevolucion { get; set; } = "";
+            public string LeyendaEncabezadoPedido { get; set; } = "";
+            public string LeyendaEncabezadoRecibo { get; set; } = "";
+            public string LeyendaEncabezadoRemito { get; set; } = "";
+            public string LeyendaPieDevolucion { get; set; } = "";
+            public string LeyendaPiePedido { get; set; } = "";
+            public string LeyendaPieRemito { get; set; } = "";
+            public string LeyendaRecibo { get; set; } = "";
+            public string ListaClientesNuevos { get; set; } = "";
+            public string MailEmpresa { get; set; } = "";
+            public string NombreClasificacionProductos { get; set; } = "";
+            public string NombreEmpresa { get; set; } = "";
+            public string NombreVendedor { get; set; } = "";
+            public string NumeroHabilitadoLabs { get; set; } = "";
+            public string Observaciones { get; set; } = "";
+            public string PaginaWeb { get; set; } = "";
+            public string PuertoCorreo { get; set; } = "";
+            public string RefreshToken { get; set; } = "";
+            public string RegistroPublico { get; set; } = "";
+            public string Sedronar { get; set; } = "";
+            public string SubListaClientesNuevos { get; set; } = "";
+            public string TelefonoEmpresa { get; set; } = "";
+            public string TipoPriraZo { get; set; } = "";
+            public string Token { get; set; } = "";
+            public string UrlLabs { get; set; } = "";
+            public string UrlServicio { get; set; } = "";
+            public string UserId { get; set; } = "";
+            public string UsuarioCorreo { get; set; } = "";
+            public string Vendedor { get; set; } = "";
+            public string VersionAppMovil { get; set; } = "";
         }
     }
 }
