@@ -17,7 +17,7 @@ start() {
     mariadb-install-db --no-defaults --datadir="$RUN/mariadb" --auth-root-authentication-method=normal --skip-test-db >"$RUN/mariadb-install.log" 2>&1
   fi
   mariadbd --no-defaults --datadir="$RUN/mariadb" --socket="$RUN/mariadb.sock" --pid-file="$RUN/mariadb.pid" \
-    --bind-address=127.0.0.1 --port="$MARIADB_PORT" --sql-mode=MSSQL --user=root \
+    --bind-address=127.0.0.1 --port="$MARIADB_PORT" --sql-mode=MSSQL,PAD_CHAR_TO_FULL_LENGTH --user=root \
     --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     >"$RUN/mariadb.log" 2>&1 &
   echo $! >"$RUN/mariadb.server.pid"
