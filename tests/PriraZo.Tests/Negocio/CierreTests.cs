@@ -69,10 +69,18 @@ namespace PriraZo.Tests.Negocio
                 linea.Guardar();
             }
 
+            var devolucion = new Devolucion(visita);
+            devolucion.Guardar();
+            foreach (var kilos in new[] { 1.5, 2.5 })
+                new Devolucion.LineaDevolucion(devolucion) { Producto = "P1", CantidadUnidadMedida1 = 1, CantidadUnidadMedida2 = kilos }.Guardar();
+
             Assert.Equal(1, Informes.CantidadClientes(Cliente.EstadosRuta.PorVisitar));
             Assert.Equal(3, Informes.CantidadClientes(Cliente.EstadosRuta.Todos));
             // 2 bultos = 24 kg, plus 2 kg, plus 2 of unit 3 = 1 bulto = 12 kg.
             Assert.Equal(38, Informes.TotalEnKilos(2));
+            var devoluciones = Informes.TotalesDevolucionesPorProducto();
+            Assert.Equal(4.0, devoluciones.ExtendedProperties[Informes.TotalKilos]);
+            Assert.Equal(2.0, Assert.Single(devoluciones.Rows.Cast<System.Data.DataRow>())["UNIDADES"]);
         }
     }
 }
