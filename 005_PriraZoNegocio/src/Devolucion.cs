@@ -104,6 +104,20 @@ namespace PriraZo.Negocio
         }
 
         /// <summary>
+        /// Idi of the return with this number taken by this seller, 0 when there is none.
+        /// </summary>
+        public static int ObtenerIdi(string numero, string vendedor)
+        {
+            IDbDataParameter parametroNumero = Conexion.Actual.DataBase.Parameter("Numero", DbType.String, numero);
+            IDbDataParameter parametroVendedor = Conexion.Actual.DataBase.ParameterFromField(typeof(Visita), "Vendedor", vendedor);
+
+            object idi = Conexion.Actual.DataBase.Scalar("SELECT D.Idi FROM " + NombreTabla + " D JOIN Visitas V ON V.Idi = D.Visita " +
+                "WHERE V.Vendedor = @Vendedor AND D.Numero = @Numero", parametroNumero, parametroVendedor);
+
+            return idi == null || idi == DBNull.Value ? 0 : Convert.ToInt32(idi);
+        }
+
+        /// <summary>
         /// One returned product of a return.
         /// </summary>
         [TableAttributes(TableName = NombreTabla)]

@@ -60,6 +60,20 @@ namespace PriraZo.Negocio
         public bool SuperaPPC { get { return _SuperaPPC; } set { _SuperaPPC = value; } }
 
         /// <summary>
+        /// Idi of the receipt with this number taken by this seller, 0 when there is none.
+        /// </summary>
+        public static int ObtenerIdi(string numero, string vendedor)
+        {
+            IDbDataParameter parametroNumero = Conexion.Actual.DataBase.Parameter("Numero", DbType.String, numero);
+            IDbDataParameter parametroVendedor = Conexion.Actual.DataBase.ParameterFromField(typeof(Visita), "Vendedor", vendedor);
+
+            object idi = Conexion.Actual.DataBase.Scalar("SELECT R.Idi FROM " + NombreTabla + " R JOIN Visitas V ON V.Idi = R.Visita " +
+                "WHERE V.Vendedor = @Vendedor AND R.Numero = @Numero", parametroNumero, parametroVendedor);
+
+            return idi == null || idi == DBNull.Value ? 0 : Convert.ToInt32(idi);
+        }
+
+        /// <summary>
         /// One payment of a receipt: an amount in one means of payment (MedioPago holds its code).
         /// </summary>
         [TableAttributes(TableName = NombreTabla)]
