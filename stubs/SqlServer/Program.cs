@@ -55,16 +55,24 @@ namespace SqlServerStandIn
                     var msg = io.Read(out byte type, out byte status);
                     if (msg == null) break;
                     var t = new Tokens();
-                    if ((status & 0x18) != 0 && db != null) Reset(t, (status & 0x10) != 0);
-                    switch (type)
+                    try
                     {
-                        case 0x12: io.Write(4, PreLogin()); continue;
-                        case 0x10: if (!Login(msg)) return; continue;
-                        case 0x01: { var r = new Reader(msg); r.SkipAllHeaders(); Batch(t, r.Ucs2((msg.Length - r.P) / 2), null, null, 0xFD); break; }
-                        case 0x03: Rpc(t, msg); break;
-                        case 0x0E: Tm(t, msg); break;
-                        case 0x06: t.Done(Tokens.Attn, 0); break;
-                        default: t.Message(true, 50000, 16, "TDS message type " + type + " is not supported by the stand-in"); t.Done(Tokens.Error, 0); break;
+                        if ((status & 0x18) != 0 && db != null) Reset(t, (status & 0x10) != 0);
+                        switch (type)
+                        {
+                            case 0x12: io.Write(4, PreLogin()); continue;
+                            case 0x10: if (!Login(msg)) return; continue;
+                            case 0x01: { var r = new Reader(msg); r.SkipAllHeaders(); Batch(t, r.Ucs2((msg.Length - r.P) / 2), null, null, 0xFD); break; }
+                            case 0x03: Rpc(t, msg); break;
+                            case 0x0E: Tm(t, msg); break;
+                            case 0x06: t.Done(Tokens.Attn, 0); break;
+                            default: t.Message(true, 50000, 16, "TDS message type " + type + " is not supported by the stand-in"); t.Done(Tokens.Error, 0); break;
+                        }
+                    }
+                    catch (Exception e) when (!(e is System.IO.IOException))
+                    {
+                        if (Program.Log) Console.Error.WriteLine(e);
+                        t = new Tokens(); t.Message(true, 50000, 16, "SQL Server stand-in: " + e.Message); t.Done(Tokens.Error, 0);
                     }
                     if (!t.HasDone) t.Done(0, 0);
                     io.Write(4, t.ToArray());

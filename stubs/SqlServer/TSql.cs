@@ -167,6 +167,7 @@ namespace SqlServerStandIn
                 sql = "CALL " + Name(st[k]) + "(" + Emit(Rewrite(st.Skip(k + 1).ToList(), strParams)) + ")"; return Act.Sql;
             }
             if (f.Is("IF")) { var p = IfParts(st); if (p != null) { sql = "SELECT CASE WHEN " + Emit(Rewrite(st.Skip(1).Take(p[0] - 1).ToList(), strParams)) + " THEN 1 ELSE 0 END"; return Act.If; } }
+            if (f.Is("CREATE") && w2 == "TABLE" && st.Count > 2 && st[2].S.StartsWith("#")) st = new[] { f, new Tok('w', "TEMPORARY") }.Concat(st.Skip(1)).ToList();
             if (f.Is("DELETE") && !st.Any(x => x.Is("FROM"))) st = new[] { f, new Tok('w', "FROM") }.Concat(st.Skip(1)).ToList();
             sql = Emit(Rewrite(st, strParams));
             return Act.Sql;
@@ -452,6 +453,7 @@ namespace SqlServerStandIn
             switch (t.K)
             {
                 case 'q': return "`" + t.S.Replace("`", "``") + "`";
+                case 'w': return t.S.StartsWith("#") ? "`" + t.S + "`" : t.S; // #temp table
                 case 's': return "'" + t.S.Replace("\\", "\\\\").Replace("'", "''") + "'";
                 case 'g': return "(" + Emit(t.Kids) + ")";
                 default: return t.S;
