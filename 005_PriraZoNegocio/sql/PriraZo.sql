@@ -551,6 +551,8 @@ CREATE TABLE IF NOT EXISTS [UltimasCompras] (
 CREATE TABLE IF NOT EXISTS [Usuarios] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Nombre] VARCHAR(50) NULL,
+  [Clave] VARCHAR(50) NULL,
+  [Observaciones] VARCHAR(255) NULL,
   PRIMARY KEY ([Codigo])
 );
 CREATE TABLE IF NOT EXISTS [ValoresAtributos] (

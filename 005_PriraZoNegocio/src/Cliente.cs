@@ -214,6 +214,47 @@ namespace PriraZo.Negocio
             return null;
         }
 
+        /// <summary>
+        /// Idi of the client with this code and branch (Boca), 0 when there is none.
+        /// </summary>
+        public static int BuscarIdi(string codigo, string boca)
+        {
+            IDbDataParameter parametroCodigo = Conexion.Actual.DataBase.ParameterFromField(typeof(Cliente), "Codigo", codigo);
+            IDbDataParameter parametroBoca = Conexion.Actual.DataBase.ParameterFromField(typeof(Cliente), "Boca", boca);
+
+            object idi = Conexion.Actual.DataBase.Scalar("SELECT Idi FROM " + NombreTabla + " WHERE Codigo = @Codigo AND Boca = @Boca", parametroCodigo, parametroBoca);
+
+            return idi == null || idi == DBNull.Value ? 0 : Convert.ToInt32(idi);
+        }
+
+        /// <summary>
+        /// Codes of the seller's clients, in route order.
+        /// </summary>
+        public static List<string> ListaPorVendedor(string vendedor)
+        {
+            return Codigos(Tabla(EstadosRuta.Todos, "Vendedor", vendedor, "Codigo"));
+        }
+
+        /// <summary>
+        /// Codes of all the clients.
+        /// </summary>
+        public static List<string> Todos()
+        {
+            return Codigos(Tabla("Codigo"));
+        }
+
+        private static List<string> Codigos(IDataReader lector)
+        {
+            List<string> codigos = new List<string>();
+
+            while (lector.Read())
+                codigos.Add(lector.GetString(0));
+
+            lector.Close();
+
+            return codigos;
+        }
+
         public static IDataReader Tabla(params string[] columnas)
         {
             return Tabla(EstadosRuta.Todos, columnas);
