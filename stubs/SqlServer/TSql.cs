@@ -119,6 +119,7 @@ namespace SqlServerStandIn
             }
             if (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "ON", "THEN", "ELSE", "NOT", "EXISTS", "FOR", "AFTER", "OF")) return false;
             if (first.Is("CREATE", "ALTER") && cur.Any(x => x.Is("PROCEDURE", "PROC", "FUNCTION", "TRIGGER", "VIEW"))) return false;
+            if (t.Is("ALTER") && first.Is("ALTER") && cur.Count > 2 && cur[1].Is("TABLE")) return false; // ALTER TABLE t ALTER COLUMN
             if (first.Is("BEGIN", "COMMIT", "ROLLBACK", "SAVE") && t.Is("TRAN", "TRANSACTION")) return false;
             if (t.Is("SELECT") && first.Is("INSERT") && !cur.Any(x => x.Is("VALUES", "SELECT"))) return false;
             if (t.Is("SELECT") && first.Is("WITH")) return false;
@@ -166,11 +167,80 @@ namespace SqlServerStandIn
                 int k = 1; while (k + 2 < st.Count && st[k + 1].K == 'o' && st[k + 1].S == ".") k += 2;
                 sql = "CALL " + Name(st[k]) + "(" + Emit(Rewrite(st.Skip(k + 1).ToList(), strParams)) + ")"; return Act.Sql;
             }
+            if (f.Is("CREATE", "ALTER") && w2 == "TABLE") { sql = Ddl(st, strParams); return Act.Sql; }
             if (f.Is("IF")) { var p = IfParts(st); if (p != null) { sql = "SELECT CASE WHEN " + Emit(Rewrite(st.Skip(1).Take(p[0] - 1).ToList(), strParams)) + " THEN 1 ELSE 0 END"; return Act.If; } }
-            if (f.Is("CREATE") && w2 == "TABLE" && st.Count > 2 && st[2].S.StartsWith("#")) st = new[] { f, new Tok('w', "TEMPORARY") }.Concat(st.Skip(1)).ToList();
             if (f.Is("DELETE") && !st.Any(x => x.Is("FROM"))) st = new[] { f, new Tok('w', "FROM") }.Concat(st.Skip(1)).ToList();
             sql = Emit(Rewrite(st, strParams));
             return Act.Sql;
+        }
+
+        static readonly string[] NotColumns = { "CONSTRAINT", "PRIMARY", "UNIQUE", "FOREIGN", "INDEX", "KEY", "CHECK" };
+
+        /// <summary>CREATE TABLE / ALTER TABLE ADD|ALTER COLUMN with SQL Server's column types turned into MariaDB's
+        /// (the convention in the README), IDENTITY into AUTO_INCREMENT, and storage options dropped.</summary>
+        static string Ddl(List<Tok> st, ISet<string> sp)
+        {
+            int g = st.FindIndex(x => x.K == 'g');
+            if (st[0].Is("CREATE") && g > 0)
+            {
+                var items = Args(st[g].Kids).Select(c => Column(c, sp, !st[g].Kids.Any(x => x.Is("PRIMARY")))).ToList();
+                bool temp = st[2].S != null && st[2].S.StartsWith("#");
+                return "CREATE " + (temp ? "TEMPORARY " : "") + "TABLE " + Emit(Rewrite(st.Skip(2).Take(g - 2).ToList(), sp)) + " (" + string.Join(", ", items) + ")";
+            }
+            int k = st.FindIndex(x => x.Is("ADD", "ALTER") && x != st[0]);
+            if (k > 0 && k + 1 < st.Count && !st[k + 1].Is(NotColumns))
+            {
+                bool alter = st[k].Is("ALTER"); int c = k + 1 + (st[k + 1].Is("COLUMN") ? 1 : 0);
+                return Emit(Rewrite(st.Take(k).ToList(), sp)) + (alter ? " MODIFY COLUMN " : " ADD ") + string.Join(alter ? ", " : ", ADD ", Args(st.Skip(c).ToList()).Select(x => Column(x, sp, false)));
+            }
+            return Emit(Rewrite(st, sp));
+        }
+
+        static string Column(List<Tok> c, ISet<string> sp, bool noKey)
+        {
+            if (c.Count < 2 || c[0].Is(NotColumns)) return Emit(Rewrite(c.Where(x => !x.Is("CLUSTERED", "NONCLUSTERED")).ToList(), sp));
+            var o = new List<Tok> { c[0] }; int i = 2;
+            var args = c.Count > 2 && c[2].K == 'g' ? Args(c[2].Kids).Select(x => x.Count == 1 ? x[0].S.ToUpperInvariant() : "").ToList() : null;
+            if (args != null) i = 3;
+            o.Add(new Tok('r', ColumnType(c[1].S.ToUpperInvariant(), args ?? new List<string>())));
+            for (; i < c.Count; i++)
+            {
+                if (c[i].Is("IDENTITY")) { o.Add(new Tok('r', "AUTO_INCREMENT" + (noKey ? " PRIMARY KEY" : ""))); if (i + 1 < c.Count && c[i + 1].K == 'g') i++; continue; }
+                if (c[i].Is("COLLATE")) { i++; continue; }
+                if (c[i].Is("CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL", "SPARSE")) continue;
+                o.Add(c[i]);
+            }
+            return Emit(Rewrite(o, sp));
+        }
+
+        static string ColumnType(string t, List<string> a)
+        {
+            string n = a.Count > 0 ? a[0] : "";
+            switch (t)
+            {
+                case "INT": case "INTEGER": case "SMALLINT": case "BIGINT": case "DATE": return t;
+                case "TINYINT": return "TINYINT UNSIGNED";
+                case "BIT": return "TINYINT(1)";
+                case "DECIMAL": case "NUMERIC": return "DECIMAL(" + (n == "" ? "18" : n) + "," + (a.Count > 1 ? a[1] : "0") + ")";
+                case "MONEY": return "DECIMAL(19,4)";
+                case "SMALLMONEY": return "DECIMAL(10,4)";
+                case "FLOAT": return int.TryParse(n, out var f) && f <= 24 ? "FLOAT" : "DOUBLE";
+                case "REAL": return "FLOAT";
+                case "DATETIME": return "DATETIME(3)";
+                case "DATETIME2": case "DATETIMEOFFSET": return "DATETIME(6)";
+                case "SMALLDATETIME": return "DATETIME";
+                case "TIME": return "TIME(6)";
+                case "CHAR": case "NCHAR": return int.TryParse(n, out var cn) && cn <= 255 ? "CHAR(" + cn + ")" : n == "" ? "CHAR(1)" : "VARCHAR(" + n + ")";
+                case "VARCHAR": case "NVARCHAR": return n == "MAX" ? "LONGTEXT" : "VARCHAR(" + (n == "" ? "1" : n) + ")";
+                case "TEXT": case "NTEXT": case "XML": return "LONGTEXT";
+                case "SYSNAME": return "VARCHAR(128)";
+                case "BINARY": return "BINARY(" + (n == "" ? "1" : n) + ")";
+                case "VARBINARY": return n == "MAX" ? "LONGBLOB" : "VARBINARY(" + (n == "" ? "1" : n) + ")";
+                case "IMAGE": return "LONGBLOB";
+                case "UNIQUEIDENTIFIER": return "UUID";
+                case "TIMESTAMP": case "ROWVERSION": return "BINARY(8)";
+            }
+            return t + (a.Count > 0 ? "(" + string.Join(",", a) + ")" : "");
         }
 
         public static string Name(Tok t) => t.K == 's' || t.K == 'q' || t.K == 'w' ? t.S : Emit(new List<Tok> { t });
