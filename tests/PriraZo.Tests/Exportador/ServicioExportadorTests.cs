@@ -28,7 +28,7 @@ namespace PriraZo.Tests.Exportador
             if (Directory.Exists(Carpeta)) Directory.Delete(Carpeta, true);
             Directory.CreateDirectory(Carpeta);
             TestDb.Create("t_exportador_bas", scripts.Concat(new[] { "stubs/SqlServer/sql/BAS-ejemplo.sql" }).ToArray());
-            TestDb.Create("t_exportador_prz", "006_ServicioExportador/sql/PriraZo.sql", "006_ServicioExportador/sql/PriraZo-ejemplo.sql");
+            TestDb.Create("t_exportador_prz", "005_PriraZoNegocio/sql/PriraZo.sql", "006_ServicioExportador/sql/PriraZo.sql", "006_ServicioExportador/sql/PriraZo-ejemplo.sql");
             TestDb.Sql("t_exportador_prz", "UPDATE Vendedores SET PathEntrada = CONCAT('" + Carpeta + "/', Codigo, '/')");
             Log.PathLog = Carpeta;
             ConfiguracionServicio.PathInicio = Carpeta;
