@@ -392,6 +392,13 @@ CREATE TABLE IF NOT EXISTS [ListasPrecios] (
 CREATE TABLE IF NOT EXISTS [MediosPago] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Descripcion] VARCHAR(100) NULL,
+  [EsRetencion] TINYINT(1) NULL,
+  [Propiedades] VARCHAR(255) NULL,
+  [AceptaNegativos] TINYINT(1) NULL,
+  [CalculaPPC] TINYINT(1) NULL,
+  [FechaPPC] INT NULL,
+  [UtilizaListaDeBancos] TINYINT(1) NULL,
+  [ControlaLimiteDeCredito] TINYINT(1) NULL,
   [Tipo] INT NULL,
   [Moneda] VARCHAR(25) NULL,
   PRIMARY KEY ([Codigo])
@@ -645,4 +652,58 @@ CREATE TABLE IF NOT EXISTS [Visitas] (
   [Fin] DATETIME(3) NULL,
   [ObservacionNoVisita] VARCHAR(10) NULL,
   PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [MenuesUsuarios] (
+  [Idi] INT NOT NULL,
+  [Menu] VARCHAR(50) NULL,
+  [Usuario] VARCHAR(25) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [ReportesUsuarios] (
+  [Idi] INT NOT NULL,
+  [Reporte] VARCHAR(50) NULL,
+  [Usuario] VARCHAR(25) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Jerarquias] (
+  [Idi] INT NOT NULL,
+  [UsuarioPadre] VARCHAR(25) NULL,
+  [UsuarioHijo] VARCHAR(25) NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Unidades] (
+  [Idi] INT NOT NULL,
+  [Descripcion] VARCHAR(50) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [RubrosProducto] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [Color] INT NULL,
+  [Texto] VARCHAR(50) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [TiposGasto] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [VendedoresCabecera] (
+  [CodigoDependiente] VARCHAR(50) NOT NULL,
+  [CodigoCabecera] VARCHAR(50) NULL,
+  [NombreDependiente] VARCHAR(50) NULL,
+  [NombreCabecera] VARCHAR(50) NULL,
+  [EnvioLotesCabecera] INT NULL,
+  PRIMARY KEY ([CodigoDependiente])
+);
+CREATE TABLE IF NOT EXISTS [MensajesVendedores] (
+  [Idi] INT NOT NULL,
+  [Descripcion] VARCHAR(50) NULL,
+  [Texto] VARCHAR(255) NULL,
+  [Estado] VARCHAR(20) NULL,
+  [MostrarEn] VARCHAR(20) NULL,
+  [Vendedor] VARCHAR(50) NOT NULL,
+  [Lote] INT NOT NULL,
+  PRIMARY KEY ([Idi], [Vendedor], [Lote])
 );

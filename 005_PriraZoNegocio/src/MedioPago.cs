@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using GallavoDal;
 
 namespace PriraZo.Negocio
@@ -24,11 +26,86 @@ namespace PriraZo.Negocio
             RetencionIva,
             RetencionIibb,
             RetencionGanancias,
-            RetencionSuss
+            RetencionSuss,
+            Retencion
         }
+
+        /// <summary>
+        /// What a payment line of this means of payment asks for on the handheld.
+        /// </summary>
+        public enum NombresPropiedades
+        {
+            Banco,
+            NroDeCheque,
+            NroMedioDePago,
+            NroRetencion,
+            FechaDePago,
+            FechaVencimiento,
+            FechaDeDeposito,
+            FechaDeposito,
+            FechaVencimientoCheque,
+            NumeroOperacionCheque,
+            NumeroCuponTarjetasCredito,
+            NumeroOperacionDeposito,
+            VencimientoCupon
+        }
+
+        /// <summary>
+        /// The date the prompt-payment discount (PPC) counts from.
+        /// </summary>
+        public enum FechasPPC
+        {
+            Movimiento,
+            FechaDePago,
+            FechaVencimiento,
+            FechaDeDeposito
+        }
+
+        private bool _EsRetencion = false;
+        private List<NombresPropiedades> _Propiedades = new List<NombresPropiedades>();
+        private bool _AceptaNegativos = false;
+        private bool _CalculaPPC = false;
+        private FechasPPC _FechaPPC = FechasPPC.Movimiento;
+        private bool _UtilizaListaDeBancos = false;
+        private bool _ControlaLimiteDeCredito = false;
 
         private Tipos _Tipo = Tipos.Efectivo;
         private string _Moneda = "";
+
+        [FieldAttributes(dbType = DbType.Boolean)]
+        public bool EsRetencion { get { return _EsRetencion; } set { _EsRetencion = value; } }
+
+        /// <summary>
+        /// Propiedades as stored in its column: the names separated by ';'.
+        /// </summary>
+        [FieldAttributes(ColumnName = "Propiedades", dbType = DbType.String, Size = 255)]
+        public string NombresDePropiedades
+        {
+            get { return string.Join(";", _Propiedades.Select(p => p.ToString()).ToArray()); }
+            set
+            {
+                _Propiedades = new List<NombresPropiedades>();
+                foreach (string nombre in (value ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    _Propiedades.Add((NombresPropiedades)Enum.Parse(typeof(NombresPropiedades), nombre.Trim(), true));
+            }
+        }
+
+        [FieldAttributes(dbType = DbType.Boolean)]
+        public bool AceptaNegativos { get { return _AceptaNegativos; } set { _AceptaNegativos = value; } }
+
+        [FieldAttributes(dbType = DbType.Boolean)]
+        public bool CalculaPPC { get { return _CalculaPPC; } set { _CalculaPPC = value; } }
+
+        [FieldAttributes(dbType = DbType.Int32)]
+        public FechasPPC FechaPPC { get { return _FechaPPC; } set { _FechaPPC = value; } }
+
+        [FieldAttributes(dbType = DbType.Boolean)]
+        public bool UtilizaListaDeBancos { get { return _UtilizaListaDeBancos; } set { _UtilizaListaDeBancos = value; } }
+
+        [FieldAttributes(dbType = DbType.Boolean)]
+        public bool ControlaLimiteDeCredito { get { return _ControlaLimiteDeCredito; } set { _ControlaLimiteDeCredito = value; } }
+
+        public List<NombresPropiedades> Propiedades { get { return _Propiedades; } }
 
         [FieldAttributes(dbType = DbType.Int32)]
         public Tipos Tipo { get { return _Tipo; } set { _Tipo = value; } }

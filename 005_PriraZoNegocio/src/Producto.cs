@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using GallavoDal;
 
 namespace PriraZo.Negocio
@@ -107,6 +109,18 @@ namespace PriraZo.Negocio
                 return producto;
 
             return null;
+        }
+
+        /// <summary>
+        /// The codes of the product's alternatives (Alternativos holds them separated by ';'); an
+        /// empty list when it has none or there is no such product.
+        /// </summary>
+        public static List<string> BuscarAlternativos(string codigo)
+        {
+            Producto producto = Buscar(codigo);
+            if (producto == null)
+                return new List<string>();
+            return producto.Alternativos.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).ToList();
         }
 
         public static new IDataReader Tabla(params string[] columnas)
