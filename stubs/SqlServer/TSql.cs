@@ -260,10 +260,17 @@ namespace SqlServerStandIn
 
         public static List<Tok> Rewrite(List<Tok> seq, ISet<string> strParams)
         {
-            var o = new List<Tok>(); string limit = null, offset = null;
+            var o = new List<Tok>(); string limit = null, offset = null; int part = 0; bool union = false;
             for (int i = 0; i < seq.Count; i++)
             {
                 var t = seq[i]; Tok next = i + 1 < seq.Count ? seq[i + 1] : null;
+                if (t.Is("UNION", "EXCEPT", "INTERSECT"))
+                {
+                    // a part of a UNION with TOP keeps its LIMIT inside parentheses
+                    if (limit != null) { o.Insert(part, new Tok('r', "(")); o.Add(new Tok('r', "LIMIT " + limit + ")")); limit = null; }
+                    o.Add(t); if (next != null && next.Is("ALL")) { o.Add(next); i++; }
+                    part = o.Count; union = true; continue;
+                }
                 bool dotNext = next != null && next.K == 'o' && next.S == ".";
                 if ((t.K == 'w' || t.K == 'q') && dotNext && string.Equals(t.S, "dbo", StringComparison.OrdinalIgnoreCase)) { i++; continue; }
                 if ((t.K == 'w' || t.K == 'q') && dotNext && i + 2 < seq.Count && seq[i + 2].K == 'o' && seq[i + 2].S == ".") { o.Add(t); o.Add(next); i += 2; continue; }
@@ -285,6 +292,7 @@ namespace SqlServerStandIn
                         case "@@ROWCOUNT": o.Add(new Tok('r', "ROW_COUNT()")); continue;
                         case "@@TRANCOUNT": o.Add(new Tok('r', "0")); continue;
                         case "@@SPID": o.Add(new Tok('r', "CONNECTION_ID()")); continue;
+                        case "@@DATEFIRST": o.Add(new Tok('r', "7")); continue;
                         case "@@VERSION": o.Add(new Tok('r', "'Microsoft SQL Server 2008 R2 (10.50.1600) stand-in on MariaDB'", true)); continue;
                     }
                     o.Add(new Tok('v', t.S, strParams != null && strParams.Contains(t.S))); continue;
@@ -317,6 +325,7 @@ namespace SqlServerStandIn
                 }
                 o.Add(t);
             }
+            if (limit != null && union) { o.Insert(part, new Tok('r', "(")); o.Add(new Tok('r', "LIMIT " + limit + ")")); limit = null; }
             if (limit != null) { o.Add(new Tok('w', "LIMIT")); o.Add(new Tok('r', limit)); }
             if (offset != null) { if (limit == null) o.Add(new Tok('r', "LIMIT 18446744073709551615")); o.Add(new Tok('w', "OFFSET")); o.Add(new Tok('r', offset)); }
             return o;
