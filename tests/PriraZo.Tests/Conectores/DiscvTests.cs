@@ -32,10 +32,8 @@ namespace PriraZo.Tests.Conectores
 
         internal static void BaseDatos()
         {
-            TestDb.Create(Db);
-            var conexion = new Conexion { TipoConexion = Conexion.TiposConexion.SERVIDOR, Servidor = TestDb.Servidor, BaseDatos = Db, Usuario = TestDb.Usuario, Contraseña = TestDb.Contraseña };
-            conexion.CrearBaseDatos(false);
-            Conexion.Actual = conexion;
+            TestDb.Create(Db, "005_PriraZoNegocio/sql/PriraZo.sql");
+            Conexion.Actual = new Conexion { TipoConexion = Conexion.TiposConexion.SERVIDOR, Servidor = TestDb.Servidor, BaseDatos = Db, Usuario = TestDb.Usuario, Contraseña = TestDb.Contraseña };
             TestDb.Sql(Db, "INSERT INTO Clientes (Idi, Codigo) VALUES (7, 'C002')");
         }
 
