@@ -55,9 +55,9 @@ CREATE TABLE IF NOT EXISTS [BeneficiosAgrupacionesProductos] (
   [Idi] INT NOT NULL,
   [Agrupacion] VARCHAR(10) NULL,
   [Nivel] INT NULL,
+  [Producto] VARCHAR(20) NULL,
   [PorcentajeBM] DOUBLE NULL,
   [Descuento] DOUBLE NULL,
-  [Producto] VARCHAR(20) NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [Bonificaciones] (
@@ -84,6 +84,14 @@ CREATE TABLE IF NOT EXISTS [Calendarios] (
   [Inicio] DATETIME(3) NULL,
   [Fin] DATETIME(3) NULL,
   PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [CamposPreguntas] (
+  [Numero] INT NOT NULL,
+  [Pregunta] INT NULL,
+  [Texto] VARCHAR(100) NULL,
+  [TipoDato] VARCHAR(20) NULL,
+  [PermiteIngresarValor] TINYINT(1) NULL,
+  PRIMARY KEY ([Numero])
 );
 CREATE TABLE IF NOT EXISTS [CantidadesMaximasProductos] (
   [Producto] VARCHAR(20) NOT NULL,
@@ -271,6 +279,12 @@ CREATE TABLE IF NOT EXISTS [Echeqs] (
   [Caracter] VARCHAR(20) NULL,
   PRIMARY KEY ([IdCheque])
 );
+CREATE TABLE IF NOT EXISTS [Encuestas] (
+  [Codigo] VARCHAR(10) NOT NULL,
+  [Nombre] VARCHAR(50) NULL,
+  [Obligatoria] TINYINT(1) NULL,
+  PRIMARY KEY ([Codigo])
+);
 CREATE TABLE IF NOT EXISTS [EncuestasPrecios] (
   [Idi] INT NOT NULL,
   [Lote] INT NULL,
@@ -282,6 +296,11 @@ CREATE TABLE IF NOT EXISTS [EncuestasPrecios] (
   [Visita] INT NULL,
   [Fecha] DATETIME(3) NULL,
   PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [EncuestasVendedores] (
+  [Encuesta] VARCHAR(10) NOT NULL,
+  [Vendedor] VARCHAR(50) NOT NULL,
+  PRIMARY KEY ([Encuesta], [Vendedor])
 );
 CREATE TABLE IF NOT EXISTS [EscalasAgrupacionesProductos] (
   [Idi] INT NOT NULL,
@@ -312,6 +331,13 @@ CREATE TABLE IF NOT EXISTS [Interdepositos] (
   [Banco] VARCHAR(50) NULL,
   [Numero] VARCHAR(50) NULL,
   [Importe] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Jerarquias] (
+  [Idi] INT NOT NULL,
+  [UsuarioPadre] VARCHAR(25) NULL,
+  [UsuarioHijo] VARCHAR(25) NULL,
+  [Observaciones] VARCHAR(255) NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [LineasAgrupacionesProductos] (
@@ -416,6 +442,22 @@ CREATE TABLE IF NOT EXISTS [MediosPagoCierresActividad] (
   [NroMedioPago] VARCHAR(15) NULL,
   PRIMARY KEY ([Idi])
 );
+CREATE TABLE IF NOT EXISTS [MensajesVendedores] (
+  [Idi] INT NOT NULL,
+  [Descripcion] VARCHAR(50) NULL,
+  [Texto] VARCHAR(255) NULL,
+  [Estado] VARCHAR(20) NULL,
+  [MostrarEn] VARCHAR(20) NULL,
+  [Vendedor] VARCHAR(50) NOT NULL,
+  [Lote] INT NOT NULL,
+  PRIMARY KEY ([Idi], [Vendedor], [Lote])
+);
+CREATE TABLE IF NOT EXISTS [MenuesUsuarios] (
+  [Idi] INT NOT NULL,
+  [Menu] VARCHAR(50) NULL,
+  [Usuario] VARCHAR(25) NULL,
+  PRIMARY KEY ([Idi])
+);
 CREATE TABLE IF NOT EXISTS [ObservacionesDevolucion] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Descripcion] VARCHAR(100) NULL,
@@ -488,6 +530,15 @@ CREATE TABLE IF NOT EXISTS [PreciosProductos] (
   [PrecioPiso3] DOUBLE NULL,
   PRIMARY KEY ([Lista], [SubLista], [Producto])
 );
+CREATE TABLE IF NOT EXISTS [Preguntas] (
+  [Numero] INT NOT NULL,
+  [Seccion] INT NULL,
+  [Texto] VARCHAR(255) NULL,
+  [Repetitiva] TINYINT(1) NULL,
+  [CampoPreguntaDependencia] INT NULL,
+  [ValorDependencia] VARCHAR(100) NULL,
+  PRIMARY KEY ([Numero])
+);
 CREATE TABLE IF NOT EXISTS [PresentacionesProductos] (
   [Idi] INT NOT NULL,
   [Descripcion] VARCHAR(50) NULL,
@@ -531,6 +582,12 @@ CREATE TABLE IF NOT EXISTS [Recibos] (
   [SuperaPPC] TINYINT(1) NULL,
   PRIMARY KEY ([Idi])
 );
+CREATE TABLE IF NOT EXISTS [ReportesUsuarios] (
+  [Idi] INT NOT NULL,
+  [Reporte] VARCHAR(50) NULL,
+  [Usuario] VARCHAR(25) NULL,
+  PRIMARY KEY ([Idi])
+);
 CREATE TABLE IF NOT EXISTS [Respuestas] (
   [Idi] INT NOT NULL,
   [Lote] INT NULL,
@@ -540,10 +597,28 @@ CREATE TABLE IF NOT EXISTS [Respuestas] (
   [Visita] INT NULL,
   PRIMARY KEY ([Idi])
 );
+CREATE TABLE IF NOT EXISTS [RubrosProducto] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [Color] INT NULL,
+  [Texto] VARCHAR(50) NULL,
+  PRIMARY KEY ([Codigo])
+);
 CREATE TABLE IF NOT EXISTS [Rutas] (
   [Idi] INT NOT NULL,
   [Xml] LONGTEXT NULL,
   PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Secciones] (
+  [Numero] INT NOT NULL,
+  [Encuesta] VARCHAR(10) NULL,
+  [Texto] VARCHAR(100) NULL,
+  PRIMARY KEY ([Numero])
+);
+CREATE TABLE IF NOT EXISTS [TiposGasto] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
 );
 CREATE TABLE IF NOT EXISTS [UltimasCompras] (
   [Producto] VARCHAR(20) NOT NULL,
@@ -554,6 +629,11 @@ CREATE TABLE IF NOT EXISTS [UltimasCompras] (
   [Cantidad1] DOUBLE NULL,
   [Cantidad2] DOUBLE NULL,
   PRIMARY KEY ([Producto], [Cliente])
+);
+CREATE TABLE IF NOT EXISTS [Unidades] (
+  [Idi] INT NOT NULL,
+  [Descripcion] VARCHAR(50) NULL,
+  PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [Usuarios] (
   [Codigo] VARCHAR(25) NOT NULL,
@@ -567,6 +647,12 @@ CREATE TABLE IF NOT EXISTS [ValoresAtributos] (
   [Descripcion] VARCHAR(100) NULL,
   [Atributo] VARCHAR(20) NOT NULL,
   PRIMARY KEY ([Codigo], [Atributo])
+);
+CREATE TABLE IF NOT EXISTS [ValoresCampos] (
+  [Numero] INT NOT NULL,
+  [CampoPregunta] INT NULL,
+  [Valor] VARCHAR(100) NULL,
+  PRIMARY KEY ([Numero])
 );
 CREATE TABLE IF NOT EXISTS [Vendedores] (
   [Codigo] VARCHAR(50) NOT NULL,
@@ -642,6 +728,14 @@ CREATE TABLE IF NOT EXISTS [VendedoresAgrupacionesProductos] (
   [Agrupacion] VARCHAR(10) NOT NULL,
   PRIMARY KEY ([Vendedor], [Agrupacion])
 );
+CREATE TABLE IF NOT EXISTS [VendedoresCabecera] (
+  [CodigoDependiente] VARCHAR(50) NOT NULL,
+  [CodigoCabecera] VARCHAR(50) NULL,
+  [NombreDependiente] VARCHAR(50) NULL,
+  [NombreCabecera] VARCHAR(50) NULL,
+  [EnvioLotesCabecera] INT NULL,
+  PRIMARY KEY ([CodigoDependiente])
+);
 CREATE TABLE IF NOT EXISTS [Visitas] (
   [Idi] INT NOT NULL,
   [Lote] INT NULL,
@@ -653,57 +747,51 @@ CREATE TABLE IF NOT EXISTS [Visitas] (
   [ObservacionNoVisita] VARCHAR(10) NULL,
   PRIMARY KEY ([Idi])
 );
-CREATE TABLE IF NOT EXISTS [MenuesUsuarios] (
-  [Idi] INT NOT NULL,
-  [Menu] VARCHAR(50) NULL,
-  [Usuario] VARCHAR(25) NULL,
-  PRIMARY KEY ([Idi])
-);
-CREATE TABLE IF NOT EXISTS [ReportesUsuarios] (
-  [Idi] INT NOT NULL,
-  [Reporte] VARCHAR(50) NULL,
-  [Usuario] VARCHAR(25) NULL,
-  PRIMARY KEY ([Idi])
-);
-CREATE TABLE IF NOT EXISTS [Jerarquias] (
-  [Idi] INT NOT NULL,
-  [UsuarioPadre] VARCHAR(25) NULL,
-  [UsuarioHijo] VARCHAR(25) NULL,
-  [Observaciones] VARCHAR(255) NULL,
-  PRIMARY KEY ([Idi])
-);
-CREATE TABLE IF NOT EXISTS [Unidades] (
-  [Idi] INT NOT NULL,
-  [Descripcion] VARCHAR(50) NULL,
-  PRIMARY KEY ([Idi])
-);
-CREATE TABLE IF NOT EXISTS [RubrosProducto] (
+CREATE TABLE IF NOT EXISTS [TiposAgrupacionesProductos] (
   [Codigo] VARCHAR(25) NOT NULL,
   [Descripcion] VARCHAR(100) NULL,
-  [Color] INT NULL,
-  [Texto] VARCHAR(50) NULL,
+  [RequiereCantidades] TINYINT(1) NULL,
+  [TablaBonificaciones] TINYINT(1) NULL,
+  [Dinamica] TINYINT(1) NULL,
   PRIMARY KEY ([Codigo])
 );
-CREATE TABLE IF NOT EXISTS [TiposGasto] (
-  [Codigo] VARCHAR(25) NOT NULL,
-  [Descripcion] VARCHAR(100) NULL,
+CREATE TABLE IF NOT EXISTS [Encuestas] (
+  [Codigo] VARCHAR(10) NOT NULL,
+  [Nombre] VARCHAR(50) NULL,
+  [Obligatoria] TINYINT(1) NULL,
   PRIMARY KEY ([Codigo])
 );
-CREATE TABLE IF NOT EXISTS [VendedoresCabecera] (
-  [CodigoDependiente] VARCHAR(50) NOT NULL,
-  [CodigoCabecera] VARCHAR(50) NULL,
-  [NombreDependiente] VARCHAR(50) NULL,
-  [NombreCabecera] VARCHAR(50) NULL,
-  [EnvioLotesCabecera] INT NULL,
-  PRIMARY KEY ([CodigoDependiente])
+CREATE TABLE IF NOT EXISTS [Secciones] (
+  [Numero] INT NOT NULL,
+  [Encuesta] VARCHAR(10) NULL,
+  [Texto] VARCHAR(100) NULL,
+  PRIMARY KEY ([Numero])
 );
-CREATE TABLE IF NOT EXISTS [MensajesVendedores] (
-  [Idi] INT NOT NULL,
-  [Descripcion] VARCHAR(50) NULL,
+CREATE TABLE IF NOT EXISTS [Preguntas] (
+  [Numero] INT NOT NULL,
+  [Seccion] INT NULL,
   [Texto] VARCHAR(255) NULL,
-  [Estado] VARCHAR(20) NULL,
-  [MostrarEn] VARCHAR(20) NULL,
+  [Repetitiva] TINYINT(1) NULL,
+  [CampoPreguntaDependencia] INT NULL,
+  [ValorDependencia] VARCHAR(100) NULL,
+  PRIMARY KEY ([Numero])
+);
+CREATE TABLE IF NOT EXISTS [CamposPreguntas] (
+  [Numero] INT NOT NULL,
+  [Pregunta] INT NULL,
+  [Texto] VARCHAR(100) NULL,
+  [TipoDato] VARCHAR(20) NULL,
+  [PermiteIngresarValor] TINYINT(1) NULL,
+  PRIMARY KEY ([Numero])
+);
+CREATE TABLE IF NOT EXISTS [ValoresCampos] (
+  [Numero] INT NOT NULL,
+  [CampoPregunta] INT NULL,
+  [Valor] VARCHAR(100) NULL,
+  PRIMARY KEY ([Numero])
+);
+CREATE TABLE IF NOT EXISTS [EncuestasVendedores] (
+  [Encuesta] VARCHAR(10) NOT NULL,
   [Vendedor] VARCHAR(50) NOT NULL,
-  [Lote] INT NOT NULL,
-  PRIMARY KEY ([Idi], [Vendedor], [Lote])
+  PRIMARY KEY ([Encuesta], [Vendedor])
 );
