@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.IO;
 
 using PriraZo.Negocio;
+using PriraZo.Datos;
 
 namespace PriraZo.Desktop
 {

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using PriraZo.Negocio;
+
+namespace PriraZo.Desktop
+{
+    /// <summary>
+    /// The main window that Program runs behind the licence check: it reads the configuration,
+    /// connects to the PriraZo database (Conexion.Conexiones[0], Conexion.Actual) and offers in its
+    /// ToolStrip one item for each screen that no other screen opens. The item names are what
+    /// FRMusuario's permission tree shows and what a user's MenuUsuario rows store.
+    /// </summary>
+    public partial class FRMprincipal : Form
+    {
+        /// <summary>The configuration read when the window opens; the settings screen sets it again when it saves.</summary>
+        public static ConfiguracionDesktop configuracionLeida;
+
+        public FRMprincipal()
+        {
+            InitializeComponent();
+            CrearMenues();
+        }
+
+        /// <summary>One line per screen: its group, item name, text and how it is made.</summary>
+        private void CrearMenues()
+        {
+            ToolStripDropDownButton configuracion = AgregarGrupo("TSDconfiguracion", "Configuración");
+            AgregarMenu(configuracion, "TSMIconfiguracionDesktop", "Configuración general", () => new FRMconfiguracionDesktop());
+            AgregarMenu(configuracion, "TSMIpathDatos", "Directorios de datos", () => new FRMpathDatos());
+        }
+
+        public ToolStripDropDownButton AgregarGrupo(string nombre, string texto)
+        {
+            ToolStripDropDownButton grupo = new ToolStripDropDownButton(texto) { Name = nombre, DisplayStyle = ToolStripItemDisplayStyle.Text };
+            TSmenues.Items.Add(grupo);
+            return grupo;
+        }
+
+        /// <summary>Adds an item that opens, as a dialog, the screen <paramref name="crearPantalla"/> makes.</summary>
+        public ToolStripMenuItem AgregarMenu(ToolStripDropDownItem grupo, string nombre, string texto, Func<Form> crearPantalla)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(texto) { Name = nombre };
+            item.Click += (sender, e) =>
+            {
+                using (Form pantalla = crearPantalla())
+                    pantalla.ShowDialog(this);
+            };
+            grupo.DropDownItems.Add(item);
+            return item;
+        }
+
+        private void FRMprincipal_Load(object sender, EventArgs e)
+        {
+            // Until the settings screen saves a first configuration there is nothing to connect to;
+            // the menu stays open so that it can be reached.
+            if (!File.Exists(ConfiguracionDesktop.PathArchivoConfiguracionDesktopEncriptado))
+            {
+                configuracionLeida = new ConfiguracionDesktop();
+                return;
+            }
+            try
+            {
+                configuracionLeida = ConfiguracionDesktop.Leer();
+                ConectarPriraZo();
+                if (Usuario.Actual != null)
+                    HabilitarMenues(MenuesUsuario(Usuario.Actual.Codigo));
+            }
+            catch (Exception error)
+            {
+                Log.Error(error);
+                MessageBox.Show("No se pudo conectar con la base de datos de PriraZo: " + error.Message, "PriraZo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>The PriraZo database of the configuration, as Conexion.Conexiones[0] and Conexion.Actual.</summary>
+        private void ConectarPriraZo()
+        {
+            Conexion conexion = new Conexion();
+            conexion.TipoConexion = Conexion.TiposConexion.SqlServer;
+            conexion.Servidor = configuracionLeida.Servidor;
+            conexion.BaseDatos = configuracionLeida.BaseDatos;
+            conexion.Usuario = configuracionLeida.Usuario;
+            conexion.Contraseña = configuracionLeida.Contraseña;
+            if (File.Exists(PathDatosAplicacion.PathArchivoDesktop))
+            {
+                string pathDatos = PathDatosAplicacion.Leer(PathDatosAplicacion.PathArchivoDesktop).PathDatos;
+                if (pathDatos.Length > 0)
+                    conexion.PathAplicacion = pathDatos.EndsWith("\\") || pathDatos.EndsWith("/") ? pathDatos : pathDatos + "\\";
+            }
+            if (Conexion.Conexiones.Count > 0)
+            {
+                Conexion.Conexiones[0].Desconectar();
+                Conexion.Conexiones[0] = conexion;
+            }
+            else
+            {
+                Conexion.Conexiones.Add(conexion);
+            }
+            Conexion.Actual = conexion;
+            conexion.Inicializar();
+            conexion.Conectar();
+        }
+
+        /// <summary>The menu names a user's MenuUsuario rows enable.</summary>
+        private static List<string> MenuesUsuario(string usuario)
+        {
+            List<string> menues = new List<string>();
+            using (IDataReader lector = MenuUsuario.TablaPorUsuario(Conexion.Actual, usuario, "Menu"))
+            {
+                while (lector.Read()) menues.Add(lector.GetString(0));
+            }
+            return menues;
+        }
+
+        /// <summary>Enables the groups and items named in <paramref name="menues"/> and disables the others.</summary>
+        public void HabilitarMenues(ICollection<string> menues)
+        {
+            foreach (ToolStripItem item in TSmenues.Items)
+                HabilitarMenu(item, menues);
+        }
+
+        private static void HabilitarMenu(ToolStripItem item, ICollection<string> menues)
+        {
+            item.Enabled = menues.Contains(item.Name);
+            ToolStripDropDownItem desplegable = item as ToolStripDropDownItem;
+            if (desplegable != null)
+                foreach (ToolStripItem hijo in desplegable.DropDownItems)
+                    HabilitarMenu(hijo, menues);
+        }
+    }
+}
