@@ -194,6 +194,47 @@ namespace PriraZo.Negocio
         [FieldAttributes(dbType = DbType.String, Size = 50)]
         public string Vendedor { get { return _Vendedor; } set { _Vendedor = value; } }
 
+        private string _TipoCliente = "";
+        private string _Canal = "";
+        private string _SubCanal = "";
+        private int _DiasPromedioPago = 0;
+        private string _Email = "";
+        private string _TipoBonificacionCliente = "";
+        private string _TelefonoWhatsapp = "";
+        private string _Transporte = "";
+        private double _Latitud = 0;
+        private double _Longitud = 0;
+
+        [FieldAttributes(dbType = DbType.String, Size = 10)]
+        public string TipoCliente { get { return _TipoCliente; } set { _TipoCliente = value; } }
+
+        [FieldAttributes(dbType = DbType.String, Size = 25)]
+        public string Canal { get { return _Canal; } set { _Canal = value; } }
+
+        [FieldAttributes(dbType = DbType.String, Size = 25)]
+        public string SubCanal { get { return _SubCanal; } set { _SubCanal = value; } }
+
+        [FieldAttributes(dbType = DbType.Int32)]
+        public int DiasPromedioPago { get { return _DiasPromedioPago; } set { _DiasPromedioPago = value; } }
+
+        [FieldAttributes(dbType = DbType.String, Size = 100)]
+        public string Email { get { return _Email; } set { _Email = value; } }
+
+        [FieldAttributes(dbType = DbType.String, Size = 10)]
+        public string TipoBonificacionCliente { get { return _TipoBonificacionCliente; } set { _TipoBonificacionCliente = value; } }
+
+        [FieldAttributes(dbType = DbType.String, Size = 50)]
+        public string TelefonoWhatsapp { get { return _TelefonoWhatsapp; } set { _TelefonoWhatsapp = value; } }
+
+        [FieldAttributes(dbType = DbType.String, Size = 10)]
+        public string Transporte { get { return _Transporte; } set { _Transporte = value; } }
+
+        [FieldAttributes(dbType = DbType.Double)]
+        public double Latitud { get { return _Latitud; } set { _Latitud = value; } }
+
+        [FieldAttributes(dbType = DbType.Double)]
+        public double Longitud { get { return _Longitud; } set { _Longitud = value; } }
+
         /// <summary>
         /// Negative Idi for a client created on the handheld: minus the seconds from 2000-01-01 to
         /// its creation. Later creations give lower numbers, so the clients created between two
@@ -314,6 +355,34 @@ namespace PriraZo.Negocio
             lector.Close();
 
             return clientes;
+        }
+
+        /// <summary>
+        /// A contact person of a client (Contactos), with the mail and phone to reach them.
+        /// </summary>
+        [TableAttributes(TableName = NombreTabla)]
+        public class Contacto : Modificable
+        {
+            public const string NombreTabla = "Contactos";
+
+            private int _Cliente = 0;
+            private string _Nombre = "";
+            private string _Email = "";
+            private string _Telefono = "";
+
+            public Contacto() : base(NombreTabla) { }
+
+            [FieldAttributes(dbType = DbType.Int32)]
+            public int Cliente { get { return _Cliente; } set { _Cliente = value; } }
+
+            [FieldAttributes(dbType = DbType.String, Size = 50)]
+            public string Nombre { get { return _Nombre; } set { _Nombre = value; } }
+
+            [FieldAttributes(dbType = DbType.String, Size = 50)]
+            public string Email { get { return _Email; } set { _Email = value; } }
+
+            [FieldAttributes(dbType = DbType.String, Size = 30)]
+            public string Telefono { get { return _Telefono; } set { _Telefono = value; } }
         }
     }
 }

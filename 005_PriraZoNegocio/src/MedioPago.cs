@@ -47,7 +47,13 @@ namespace PriraZo.Negocio
             NumeroOperacionCheque,
             NumeroCuponTarjetasCredito,
             NumeroOperacionDeposito,
-            VencimientoCupon
+            VencimientoCupon,
+            Numero,
+            Nro,
+            Instrumento,
+            Deposito,
+            Emision,
+            Vencimiento
         }
 
         /// <summary>

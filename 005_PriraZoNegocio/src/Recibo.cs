@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using GallavoDal;
 
 namespace PriraZo.Negocio
@@ -59,6 +61,14 @@ namespace PriraZo.Negocio
         [FieldAttributes(dbType = DbType.Boolean)]
         public bool SuperaPPC { get { return _SuperaPPC; } set { _SuperaPPC = value; } }
 
+        private double _PieRecibo = 0;
+
+        /// <summary>
+        /// Total of the receipt as printed at its foot.
+        /// </summary>
+        [FieldAttributes(dbType = DbType.Double)]
+        public double PieRecibo { get { return _PieRecibo; } set { _PieRecibo = value; } }
+
         /// <summary>
         /// Idi of the receipt with this number taken by this seller, 0 when there is none.
         /// </summary>
@@ -97,6 +107,65 @@ namespace PriraZo.Negocio
 
             [FieldAttributes(dbType = DbType.Double)]
             public double Importe { get { return _Importe; } set { _Importe = value; } }
+
+            private string _Propiedades = "";
+
+            /// <summary>
+            /// The values of the means of payment's properties (cheque number, dates, ...) as
+            /// "key=value" pairs joined by ";", the key being the property's number
+            /// (MedioPago.NombresPropiedades).
+            /// </summary>
+            [FieldAttributes(dbType = DbType.String, Size = 255)]
+            public string Propiedades { get { return _Propiedades; } set { _Propiedades = value; } }
+
+            /// <summary>The value of one property of this payment ("" while it has none); setting it rewrites Propiedades.</summary>
+            public ValorPropiedad Propiedad(MedioPago.NombresPropiedades nombre)
+            {
+                return new ValorPropiedad(this, ((int)nombre).ToString());
+            }
+
+            /// <summary>One property of a payment line, read and written through its Propiedades.</summary>
+            public class ValorPropiedad
+            {
+                private readonly LineaReciboPago linea;
+                private readonly string clave;
+
+                internal ValorPropiedad(LineaReciboPago linea, string clave)
+                {
+                    this.linea = linea;
+                    this.clave = clave;
+                }
+
+                public string Valor
+                {
+                    get
+                    {
+                        foreach (string par in linea.Propiedades.Split(';'))
+                            if (par.Split('=')[0] == clave) return par.Substring(par.IndexOf('=') + 1);
+                        return "";
+                    }
+                    set
+                    {
+                        List<string> pares = linea.Propiedades.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+                            .Where(p => p.Split('=')[0] != clave).ToList();
+                        pares.Add(clave + "=" + value);
+                        linea.Propiedades = string.Join(";", pares.ToArray());
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Idi and Propiedades of the payment lines in <paramref name="medioPago"/> of the
+            /// receipts numbered <paramref name="numeroRecibo"/>; the caller closes the reader.
+            /// </summary>
+            public static IDataReader ObtenerLineasCierre(string numeroRecibo, string medioPago)
+            {
+                IDbDataParameter parametroNumero = Conexion.Actual.DataBase.Parameter("Numero", DbType.String, numeroRecibo);
+                IDbDataParameter parametroMedioPago = Conexion.Actual.DataBase.ParameterFromField(typeof(LineaReciboPago), "MedioPago", medioPago);
+
+                return Conexion.Actual.EjecutarResultSet("SELECT L.Idi, L.Propiedades FROM " + NombreTabla + " L JOIN " + PriraZo.Negocio.Recibo.NombreTabla + " R ON R.Idi = L.Recibo " +
+                    "WHERE R.Numero = @Numero AND L.MedioPago = @MedioPago ORDER BY L.Idi", parametroNumero, parametroMedioPago);
+            }
         }
 
         /// <summary>
@@ -123,6 +192,14 @@ namespace PriraZo.Negocio
 
             [FieldAttributes(dbType = DbType.Double)]
             public double Importe { get { return _Importe; } set { _Importe = value; } }
+
+            private double _DescuentoProntoPago = 0;
+
+            /// <summary>
+            /// Prompt-payment discount taken on the document.
+            /// </summary>
+            [FieldAttributes(dbType = DbType.Double)]
+            public double DescuentoProntoPago { get { return _DescuentoProntoPago; } set { _DescuentoProntoPago = value; } }
         }
     }
 }

@@ -100,6 +100,35 @@ namespace PriraZo.Negocio
         }
 
         /// <summary>
+        /// The route's own copy of the online queries of the configuration.
+        /// </summary>
+        public static List<ConsultaOnline> ConsultasOnline(List<ConsultaOnline> consultas)
+        {
+            List<ConsultaOnline> copia = new List<ConsultaOnline>();
+            foreach (ConsultaOnline consulta in consultas ?? new List<ConsultaOnline>())
+                copia.Add(new ConsultaOnline { Titulo = consulta.Titulo, Consulta = consulta.Consulta, TipoParametros = consulta.TipoParametros });
+            return copia;
+        }
+
+        /// <summary>
+        /// The messages written at the desktop for <paramref name="vendedor"/> (those that no lot
+        /// brought: Lote below 0), read from <paramref name="conexion"/>'s database.
+        /// </summary>
+        public static List<MensajeVendedor> MensajesVendedor(Conexion conexion, string vendedor)
+        {
+            List<MensajeVendedor> mensajes = new List<MensajeVendedor>();
+            IDbDataParameter parametro = conexion.DataBase.ParameterFromField(typeof(MensajeVendedor), "Vendedor", vendedor);
+            DataTable tabla = conexion.DataBase.DataTable("SELECT * FROM " + MensajeVendedor.NombreTabla + " WHERE Vendedor = @Vendedor AND Lote < 0 ORDER BY Idi", parametro);
+            foreach (DataRow fila in tabla.Rows)
+            {
+                MensajeVendedor mensaje = new MensajeVendedor();
+                DataBase.DataRowToObject(fila, mensaje);
+                mensajes.Add(mensaje);
+            }
+            return mensajes;
+        }
+
+        /// <summary>
         /// Settings and counters of a route, as the route file holds them.
         /// </summary>
         public class ArchivoRuta
@@ -359,6 +388,10 @@ namespace PriraZo.Negocio
             public string UsuarioCorreo { get; set; } = "";
             public string Vendedor { get; set; } = "";
             public string VersionAppMovil { get; set; } = "";
+            /// <summary>The online queries the handheld can send to the web service.</summary>
+            public List<ConsultaOnline> ConsultasOnline { get; set; } = new List<ConsultaOnline>();
+            /// <summary>The messages for the seller that the handheld shows.</summary>
+            public List<MensajeVendedor> Mensajes { get; set; } = new List<MensajeVendedor>();
         }
     }
 }

@@ -38,6 +38,32 @@ namespace PriraZo.Negocio
         [FieldAttributes(dbType = DbType.String, Size = 10)]
         public string ObservacionNoVisita { get { return _ObservacionNoVisita; } set { _ObservacionNoVisita = value; } }
 
+        private string _TextoAgenda = "";
+        private string _TipoVisita = "";
+        private double _Latitud = 0;
+        private double _Longitud = 0;
+
+        /// <summary>
+        /// Note the seller leaves for the client's next visit.
+        /// </summary>
+        [FieldAttributes(dbType = DbType.String, Size = 255)]
+        public string TextoAgenda { get { return _TextoAgenda; } set { _TextoAgenda = value; } }
+
+        /// <summary>
+        /// Code of the kind of visit (TiposVisita).
+        /// </summary>
+        [FieldAttributes(dbType = DbType.String, Size = 10)]
+        public string TipoVisita { get { return _TipoVisita; } set { _TipoVisita = value; } }
+
+        /// <summary>
+        /// Where the handheld was when the visit ended (0 when it had no position).
+        /// </summary>
+        [FieldAttributes(dbType = DbType.Double)]
+        public double Latitud { get { return _Latitud; } set { _Latitud = value; } }
+
+        [FieldAttributes(dbType = DbType.Double)]
+        public double Longitud { get { return _Longitud; } set { _Longitud = value; } }
+
         /// <summary>
         /// Returns null when no visit has this Idi.
         /// </summary>
