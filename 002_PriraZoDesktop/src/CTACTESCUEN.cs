@@ -6,9 +6,6 @@ namespace PriraZo.Desktop
 	using System.ComponentModel;
 	using System.Data.Linq.SqlClient;
 	using System.Xml.Serialization;
-	using ServicioExportador;
-	using ServicioImportador;
-	using ServicioSincronizador;
 	
 	
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CTACTESCUEN")]

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using PriraZo.Negocio;
-using PriraZo.Negocio.LlamadasServiciosWeb;
 
 namespace PriraZo.Desktop
 {

@@ -9,7 +9,7 @@ using System.Timers;
 using System.Configuration.Install;
 using System.Data;
 using GallavoDal;
-using ConectorDiscVentas;
+using PriraZo.Discv;
 using PriraZo.Negocio;
 
 namespace ServicioSincronizador
@@ -2282,7 +2282,7 @@ namespace ServicioSincronizador
                 TotalItems = 0;
                 Log.Escribir("Generación de lineas de pagos de recibos históricos");
 
-                ArchivoClientes = Directorio + "LineasRecibosImputacionesHistorico.txt";
+                ArchivoClientes = Directorio + "LineasRecibosPagosHistorico.txt";
 
                 if (File.Exists(ArchivoClientes))
                 {
@@ -2590,7 +2590,7 @@ namespace ServicioSincronizador
                     {
                         Log.Escribir("Obteniendo información desde la base de datos de PriraZo");
                         Conexion.Actual = ConexionOriginal;
-                        IDataReader ReaderIdisClientes = Cliente.Tabla(Cliente.EstadosRuta.VISITADO, "Vendedor", vendedor.Codigo, "Idi");
+                        IDataReader ReaderIdisClientes = Cliente.Tabla(Cliente.EstadosRuta.Visitado, "Vendedor", vendedor.Codigo, "Idi");
                         System.Data.DataTable TablaIdisClientes = new System.Data.DataTable();
                         TablaIdisClientes.Load(ReaderIdisClientes);
                         ReaderIdisClientes.Close();
@@ -3233,8 +3233,8 @@ namespace ServicioSincronizador
                 Log.Escribir("Leer datos de la base de datos desktop");
                 Conexion.Actual = ConexionOriginal;
                 System.Data.DataTable ObjetosImportadosAgrupaciones = new System.Data.DataTable();
-                IDataReader ReaderAgrupaciones = AgrupacionProducto.TablaHabilitadasVigentes("*");
-                ObjetosImportadosAgrupaciones.Load(ReaderAgrupaciones);
+                IDataReader ReaderAgrupacionesVigentes = AgrupacionProducto.TablaHabilitadasVigentes("*");
+                ObjetosImportadosAgrupaciones.Load(ReaderAgrupacionesVigentes);
                 Log.Ok();
 
                 TotalItems = 0;
@@ -3256,8 +3256,8 @@ namespace ServicioSincronizador
                 }
                 Log.Ok();
                 ObjetosImportadosAgrupaciones.Dispose();
-                ReaderAgrupaciones.Close();
-                ReaderAgrupaciones.Dispose();
+                ReaderAgrupacionesVigentes.Close();
+                ReaderAgrupacionesVigentes.Dispose();
                 #endregion
 
                 #region GENERAR LINEAS DE AGRUPACIONES DE PRODUCTOS
@@ -3380,7 +3380,7 @@ namespace ServicioSincronizador
                 // The salesperson's clients are read from the temporary database, which holds only
                 // the clients loaded earlier in this run.
                 Conexion.Actual = ConexionTemporal;
-                using (IDataReader Reader = Cliente.Tabla(Cliente.EstadosRuta.VISITADO, "Codigo"))
+                using (IDataReader Reader = Cliente.Tabla(Cliente.EstadosRuta.Visitado, "Codigo"))
                 {
                     while (Reader.Read())
                     {

@@ -2043,7 +2043,7 @@ namespace ServicioSincronizador
 
                     }
                     Log.Escribir("Lee la tabla de respuestas de encuestas del lote");
-                    registrosClientes = PriraZo.Negocio.RespuestaTemporal.Tabla("Idi");
+                    registrosClientes = PriraZo.Negocio.RespuestaTemporal.Tabla("Idi", "Visita");
                     Log.Ok();
                     int visitaActual = 0;
                     contador = 0;

@@ -7,6 +7,7 @@ using System.Data.Linq;
 using System.Threading;
 using PriraZo.Negocio;
 using GallavoDal;
+using FieldAttributes = GallavoDal.FieldAttributes;
 using System.Timers;
 using System.Data.SqlClient;
 using PriraZo.Discv;
