@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PriraZo.Negocio;
 using static PriraZo.Negocio.AgrupacionProducto;
 using System.Linq;
-using PriraZo.Negocio.Utilitarios;
 
 namespace PriraZo.Desktop
 {
