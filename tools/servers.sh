@@ -2,7 +2,8 @@
 # Starts or stops the local servers that the programs and tests use, all on 127.0.0.1:
 #   MariaDB (sql_mode=MSSQL) with its own data folder under $PRIRAZO_RUN (default /tmp/prirazo-run),
 #   port $MARIADB_PORT (3307); user sa, password PriraZo.123 (the login the settings and tests use);
-#   the SQL Server stand-in (stubs/SqlServer) on port $SQLSERVER_PORT (1433), handing statements to that MariaDB.
+#   the SQL Server stand-in (stubs/SqlServer) on port $SQLSERVER_PORT (1433), handing statements to that MariaDB;
+#   vsftpd (Debian) as the sellers' FTP server on port $FTP_PORT (2121), anonymous, root folder $RUN/ftp (tools/vsftpd.conf).
 # Usage: bash tools/servers.sh start|stop
 set -euo pipefail
 RUN=${PRIRAZO_RUN:-/tmp/prirazo-run}
@@ -31,6 +32,12 @@ start() {
   mono "$RUN/sqlserver-bin/SqlServerStandIn.exe" "${SQLSERVER_PORT:-1433}" "$MARIADB_PORT" >"$RUN/sqlserver.log" 2>&1 &
   echo $! >"$RUN/sqlserver.server.pid"
   wait_port "${SQLSERVER_PORT:-1433}"
+  # FTP (vsftpd, tools/vsftpd.conf): anonymous read/write under $RUN/ftp, whose folders the tries and tests make.
+  mkdir -p "$RUN/ftp" "$RUN/vsftpd-empty" && chmod 755 "$RUN/ftp" "$RUN/vsftpd-empty"
+  vsftpd tools/vsftpd.conf -oanon_root="$RUN/ftp" -osecure_chroot_dir="$RUN/vsftpd-empty" -olisten_port="${FTP_PORT:-2121}" \
+    -ovsftpd_log_file="$RUN/vsftpd.log" >"$RUN/vsftpd.out" 2>&1 &
+  echo $! >"$RUN/vsftpd.server.pid"
+  wait_port "${FTP_PORT:-2121}"
 }
 
 stop() {
