@@ -263,13 +263,13 @@ CREATE TABLE IF NOT EXISTS [DomiciliosEntrega] (
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [Echeqs] (
+  [IdCheque] VARCHAR(50) NOT NULL,
   [Numero] VARCHAR(50) NULL,
   [FechaEmision] DATETIME(3) NULL,
   [FechaVencimiento] DATETIME(3) NULL,
   [Monto] DECIMAL(18,4) NULL,
   [Emisor] VARCHAR(255) NULL,
   [CuitEmisor] VARCHAR(20) NULL,
-  [IdCheque] VARCHAR(50) NOT NULL,
   [EndosadoPor] VARCHAR(255) NULL,
   [CuitEndosante] VARCHAR(20) NULL,
   [Banco] VARCHAR(10) NULL,
