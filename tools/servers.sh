@@ -3,7 +3,8 @@
 #   MariaDB (sql_mode=MSSQL) with its own data folder under $PRIRAZO_RUN (default /tmp/prirazo-run),
 #   port $MARIADB_PORT (3307); user sa, password PriraZo.123 (the login the settings and tests use);
 #   the SQL Server stand-in (stubs/SqlServer) on port $SQLSERVER_PORT (1433), handing statements to that MariaDB;
-#   vsftpd (Debian) as the sellers' FTP server on port $FTP_PORT (2121), anonymous, root folder $RUN/ftp (tools/vsftpd.conf).
+#   vsftpd (Debian) as the sellers' FTP server on port $FTP_PORT (2121), anonymous, root folder $RUN/ftp (tools/vsftpd.conf);
+#   the PriraZo web service stand-in (stubs/ServicioPriraZo) on port $WS_PORT (8090), files under $RUN/ws.
 # Usage: bash tools/servers.sh start|stop
 set -euo pipefail
 RUN=${PRIRAZO_RUN:-/tmp/prirazo-run}
@@ -38,6 +39,12 @@ start() {
     -ovsftpd_log_file="$RUN/vsftpd.log" >"$RUN/vsftpd.out" 2>&1 &
   echo $! >"$RUN/vsftpd.server.pid"
   wait_port "${FTP_PORT:-2121}"
+  # PriraZo web service stand-in (stubs/ServicioPriraZo): SOAP file service on 127.0.0.1:$WS_PORT, files under $RUN/ws.
+  [ -f stubs/ServicioPriraZo/bin/ServicioPriraZoStandIn.exe ] || dotnet build stubs/ServicioPriraZo/ServicioPriraZoStandIn.csproj -v q >"$RUN/ws-build.log" 2>&1
+  rm -rf "$RUN/ws-bin" && cp -r stubs/ServicioPriraZo/bin "$RUN/ws-bin"
+  mono "$RUN/ws-bin/ServicioPriraZoStandIn.exe" "${WS_PORT:-8090}" "$RUN/ws" >"$RUN/ws.log" 2>&1 &
+  echo $! >"$RUN/ws.server.pid"
+  wait_port "${WS_PORT:-8090}"
 }
 
 stop() {
