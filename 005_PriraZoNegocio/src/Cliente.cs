@@ -49,7 +49,8 @@ namespace PriraZo.Negocio
 
         /// <summary>
         /// Filters of Tabla and Informes.CantidadClientes: in the route (Secuencia &gt; -1), out of
-        /// it (Secuencia = -1), in the route with no visit yet, or with a visit.
+        /// it (Secuencia = -1), in the route with no visit yet, or with a visit; Interc: the clients
+        /// that came through the interchange with the ERP (they hold its code).
         /// </summary>
         public enum EstadosRuta
         {
@@ -57,7 +58,8 @@ namespace PriraZo.Negocio
             EnRuta,
             FueraDeRuta,
             PorVisitar,
-            Visitado
+            Visitado,
+            Interc
         }
 
         private string _Codigo = "";
@@ -335,6 +337,8 @@ namespace PriraZo.Negocio
                     return union + "Idi NOT IN (SELECT Cliente FROM Visitas) AND Secuencia > -1";
                 case EstadosRuta.Visitado:
                     return union + "Idi IN (SELECT Cliente FROM Visitas)";
+                case EstadosRuta.Interc:
+                    return union + "Codigo <> ''";
                 default:
                     return "";
             }

@@ -51,5 +51,33 @@ namespace PriraZo.Negocio
         {
             Invoke("EliminarArchivo", new object[] { nombreArchivo, path });
         }
+
+        /// <summary>
+        /// Runs an online query (<paramref name="consulta"/>, SQL with @Idi, @Cliente and @Usuario) for a
+        /// client on the service's query server: the first line holds the column names, each later
+        /// line a row, fields split by '|'.
+        /// </summary>
+        [SoapDocumentMethod(EspacioNombres + "ConsultaOnlineCliente", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres,
+            Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string[] ConsultaOnlineCliente(string titulo, string consulta, string idi, string cliente, string usuario)
+        {
+            return (string[])Invoke("ConsultaOnlineCliente", new object[] { titulo, consulta, idi, cliente, usuario })[0];
+        }
+
+        /// <summary>As ConsultaOnlineCliente, for a product (@Producto, @CodigoAlternativo, @Usuario).</summary>
+        [SoapDocumentMethod(EspacioNombres + "ConsultaOnlineProducto", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres,
+            Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string[] ConsultaOnlineProducto(string titulo, string consulta, string producto, string codigoAlternativo, string usuario)
+        {
+            return (string[])Invoke("ConsultaOnlineProducto", new object[] { titulo, consulta, producto, codigoAlternativo, usuario })[0];
+        }
+
+        /// <summary>As ConsultaOnlineCliente, for a document (@Sucursal, @Numero, @TipoComprobante, @Usuario).</summary>
+        [SoapDocumentMethod(EspacioNombres + "ConsultaOnlineComprobante", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres,
+            Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string[] ConsultaOnlineComprobante(string titulo, string consulta, string sucursal, string numero, string tipoComprobante, string usuario)
+        {
+            return (string[])Invoke("ConsultaOnlineComprobante", new object[] { titulo, consulta, sucursal, numero, tipoComprobante, usuario })[0];
+        }
     }
 }

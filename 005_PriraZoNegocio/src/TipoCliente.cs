@@ -11,5 +11,10 @@ namespace PriraZo.Negocio
     public class TipoCliente : Enumerado
     {
         public const string NombreTabla = "TiposClientes";
+
+        public static string ObtenerDescripcion(string codigo)
+        {
+            return ObtenerDescripcion(NombreTabla, codigo);
+        }
     }
 }
