@@ -12,6 +12,17 @@ namespace PriraZo.Negocio
     {
         public const string NombreTabla = "CondicionesVenta";
 
+        /// <summary>The descriptions, for the desktop's settings (which list the codes through ObtenerCodigo).</summary>
+        public static string[] Lista()
+        {
+            return Lista(NombreTabla);
+        }
+
+        public static string ObtenerCodigo(string descripcion)
+        {
+            return ObtenerCodigo(NombreTabla, descripcion);
+        }
+
         private string _TablaBonificacion = "";
         [FieldAttributes(dbType = DbType.String, Size = 25)]
         public string TablaBonificacion { get { return _TablaBonificacion; } set { _TablaBonificacion = value; } }
