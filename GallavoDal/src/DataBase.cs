@@ -202,13 +202,9 @@ namespace GallavoDal
                     {
                         FieldAttributes attribute = (FieldAttributes)Attribute.GetCustomAttribute(property, typeof(FieldAttributes), true);
                         if (attribute == null) continue;
-                        attribute.Property = type.GetProperty(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy) ?? property;
-                        if (property.DeclaringType != type)
-                        {
-                            PropertyInfo masDerivada = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                                .Where(p => p.Name == property.Name).OrderByDescending(p => Profundidad(p.DeclaringType)).First();
-                            attribute.Property = masDerivada;
-                        }
+                        // The most derived property of that name (a base one hidden with new is not used).
+                        attribute.Property = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                            .Where(p => p.Name == property.Name).OrderByDescending(p => Profundidad(p.DeclaringType)).First();
                         campos.RemoveAll(c => c.Property.Name == property.Name);
                         campos.Add(attribute);
                     }
