@@ -30,6 +30,11 @@ namespace PriraZo.Desktop
             ToolStripDropDownButton configuracion = AgregarGrupo("TSDconfiguracion", "Configuración");
             AgregarMenu(configuracion, "TSMIconfiguracionDesktop", "Configuración general", () => new FRMconfiguracionDesktop());
             AgregarMenu(configuracion, "TSMIpathDatos", "Directorios de datos", () => new FRMpathDatos());
+            AgregarMenu(configuracion, "TSMIconsultasOnline", "Consultas online", () => new FRMconfiguracionConsultas());
+            ToolStripDropDownButton erp = AgregarGrupo("TSDerp", "ERP");
+            AgregarMenu(erp, "TSMIcuentasClientes", "Cuentas de clientes", () => new FRMcuentasClientes());
+            AgregarMenu(erp, "TSMIatributosProductosVendedor", "Atributos de productos por vendedor", () => new FRMatributosProductosVendedor());
+            AgregarMenu(erp, "TSMInotasCreditoProntoPago", "Notas de crédito por pronto pago", () => new FRMnotasCreditoProntoPago());
         }
 
         public ToolStripDropDownButton AgregarGrupo(string nombre, string texto)

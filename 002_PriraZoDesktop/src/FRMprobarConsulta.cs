@@ -19,7 +19,7 @@ namespace PriraZo.Desktop
         /// <summary>
         /// Starts as the logged-in user and changes only when a seller is picked in CMBvendedor.
         /// </summary>
-        private string vendedorActual = Usuario.Actual;
+        private string vendedorActual = Usuario.Actual?.Codigo;
 
         public FRMprobarConsulta(ConsultaOnline consulta)
         {
