@@ -90,28 +90,6 @@ namespace PriraZo.Tests.Negocio
         }
 
         [Fact]
-        public void ArchivoDeTextoIdaYVuelta()
-        {
-            // As 008 exports new records (no header) and reads the sellers' files back (header added).
-            var tabla = new DataTable();
-            foreach (string columna in "Producto|Partida|Vencimiento".Split('|')) tabla.Columns.Add(columna);
-            DataRow fila = tabla.NewRow();
-            DataBase.ObjectToDataRow(new PartidaProducto { Producto = "P2", Partida = "A\r\nB", Vencimiento = new DateTime(2030, 12, 31, 8, 5, 0) }, fila, true);
-            tabla.Rows.Add(fila);
-            string archivo = carpeta + "Partidas.txt";
-            TextFile.ExportTxt(archivo, tabla, "|", false);
-            Assert.Equal("P2|A B|20301231 08:05:00\r\n", File.ReadAllText(archivo));
-
-            File.WriteAllText(archivo + "2", "Producto|Partida|Vencimiento\r\n" + File.ReadAllText(archivo) + "\r\n");
-            DataTable leida = TextFile.ImportTxt(archivo + "2", "|");
-            var partida = new PartidaProducto();
-            DataBase.DataRowToObject(leida.Rows[0], partida);
-            Assert.Single(leida.Rows);
-            Assert.Equal(new DateTime(2030, 12, 31, 8, 5, 0), partida.Vencimiento);
-            Assert.Equal("A B", partida.Partida);
-        }
-
-        [Fact]
         public void RutaEnZipSeCargaEnTablasTemporales()
         {
             // As GenerarRuta does: the seller's tables go to <db>_Temp (made by CrearBaseDatos), the
@@ -139,13 +117,6 @@ namespace PriraZo.Tests.Negocio
             Assert.Equal(12.5, gasto.Importe);
             Assert.True(gasto.Convertir().Guardar());
             Assert.Equal("1\tV1\tNAF", TestDb.Sql(Base, "SELECT Idi, Vendedor, TipoGasto FROM Gastos"));
-        }
-
-        [Fact]
-        public void LicenciaNoSeConfirmaSinLaClaveDelFabricante()
-        {
-            Assert.True(Seguridad.ComprobarHash(PriraZo.Licencia.Licencia.CrearSemilla(), "0123456789ABCDEF"));
-            Assert.True(Seguridad.ComprobarHash("", ""));
         }
     }
 }

@@ -30,5 +30,12 @@ namespace PriraZo.Tests.Negocio
                 Directory.Delete(carpeta, true);
             }
         }
+
+        [Fact]
+        public void LicenciaNoSeConfirmaSinLaClaveDelFabricante()
+        {
+            Assert.True(PriraZo.Negocio.Seguridad.ComprobarHash(PriraZo.Licencia.Licencia.CrearSemilla(), "0123456789ABCDEF"));
+            Assert.True(PriraZo.Negocio.Seguridad.ComprobarHash("", ""));
+        }
     }
 }
