@@ -755,3 +755,19 @@ CREATE TABLE IF NOT EXISTS [TiposAgrupacionesProductos] (
   [Dinamica] TINYINT(1) NULL,
   PRIMARY KEY ([Codigo])
 );
+CREATE TABLE IF NOT EXISTS [Conceptos] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [CondicionesVenta] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [TablaBonificacion] VARCHAR(25) NULL,
+  [TablaBonificacion2] VARCHAR(25) NULL,
+  [AtributoCliente1] VARCHAR(25) NULL,
+  [AtributoProducto1] VARCHAR(25) NULL,
+  [AtributoCliente2] VARCHAR(25) NULL,
+  [AtributoProducto2] VARCHAR(25) NULL,
+  PRIMARY KEY ([Codigo])
+);

@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+using PriraZo.Desktop;
+using Xunit;
+using static PriraZo.Tests.Desktop.Escritorio;
+
+namespace PriraZo.Tests.Desktop
+{
+    public class ConfiguracionDesktopTests
+    {
+        /// <summary>
+        /// The settings screen: on first use it saves the machine's licence seed; what it saves reads
+        /// back the same through ConfiguracionDesktop.Leer, and it shows it again when it opens.
+        /// </summary>
+        [Fact]
+        public void LoGuardadoEnLaPantallaSeLeeIgual()
+        {
+            using (new Escritorio())
+            {
+                var pantalla = new FRMconfiguracionDesktop();
+                pantalla.Show();
+                Assert.Equal(PriraZo.Licencia.Licencia.CrearSemilla(), ConfiguracionDesktop.Leer().SemillaLicencia);
+                var esperada = Configuracion();
+                Campo<TextBox>(pantalla, "TXTservidor").Text = esperada.Servidor;
+                Campo<TextBox>(pantalla, "TXTbaseDatos").Text = esperada.BaseDatos;
+                Campo<TextBox>(pantalla, "TXTusuario").Text = esperada.Usuario;
+                Campo<TextBox>(pantalla, "TXTcontraseña").Text = esperada.Contraseña;
+                Clic(pantalla, "BTNguardar");
+                Assert.Equal(esperada.BaseDatos, ConfiguracionDesktop.Leer().BaseDatos);
+
+                new FRMprincipal().Show();
+                pantalla = new FRMconfiguracionDesktop();
+                pantalla.Show();
+                Campo<TextBox>(pantalla, "TXTnombreEmpresa").Text = "  Distribuidora Norte  ";
+                Campo<CheckBox>(pantalla, "CHKcalcularPPC").Checked = true;
+                Campo<ComboBox>(pantalla, "CMBaccionesPPC").SelectedItem = "Prohibir";
+                Campo<NumericUpDown>(pantalla, "NUDcotizacion").Value = 1234.5m;
+                Campo<RadioButton>(pantalla, "RDBremito").Checked = true;
+                Campo<NumericUpDown>(pantalla, "NUDdiasVencimientoCAI").Value = 10;
+                Campo<DateTimePicker>(pantalla, "DTPfechaControlPPC").Value = new DateTime(2026, 3, 5);
+                Campo<TextBox>(pantalla, "TXTempresaICR").Text = "12";
+                Campo<TextBox>(pantalla, "tbxClientId").Text = "cliente-1";
+                Clic(pantalla, "BTNguardar");
+
+                ConfiguracionDesktop leida = ConfiguracionDesktop.Leer();
+                Assert.Equal("Distribuidora Norte", leida.NombreEmpresa);
+                Assert.Equal("Distribuidora Norte", FRMprincipal.configuracionLeida.NombreEmpresa);
+                Assert.Equal(esperada.Servidor, leida.Servidor);
+                Assert.True(leida.CalcularPPC);
+                Assert.Equal(ConfiguracionDesktop.AccionesControles.Prohibir, leida.AccionesPPC);
+                Assert.Equal(1234.5, leida.Cotizacion);
+                Assert.Equal("Remito", leida.FormatoDevolucion);
+                Assert.Equal(10, leida.DiasVencimientoCAI);
+                Assert.Equal(new DateTime(2026, 3, 5), leida.FechaControlPPC.Date);
+                Assert.Equal((short)12, leida.EmpresaICR);
+                Assert.Equal("cliente-1", leida.ClientId);
+                Assert.Equal(leida.SemillaLicencia, PriraZo.Licencia.Licencia.CrearSemilla());
+
+                pantalla = new FRMconfiguracionDesktop();
+                pantalla.Show();
+                Assert.Equal("Distribuidora Norte", Campo<TextBox>(pantalla, "TXTnombreEmpresa").Text);
+                Assert.Equal("Prohibir", Campo<ComboBox>(pantalla, "CMBaccionesPPC").Text);
+                Assert.True(Campo<RadioButton>(pantalla, "RDBremito").Checked);
+                pantalla.Close();
+            }
+        }
+    }
+}
