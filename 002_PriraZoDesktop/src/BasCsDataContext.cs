@@ -37,7 +37,7 @@ namespace PriraZo.Desktop
     	}
     	
     	public BasCsDataContext(string connection) : 
-    			base(connection, mappingSource)
+    			base(SinProcesamientoAsincronico(connection), mappingSource)
 {
     		OnCreated();
     	}
@@ -240,6 +240,17 @@ namespace PriraZo.Desktop
 			{
 				return this.GetTable<GALLAVO_ClientesDepositos>();
 			}
+		}
+
+		/// <summary>
+		/// The screens' connection strings ask for "Asynchronous Processing", a keyword Mono's SqlClient
+		/// refuses (the context runs no asynchronous commands); it is left out.
+		/// </summary>
+		private static string SinProcesamientoAsincronico(string connection)
+		{
+			System.Data.Common.DbConnectionStringBuilder cadena = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = connection };
+			cadena.Remove("Asynchronous Processing");
+			return cadena.ConnectionString;
 		}
 	}
 }
