@@ -134,7 +134,7 @@ namespace PriraZo.Desktop
 				}
 			}
 			// EsRetencion always follows Tipo, overriding the hidden checkbox's loaded value.
-			if (this.MedioPagoActual.Tipo == MedioPago.Tipos.Retencion || this.MedioPagoActual.Tipo == MedioPago.Tipos.RetencionIVA || this.MedioPagoActual.Tipo == MedioPago.Tipos.IIBB || this.MedioPagoActual.Tipo == MedioPago.Tipos.RetencionGanancias)
+			if (this.MedioPagoActual.Tipo == MedioPago.Tipos.Retencion || this.MedioPagoActual.Tipo == MedioPago.Tipos.RetencionIva || this.MedioPagoActual.Tipo == MedioPago.Tipos.RetencionIibb || this.MedioPagoActual.Tipo == MedioPago.Tipos.RetencionGanancias)
 			{
 				this.CHKesRetencion.Checked = true;
 			}

@@ -31,6 +31,16 @@ namespace PriraZo.Desktop
             AgregarMenu(configuracion, "TSMIconfiguracionDesktop", "Configuración general", () => new FRMconfiguracionDesktop());
             AgregarMenu(configuracion, "TSMIpathDatos", "Directorios de datos", () => new FRMpathDatos());
             AgregarMenu(configuracion, "TSMIconsultasOnline", "Consultas online", () => new FRMconfiguracionConsultas());
+            AgregarMenu(configuracion, "TSMIusuarios", "Usuarios", () => new FRMusuarios(TSmenues));
+            ToolStripDropDownButton tablas = AgregarGrupo("TSDtablas", "Tablas");
+            AgregarMenu(tablas, "TSMIunidades", "Unidades", () => new FRMunidades());
+            AgregarMenu(tablas, "TSMIrubrosProductos", "Rubros de productos", () => new FRMrubrosProductos());
+            AgregarMenu(tablas, "TSMItiposGasto", "Tipos de gasto", () => new FRMtiposGasto());
+            AgregarMenu(tablas, "TSMImediosPago", "Medios de pago", () => new FRMmediosPago());
+            AgregarMenu(tablas, "TSMIalternativos", "Productos alternativos", () => new FRMalternativos());
+            ToolStripDropDownButton fuerzaVentas = AgregarGrupo("TSDfuerzaVentas", "Fuerza de ventas");
+            AgregarMenu(fuerzaVentas, "TSMIvendedoresCabecera", "Vendedores cabecera", () => new FRMvendedoresCabecera());
+            AgregarMenu(fuerzaVentas, "TSMImensajesVendedor", "Mensajes para vendedores", () => new FRMmensajesVendedor());
             ToolStripDropDownButton erp = AgregarGrupo("TSDerp", "ERP");
             AgregarMenu(erp, "TSMIcuentasClientes", "Cuentas de clientes", () => new FRMcuentasClientes());
             AgregarMenu(erp, "TSMIatributosProductosVendedor", "Atributos de productos por vendedor", () => new FRMatributosProductosVendedor());

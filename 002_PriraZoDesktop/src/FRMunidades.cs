@@ -33,7 +33,7 @@ namespace PriraZo.Desktop
             try
             {
                 ConfiguracionDesktop cfg = ConfiguracionDesktop.Leer();
-                string SQLConn = String.Format("Data Source = {0} ; Initial Catalog = {1} ; User ID = {2}; Password = {3}; Asynchronous Processing = True; Connection Timeout = 60"
+                string SQLConn = String.Format("Data Source = {0} ; Initial Catalog = {1} ; User ID = {2}; Password = {3}; Connection Timeout = 60"
                     , cfg.Servidor, cfg.BaseDatos, cfg.Usuario, cfg.Contraseña);
                 // If building the context or opening the connection fails, the error is only
                 // logged and the form still opens.

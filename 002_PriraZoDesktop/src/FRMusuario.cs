@@ -210,7 +210,7 @@ namespace PriraZo.Desktop
             this.TXTnombre = new TextBox();
             this.label2 = new Label();
             this.TBCDatosUsuario = new TabControl();
-            this.ERPdatos.BeginInit();
+            ((ISupportInitialize) this.ERPdatos).BeginInit();
             this.TBPMenuesHabilitados.SuspendLayout();
             this.TBPDatosGenerales.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -340,7 +340,7 @@ namespace PriraZo.Desktop
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Usuario";
             base.Load += this.FRMusuario_Load;
-            this.ERPdatos.EndInit();
+            ((ISupportInitialize) this.ERPdatos).EndInit();
             this.TBPMenuesHabilitados.ResumeLayout(false);
             this.TBPDatosGenerales.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);

@@ -245,7 +245,7 @@ namespace PriraZo.Desktop
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(FRMdestinosMercaderia));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FRMusuarios));
             this.BTNeliminar = new Button();
             this.BTNmodificar = new Button();
             this.BTNnuevo = new Button();

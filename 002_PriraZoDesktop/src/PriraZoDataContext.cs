@@ -2,6 +2,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data;
 using System.Linq.Expressions;
+using ServicioExportador;
 
 namespace PriraZo.Desktop
 {
