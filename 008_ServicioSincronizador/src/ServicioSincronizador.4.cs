@@ -2641,7 +2641,7 @@ namespace ServicioSincronizador
                             try
                             {
                                 Log.Escribir("Subir archivo de salida comprimido.");
-                                ftp.SubirArchivo(rutaArchivoZip, (vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathEntrada.Length - 1) + "/" + nombreArchivo), vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
+                                ftp.SubirArchivo(rutaArchivoZip, (vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathSalida.Length - 1) + "/" + nombreArchivo), vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
                                 Log.Ok();
                             }
                             catch (Exception ex)
@@ -2656,7 +2656,7 @@ namespace ServicioSincronizador
                         //antes de subirlos los dejo en blanco para eliminar los archivos viejos:
                         if (vendedor.DirectoriosEnFTP)
                         {
-                            archivosFtp = ftp.ListarArchivos(vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathEntrada.Length - 1) + "/", vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
+                            archivosFtp = ftp.ListarArchivos(vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathSalida.Length - 1) + "/", vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
                             archivosFtp = archivosFtp.Where(l => l.Trim().Length > 0 && l.ToUpper().EndsWith(".TXT")).ToArray();
                             foreach (var item in archivosFtp)
                             {
@@ -2676,7 +2676,7 @@ namespace ServicioSincronizador
                             {
                                 // A failed upload of a text file here is not caught, so it aborts
                                 // the batch and rolls back the database changes.
-                                ftp.SubirArchivo(item, (vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathEntrada.Length - 1) + "/" + item.Split('\\').Last()), vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
+                                ftp.SubirArchivo(item, (vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathSalida.Length - 1) + "/" + item.Split('\\').Last()), vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
                             }
                             Log.Ok();
                         }

@@ -356,6 +356,8 @@ namespace ServicioSincronizador
                     conn.BaseDatos = configuracionLeida.BaseDatos;
                     conn.Usuario = configuracionLeida.Usuario;
                     conn.Contraseña = configuracionLeida.Contraseña;
+                    // The lot and route files are worked on in the application's data folder.
+                    if (pathDatos.PathDatos.Length > 0) conn.PathAplicacion = pathDatos.PathDatos;
 
                     conn.Inicializar();
                     Conexion.Actual.Conectar();

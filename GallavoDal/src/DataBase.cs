@@ -76,9 +76,15 @@ namespace GallavoDal
         {
             IDbCommand command = Command(sql, parameters);
             IDataReader reader = command.ExecuteReader();
+            if (!(command is System.Data.SqlClient.SqlCommand)) return reader;
             // SqlClient has sent the values by now; freeing them lets callers reuse a parameter.
-            if (command is System.Data.SqlClient.SqlCommand) command.Parameters.Clear();
-            return reader;
+            command.Parameters.Clear();
+            // Callers go on running commands on the connection while they read (one result open
+            // beside the others, as SQL Server's multiple active result sets allow): a server's
+            // rows are read at once and handed over from memory.
+            DataTable table = new DataTable();
+            using (reader) table.Load(reader);
+            return table.CreateDataReader();
         }
 
         public object Scalar(string sql, params IDbDataParameter[] parameters)
