@@ -150,6 +150,16 @@ CREATE TABLE IF NOT EXISTS [Clientes] (
   [ListaPrecios] VARCHAR(10) NULL,
   [SubListaPrecios] VARCHAR(10) NULL,
   [Vendedor] VARCHAR(50) NULL,
+  [TipoCliente] VARCHAR(10) NULL,
+  [Canal] VARCHAR(25) NULL,
+  [SubCanal] VARCHAR(25) NULL,
+  [DiasPromedioPago] INT NULL,
+  [Email] VARCHAR(100) NULL,
+  [TipoBonificacionCliente] VARCHAR(10) NULL,
+  [TelefonoWhatsapp] VARCHAR(50) NULL,
+  [Transporte] VARCHAR(10) NULL,
+  [Latitud] DOUBLE NULL,
+  [Longitud] DOUBLE NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [ClientesAgrupacionesProductos] (
@@ -397,6 +407,7 @@ CREATE TABLE IF NOT EXISTS [LineasRecibosImputaciones] (
   [Recibo] INT NULL,
   [Documento] INT NULL,
   [Importe] DOUBLE NULL,
+  [DescuentoProntoPago] DOUBLE NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [LineasRecibosPagos] (
@@ -406,6 +417,7 @@ CREATE TABLE IF NOT EXISTS [LineasRecibosPagos] (
   [Recibo] INT NULL,
   [MedioPago] VARCHAR(25) NULL,
   [Importe] DOUBLE NULL,
+  [Propiedades] VARCHAR(255) NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [ListasPrecios] (
@@ -580,6 +592,7 @@ CREATE TABLE IF NOT EXISTS [Recibos] (
   [Moneda] VARCHAR(50) NULL,
   [Anticipo] DOUBLE NULL,
   [SuperaPPC] TINYINT(1) NULL,
+  [PieRecibo] DOUBLE NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [ReportesUsuarios] (
@@ -595,6 +608,17 @@ CREATE TABLE IF NOT EXISTS [Respuestas] (
   [Inicio] DATETIME(3) NULL,
   [Fin] DATETIME(3) NULL,
   [Visita] INT NULL,
+  [Pregunta] INT NULL,
+  [CampoPregunta1] INT NULL,
+  [Valor1] VARCHAR(255) NULL,
+  [CampoPregunta2] INT NULL,
+  [Valor2] VARCHAR(255) NULL,
+  [CampoPregunta3] INT NULL,
+  [Valor3] VARCHAR(255) NULL,
+  [CampoPregunta4] INT NULL,
+  [Valor4] VARCHAR(255) NULL,
+  [CampoPregunta5] INT NULL,
+  [Valor5] VARCHAR(255) NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [RubrosProducto] (
@@ -745,6 +769,10 @@ CREATE TABLE IF NOT EXISTS [Visitas] (
   [Inicio] DATETIME(3) NULL,
   [Fin] DATETIME(3) NULL,
   [ObservacionNoVisita] VARCHAR(10) NULL,
+  [TextoAgenda] VARCHAR(255) NULL,
+  [TipoVisita] VARCHAR(10) NULL,
+  [Latitud] DOUBLE NULL,
+  [Longitud] DOUBLE NULL,
   PRIMARY KEY ([Idi])
 );
 CREATE TABLE IF NOT EXISTS [TiposAgrupacionesProductos] (
@@ -770,4 +798,179 @@ CREATE TABLE IF NOT EXISTS [CondicionesVenta] (
   [AtributoCliente2] VARCHAR(25) NULL,
   [AtributoProducto2] VARCHAR(25) NULL,
   PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [Competencias] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [Contactos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Cliente] INT NULL,
+  [Nombre] VARCHAR(50) NULL,
+  [Email] VARCHAR(50) NULL,
+  [Telefono] VARCHAR(30) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [EstadisticasVentas] (
+  [Producto] VARCHAR(25) NOT NULL,
+  [Cliente] INT NOT NULL,
+  [Inicio] DATETIME(3) NOT NULL,
+  [Valor] DOUBLE NULL,
+  [UnidadMedida] VARCHAR(25) NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  PRIMARY KEY ([Producto], [Cliente], [Inicio])
+);
+CREATE TABLE IF NOT EXISTS [LineasRecibosImputacionesHistorico] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Recibo] INT NULL,
+  [Documento] INT NULL,
+  [Importe] DOUBLE NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasRecibosPagosHistorico] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Recibo] INT NULL,
+  [MedioPago] VARCHAR(25) NULL,
+  [Importe] DOUBLE NULL,
+  [Propiedades] VARCHAR(255) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LineasRemitos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Remito] INT NULL,
+  [Producto] VARCHAR(25) NULL,
+  [DescripcionProducto] VARCHAR(100) NULL,
+  [Cantidad] DOUBLE NULL,
+  [CantidadPendiente] DOUBLE NULL,
+  [UnidadMedida] VARCHAR(25) NULL,
+  [DescripcionUnidadMedida] VARCHAR(50) NULL,
+  [LineaPedido] INT NULL,
+  [Partida] VARCHAR(25) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [LotesProcesados] (
+  [Vendedor] VARCHAR(25) NOT NULL,
+  [Lote] INT NOT NULL,
+  [Fecha] DATETIME(3) NULL,
+  PRIMARY KEY ([Vendedor], [Lote])
+);
+CREATE TABLE IF NOT EXISTS [ObservacionesNoVisita] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [TipoMotivo] VARCHAR(25) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [Ofertas] (
+  [Idi] INT NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [Producto] VARCHAR(25) NULL,
+  [Importe] DOUBLE NULL,
+  [VigenciaDesde] DATETIME(3) NULL,
+  [VigenciaHasta] DATETIME(3) NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [PreciosEspecialesProductos] (
+  [Cliente] INT NOT NULL,
+  [Producto] VARCHAR(25) NOT NULL,
+  [PrecioLista1] DOUBLE NULL,
+  [PrecioLista2] DOUBLE NULL,
+  [PrecioLista3] DOUBLE NULL,
+  [PrecioOferta1] DOUBLE NULL,
+  [PrecioOferta2] DOUBLE NULL,
+  [PrecioOferta3] DOUBLE NULL,
+  [EnOferta] TINYINT(1) NULL,
+  [DescripcionOferta] VARCHAR(100) NULL,
+  [PrecioPiso1] DOUBLE NULL,
+  [PrecioPiso2] DOUBLE NULL,
+  [PrecioPiso3] DOUBLE NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  PRIMARY KEY ([Cliente], [Producto])
+);
+CREATE TABLE IF NOT EXISTS [ProductosEstrella] (
+  [CodigoVendedor] VARCHAR(25) NOT NULL,
+  [CodigoProducto] VARCHAR(25) NOT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  PRIMARY KEY ([CodigoVendedor], [CodigoProducto])
+);
+CREATE TABLE IF NOT EXISTS [ProductosMasComprados] (
+  [IdiCliente] INT NOT NULL,
+  [CodigoProducto] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([IdiCliente], [CodigoProducto])
+);
+CREATE TABLE IF NOT EXISTS [Provincias] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [RecibosHistoricos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Cliente] INT NULL,
+  [Visita] INT NULL,
+  [Numero] INT NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [Anticipo] DOUBLE NULL,
+  [PieRecibo] DOUBLE NULL,
+  [Anulado] TINYINT(1) NULL,
+  [Impresiones] INT NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [Remitos] (
+  [Idi] INT NOT NULL,
+  [Lote] INT NULL,
+  [Observaciones] VARCHAR(255) NULL,
+  [Inicio] DATETIME(3) NULL,
+  [Fin] DATETIME(3) NULL,
+  [Visita] INT NULL,
+  [Numero] INT NULL,
+  [Impresiones] INT NULL,
+  [Deposito] VARCHAR(50) NULL,
+  [Anulado] TINYINT(1) NULL,
+  [Prefijo] INT NULL,
+  [Concepto] VARCHAR(10) NULL,
+  [Pedido] INT NULL,
+  [Destino] VARCHAR(50) NULL,
+  [CantidadBultos] INT NULL,
+  PRIMARY KEY ([Idi])
+);
+CREATE TABLE IF NOT EXISTS [TiposClientes] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [TiposComprobantes] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [TiposVisita] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [Transportes] (
+  [Codigo] VARCHAR(25) NOT NULL,
+  [Descripcion] VARCHAR(100) NULL,
+  [Domicilio] VARCHAR(100) NULL,
+  [ResponsabilidadIva] VARCHAR(25) NULL,
+  [NumeroIdentificacionImpositiva] VARCHAR(25) NULL,
+  PRIMARY KEY ([Codigo])
+);
+CREATE TABLE IF NOT EXISTS [UnidadesProductos] (
+  [Producto] VARCHAR(25) NOT NULL,
+  [Unidad] INT NOT NULL,
+  [Cantidad] DOUBLE NULL,
+  PRIMARY KEY ([Producto], [Unidad])
 );
