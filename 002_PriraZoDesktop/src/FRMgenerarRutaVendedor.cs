@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PriraZo.Negocio;
-using ServicioExportador;
-using ServicioSincronizador;
+using static ServicioSincronizador.ServicioSincronizador;
 using System.Net.Mail;
 using System.Net.Sockets;
 
@@ -310,7 +309,7 @@ namespace PriraZo.Desktop
 
                 // A failed transmission is reported by mail and not rethrown. The result message
                 // below is still shown.
-                Correo.EnviarCorreo(ConfiguracionDesktop.ConfiguracionCorreo(), Correo.Destinatarios.Normal, "ERROR en la generación de ruta", "Error al generar la ruta " + modoAcceso + " para el vendedor: " +
+                Correo.EnviarCorreo(ConfiguracionDesktop.ConfiguracionCorreo(), "ERROR en la generación de ruta", "Error al generar la ruta " + modoAcceso + " para el vendedor: " +
                     VendedorActual.Codigo.Trim() + " - " + VendedorActual.Nombre.Trim() + ". " + ex.Message);
             }
 

@@ -45,6 +45,12 @@ namespace PriraZo.Desktop
             AgregarMenu(erp, "TSMIcuentasClientes", "Cuentas de clientes", () => new FRMcuentasClientes());
             AgregarMenu(erp, "TSMIatributosProductosVendedor", "Atributos de productos por vendedor", () => new FRMatributosProductosVendedor());
             AgregarMenu(erp, "TSMInotasCreditoProntoPago", "Notas de crédito por pronto pago", () => new FRMnotasCreditoProntoPago());
+            ToolStripDropDownButton sincronizacion = AgregarGrupo("TSDsincronizacion", "Sincronización");
+            AgregarMenu(sincronizacion, "TSMIgeneradorAutomatico", "Generar rutas y procesar lotes", () => new FRMgeneradorAutomatico());
+            AgregarMenu(sincronizacion, "TSMIsincronizacionImagenes", "Sincronizar imágenes", () => new FRMsincronizacionImagenes());
+            ToolStripDropDownButton servicios = AgregarGrupo("TSDservicios", "Servicios");
+            AgregarMenu(servicios, "TSMIservicioExportador", "Servicio exportador Bas Cs - PriraZo", () => new FRMservicioExportadorBasCsPriraZo());
+            AgregarMenu(servicios, "TSMIservicioImportador", "Servicio importador PriraZo - Bas Cs", () => new FRMservicioImportadorPriraZoBasCs());
         }
 
         public ToolStripDropDownButton AgregarGrupo(string nombre, string texto)

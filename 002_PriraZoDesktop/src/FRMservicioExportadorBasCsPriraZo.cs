@@ -20,7 +20,7 @@ namespace PriraZo.Desktop
         {
             try
             {
-                ServicioExportador.Log.Escribir("Intentando instalar el servicio exportador.");
+                PriraZo.Negocio.Log.Escribir("Intentando instalar el servicio exportador.");
                 // This warning comes before the installer runs. The folder picked right after
                 // installation is where the settings file gets written, so it has to be the folder
                 // the service was installed into.
@@ -48,11 +48,11 @@ namespace PriraZo.Desktop
                 }
                 catch { }
                 EstadoServicio();
-                ServicioExportador.Log.Ok();
+                PriraZo.Negocio.Log.Ok();
             }
             catch (Exception ex)
             {
-                ServicioExportador.Log.Error(ex);
+                PriraZo.Negocio.Log.Error(ex);
             }
         }
 
@@ -121,7 +121,7 @@ namespace PriraZo.Desktop
         {
             try
             {
-                ServicioExportador.Log.Escribir("Intentando iniciar el servicio exportador.");
+                PriraZo.Negocio.Log.Escribir("Intentando iniciar el servicio exportador.");
                 System.ServiceProcess.ServiceController s = new System.ServiceProcess.ServiceController(servicioExportador);
                 // Start returns without waiting for the service to come up, so the label may still
                 // show the pending start. Starting a service that is already running throws, and
@@ -129,11 +129,11 @@ namespace PriraZo.Desktop
                 s.Start();
                 MessageBox.Show("El Servicio Exportador Bas Cs PriraZo ha sido iniciado", "Información");
                 EstadoServicio();
-                ServicioExportador.Log.Ok();
+                PriraZo.Negocio.Log.Ok();
             }
             catch (Exception ex)
             {
-                ServicioExportador.Log.Error(ex);
+                PriraZo.Negocio.Log.Error(ex);
             }
 
         }
@@ -142,18 +142,18 @@ namespace PriraZo.Desktop
         {
             try
             {
-                ServicioExportador.Log.Escribir("Intentando detener el servicio exportador.");
+                PriraZo.Negocio.Log.Escribir("Intentando detener el servicio exportador.");
                 System.ServiceProcess.ServiceController s = new System.ServiceProcess.ServiceController(servicioExportador);
                 // Stop also returns at once, so the label may show the pending stop rather than
                 // stopped.
                 s.Stop();
                 MessageBox.Show("El Servicio Exportador Bas Cs PriraZo ha sido detenido", "Información");
                 EstadoServicio();
-                ServicioExportador.Log.Ok();
+                PriraZo.Negocio.Log.Ok();
             }
             catch (Exception ex)
             {
-                ServicioExportador.Log.Error(ex);
+                PriraZo.Negocio.Log.Error(ex);
             }
         }
 
@@ -161,7 +161,7 @@ namespace PriraZo.Desktop
         {
             try
             {
-                ServicioExportador.Log.Escribir("Intentando enviar el archivo de configuración al directorio del servicio exportador.");
+                PriraZo.Negocio.Log.Escribir("Intentando enviar el archivo de configuración al directorio del servicio exportador.");
                 System.ServiceProcess.ServiceController s = new System.ServiceProcess.ServiceController(servicioExportador);
                 // Settings are refused only in the Running state. Paused or pending states let the
                 // copy go ahead.
@@ -174,11 +174,11 @@ namespace PriraZo.Desktop
                     CopiarConfiguracion();
                 }
                 EstadoServicio();
-                ServicioExportador.Log.Ok();
+                PriraZo.Negocio.Log.Ok();
             }
             catch (Exception ex)
             {
-                ServicioExportador.Log.Error(ex);
+                PriraZo.Negocio.Log.Error(ex);
             }
         }
 
@@ -201,7 +201,7 @@ namespace PriraZo.Desktop
             }
             catch (Exception ex)
             {
-                ServicioExportador.Log.Error(ex);
+                PriraZo.Negocio.Log.Error(ex);
             }
         }
 

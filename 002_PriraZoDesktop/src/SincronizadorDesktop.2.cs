@@ -8,7 +8,6 @@ using PriraZo.Discovery;
 using PriraZo.Discv;
 using PriraZo.Negocio;
 using GallavoDal;
-using GallavoDataBase;
 
 namespace PriraZo.Desktop
 {
@@ -30,13 +29,13 @@ namespace PriraZo.Desktop
       string pathEntrada = "";
       int cantidadItems = 0;
       double cotizacionSegundaMoneda = 0.0;
-      PriraZo.Negocio.Ftp ftp = new PriraZo.Negocio.Ftp();
-      ftp.Progreso += new PriraZo.Negocio.Ftp.OnProgreso(this.Ftp_Progreso);
+      Ftp ftp = new Ftp();
+      ftp.Progreso += new Ftp.OnProgreso(this.Ftp_Progreso);
       List<string> agrupacionesVendedor = new List<string>();
       List<string> agrupacionesEnRuta = new List<string>();
       if (vendedor.DirectoriosEnFTP)
       {
-        pathEntrada = this.PathTemp + "ArchivosEntrada\\";
+        pathEntrada = PathTemp + "ArchivosEntrada\\";
         if (!Directory.Exists(pathEntrada))
           Directory.CreateDirectory(pathEntrada);
         // The Substring drops the last character of PathEntrada, so PathEntrada is expected to end
@@ -70,7 +69,7 @@ namespace PriraZo.Desktop
         Log.Escribir("Preparando nueva ruta...");
         ConfiguracionDesktop configuracionDesktopLeida = ConfiguracionDesktop.Leer();
         Log.Escribir("Verificando vendedor cabecera");
-        this.VerificarVendedorCabecera(vendedor);
+        VerificarVendedorCabecera(vendedor);
         // The Discovery branch writes the input TXT files itself before the common import below,
         // so the imports read what it generated.
         if (configuracionDesktopLeida.UsaRutasDiscv)
@@ -3008,13 +3007,13 @@ namespace PriraZo.Desktop
         if (BasCs != null)
           BasCs.Connection.Close();
         Conexion.Actual = conexionActual;
-        this.PrepararDirectorioTemporal();
+        PrepararDirectorioTemporal();
         // Android gets a ".db" file and other devices get a ".zip". The open transaction is passed
         // along, so uncommitted rows are packaged.
         if (vendedor.UsaAndroid)
-          Conexion.CrearZipAndroidDesdeTablas(Conexion.Actual.DataBase.Connection, Conexion.Actual.PathBaseDatos + ".db", this.PathTemp, configuracionDesktopLeida.PathLogoEmpresa, false, vendedor.VersionAppMovil, Conexion.Actual.DataBase.Transaction);
+          Conexion.CrearZipAndroidDesdeTablas(Conexion.Actual.DataBase.Connection, Conexion.Actual.PathBaseDatos + ".db", PathTemp, configuracionDesktopLeida.PathLogoEmpresa, false, vendedor.VersionAppMovil, Conexion.Actual.DataBase.Transaction);
         else
-          Conexion.CrearZipDesdeTablas(Conexion.Actual.DataBase.Connection, Conexion.Actual.PathBaseDatos + ".zip", this.PathTemp, configuracionDesktopLeida.PathLogoEmpresa, configuracionDesktopLeida.UtilizarANSIenFechas, Conexion.Actual.DataBase.Transaction);
+          Conexion.CrearZipDesdeTablas(Conexion.Actual.DataBase.Connection, Conexion.Actual.PathBaseDatos + ".zip", PathTemp, configuracionDesktopLeida.PathLogoEmpresa, configuracionDesktopLeida.UtilizarANSIenFechas, Conexion.Actual.DataBase.Transaction);
         Log.Escribir("Eliminar base de datos de salida");
         // The old route file is deleted before the package is renamed to its name, because
         // File.Move fails if the target exists.

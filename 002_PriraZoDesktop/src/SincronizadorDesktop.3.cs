@@ -285,7 +285,7 @@ namespace PriraZo.Desktop
                             tabla.Columns.Add(campo);
                         }
                         Log.Escribir("Lee la tabla de clientes del lote");
-                        reader = ClienteTemporal.Tabla(ClienteTemporal.EstadosRuta.Transmitido, "Idi");
+                        reader = ClienteTemporal.Tabla(ClienteTemporal.EstadosRuta.Todos, "Idi");
                         Log.Ok();
                         cantidad = 0;
                         while (reader.Read())
@@ -2290,7 +2290,7 @@ namespace PriraZo.Desktop
                         if (configuracion.ArchivosSalidaZip)
                         {
                             Log.Escribir("Zipear los archivos de salida");
-                            ZipForge archiver = new ZipForge();
+                            ComponentAce.Compression.ZipForge.ZipForge archiver = new ComponentAce.Compression.ZipForge.ZipForge();
                             // Zips every .txt in the folder, stored without paths. The text files
                             // are then deleted, so only the zip remains.
                             System.IO.StreamWriter sw = new System.IO.StreamWriter(p);

@@ -1,11 +1,9 @@
-using Excel = Microsoft.Office.Interop.Excel;
 using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using PriraZo.Discovery;
-using MySql.Data.MySqlClient;
 using System.Data.Sql;
 using Microsoft.VisualBasic.Devices;
 using System.Data.SqlClient;
@@ -15,7 +13,6 @@ using ServicioSincronizador;
 using PriraZo.Discv;
 using System.Data.Linq;
 using System.Data;
-using Ionic.Zip;
 
 namespace PriraZo.Desktop
 {
