@@ -41,6 +41,12 @@ namespace PriraZo.Desktop
             ToolStripDropDownButton fuerzaVentas = AgregarGrupo("TSDfuerzaVentas", "Fuerza de ventas");
             AgregarMenu(fuerzaVentas, "TSMIvendedoresCabecera", "Vendedores cabecera", () => new FRMvendedoresCabecera());
             AgregarMenu(fuerzaVentas, "TSMImensajesVendedor", "Mensajes para vendedores", () => new FRMmensajesVendedor());
+            ToolStripDropDownButton promociones = AgregarGrupo("TSDpromociones", "Promociones");
+            AgregarMenu(promociones, "TSMIagrupacionesProductos", "Agrupaciones de productos", () => new FRMagrupacionesProductos());
+            AgregarMenu(promociones, "TSMIconsultaAgrupaciones", "Consulta de agrupaciones", () => new FRMconsultaAgrupaciones());
+            ToolStripDropDownButton encuestas = AgregarGrupo("TSDencuestas", "Encuestas");
+            AgregarMenu(encuestas, "TSMIencuestas", "Encuestas", () => new FRMencuestas());
+            AgregarMenu(encuestas, "TSMIencuestasVendedores", "Encuestas de los vendedores", () => new FRMencuestasVendedores());
             ToolStripDropDownButton erp = AgregarGrupo("TSDerp", "ERP");
             AgregarMenu(erp, "TSMIcuentasClientes", "Cuentas de clientes", () => new FRMcuentasClientes());
             AgregarMenu(erp, "TSMIatributosProductosVendedor", "Atributos de productos por vendedor", () => new FRMatributosProductosVendedor());
