@@ -118,7 +118,8 @@ namespace ServicioSincronizador
                 stream.Close();
             }
 
-            return retval.ToString().Split("\r\n".ToCharArray());
+            // Servers that name the listed folder in each line ("entrada/Clientes.txt") give the bare names too.
+            return retval.ToString().Split("\r\n".ToCharArray()).Select(n => n.Substring(n.LastIndexOf('/') + 1)).ToArray();
 
 
         }

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using Ionic.Zip;
 using PriraZo.Negocio;
 using Xunit;
 using static PriraZo.Tests.Sincronizador.Sincronizador;
@@ -23,6 +25,53 @@ namespace PriraZo.Tests.Sincronizador
             Assert.Equal(1, Filas("LotesProcesados", "Vendedor = 'V1' AND Lote = 1"));
             Assert.True(File.Exists(Compartido + "Backup/V1/" + Conexion.NombreArchivoSalida(1)));
             Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(1)));
+        }
+    
+        [Fact]
+        public void UnaPasadaProcesaElLoteDelVendedorEnElServicioWeb()
+        {
+            Preparar(ftp: false, webService: true);
+            var servicio = new ServicioPriraZo(UrlWebService);
+            servicio.SubirArchivo(Conexion.NombreArchivoSalida(1), File.ReadAllBytes(Lote()), "t_sinc\\");
+
+            Pasada();
+
+            Assert.Equal(1, Filas("Pedidos", "Numero = 7"));
+            Assert.Equal(1, Filas("LineasRecibosPagos", "MedioPago = 'EF' AND Importe = 150"));
+            Assert.True(File.Exists(Compartido + "Backup/V1/" + Conexion.NombreArchivoSalida(1)));
+            Assert.Empty(servicio.ListarArchivos("t_sinc\\", "*.sdf"));
+        }
+
+        [Fact]
+        public void UnaPasadaArmaLaRutaPedidaConLosClientesYProductosDelVendedorYLaDejaEnSuFtp()
+        {
+            Preparar(ftp: true, webService: false);
+            File.WriteAllText(Ftp + "entrada/Clientes.txt",
+                "101|0|C1|0|Almacen Uno|1|ResponsableInscripto|CUIT|20-1|CTD|L1||0||1|1000|0|0|Calle 1|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n" +
+                "102|0|C2|0|Kiosco Dos|2|ConsumidorFinal|DNI|30|CTD|L1||0||1|500|0|0|Calle 2|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n");
+            File.WriteAllText(Ftp + "entrada/Productos.txt", "P1||Yerba 1kg|Almacen|UNIDAD|||1|1|21|0|0|0|100|UnidadMedida1|||||0|\r\n");
+            File.WriteAllText(Ftp + "entrada/ruta_nueva.txt", "");
+
+            Pasada();
+
+            string ruta = Ftp + "EntradaPPC.sdf";
+            Assert.True(File.Exists(ruta));
+            Assert.False(File.Exists(Ftp + "entrada/ruta_nueva.txt"));
+            using (ZipFile paquete = ZipFile.Read(ruta))
+            {
+                Assert.Equal(new[] { "C1", "C2" }, Tabla(paquete, "Clientes.txt", "Codigo"));
+                Assert.Equal(new[] { "Yerba 1kg" }, Tabla(paquete, "Productos.txt", "Descripcion"));
+            }
+        }
+
+        /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>
+        static string[] Tabla(ZipFile paquete, string archivo, string columna)
+        {
+            using (var lector = new StreamReader(paquete[archivo].OpenReader()))
+            {
+                int indice = System.Array.IndexOf(lector.ReadLine().Split('|'), columna);
+                return lector.ReadToEnd().Split(new[] { "\r\n", "\n" }, System.StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('|')[indice]).ToArray();
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace PriraZo.Tests.Sincronizador
         public static string Compartido => Carpeta + "compartido/";
         public static string Ftp => Path.Combine(Environment.GetEnvironmentVariable("PRIRAZO_RUN") ?? "/tmp/prirazo-run", "ftp", "t_sinc") + "/";
         static string ServidorFtp => "127.0.0.1:" + (Environment.GetEnvironmentVariable("FTP_PORT") ?? "2121");
-        static string UrlWebService => "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("WS_PORT") ?? "8090") + "/ServicioPriraZo.asmx";
+        public static string UrlWebService => "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("WS_PORT") ?? "8090") + "/ServicioPriraZo.asmx";
 
         static Sincronizador()
         {
@@ -49,7 +49,7 @@ namespace PriraZo.Tests.Sincronizador
             Cerrar();
             foreach (string carpeta in new[] { Carpeta, Ftp })
                 if (Directory.Exists(carpeta)) Directory.Delete(carpeta, true);
-            foreach (string carpeta in new[] { Datos, Compartido, Ftp + "entrada", Ftp + "salida" })
+            foreach (string carpeta in new[] { Datos, Compartido, Ftp + "entrada", Ftp + "salida", Carpeta + "entrada", Carpeta + "salida" })
                 Directory.CreateDirectory(carpeta);
             Process.Start("chmod", "-R 777 " + Ftp).WaitForExit();
             Environment.CurrentDirectory = Carpeta;
@@ -63,7 +63,8 @@ namespace PriraZo.Tests.Sincronizador
             new PriraZo.Negocio.Vendedor
             {
                 Codigo = Vendedor, Nombre = "Vendedor uno", ServidorFTP = ftp ? ServidorFtp : "", UsuarioFTP = "anonymous", ClaveFTP = "x",
-                ModoPasivoFTP = true, DirectoriosEnFTP = true, PathFTP = "t_sinc/", PathEntrada = "t_sinc/entrada/", PathSalida = "t_sinc/salida/",
+                ModoPasivoFTP = true, DirectoriosEnFTP = ftp, PathFTP = "t_sinc/",
+                PathEntrada = ftp ? "t_sinc/entrada/" : Carpeta + "entrada/", PathSalida = ftp ? "t_sinc/salida/" : Carpeta + "salida/",
                 UrlWebService = webService ? UrlWebService : "", PathWebService = "t_sinc\\"
             }.Guardar();
             new MedioPago { Codigo = "EF", Descripcion = "Efectivo" }.Guardar();
