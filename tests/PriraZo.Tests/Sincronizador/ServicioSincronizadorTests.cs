@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using Ionic.Zip;
+using PriraZo.Tests.Common;
 using PriraZo.Negocio;
 using Xunit;
 using static PriraZo.Tests.Sincronizador.Sincronizador;
@@ -64,6 +65,40 @@ namespace PriraZo.Tests.Sincronizador
             }
         }
 
+        [Fact]
+        public void UnLoteQueFallaQuedaEnErroresYSeAvisaPorCorreo()
+        {
+            using (var smtp = new SmtpSink())
+            {
+                Preparar(ftp: true, webService: false, puertoSmtp: smtp.Puerto);
+                File.WriteAllText(Ftp + Conexion.NombreArchivoSalida(2), "no es un lote");
+
+                Pasada();
+
+                Assert.True(File.Exists(Compartido + "Errores/V1/" + Conexion.NombreArchivoSalida(2)));
+                Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(2)));
+                Assert.Equal(0, Filas("LotesProcesados"));
+                string correo = Assert.Single(smtp.Mensajes);
+                Assert.Contains("central@prirazo.test", correo);
+                Assert.Contains("Error al procesar el lote para el vendedor: V1", SmtpSink.Texto(correo));
+            }
+        }
+
+        [Fact]
+        public void UnLoteDeUnaVersionAnteriorRecibeLosCamposQueLeFaltan()
+        {
+            Preparar(ftp: true, webService: false);
+            Sincronizador.VersionAppMovil("2.1");
+            string lote = Lote(conDevolucion: true);
+            QuitarColumnas(lote, "LineasDevoluciones.txt", "IdiUnidad", "Unidad");
+            File.Copy(lote, Ftp + Conexion.NombreArchivoSalida(1));
+
+            Pasada();
+
+            // A return line of a 2.1 handheld has no unit of its own (IdiUnidad -1).
+            Assert.Equal(1, Filas("LineasDevoluciones", "Producto = 'P2' AND IdiUnidad = -1"));
+        }
+
         /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>
         static string[] Tabla(ZipFile paquete, string archivo, string columna)
         {
@@ -71,6 +106,21 @@ namespace PriraZo.Tests.Sincronizador
             {
                 int indice = System.Array.IndexOf(lector.ReadLine().Split('|'), columna);
                 return lector.ReadToEnd().Split(new[] { "\r\n", "\n" }, System.StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('|')[indice]).ToArray();
+            }
+        }
+    
+        /// <summary>Drops columns from a table file of a lot, as a handheld of an earlier version writes it.</summary>
+        static void QuitarColumnas(string lote, string archivo, params string[] columnas)
+        {
+            using (ZipFile paquete = ZipFile.Read(lote))
+            {
+                string[] lineas;
+                using (var lector = new StreamReader(paquete[archivo].OpenReader()))
+                    lineas = lector.ReadToEnd().Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+                int[] quedan = Enumerable.Range(0, lineas[0].Split('|').Length).Where(i => !columnas.Contains(lineas[0].Split('|')[i])).ToArray();
+                string texto = string.Join("\r\n", lineas.Select(l => string.Join("|", quedan.Select(i => l.Split('|')[i])))) + "\r\n";
+                paquete.UpdateEntry(archivo, texto);
+                paquete.Save();
             }
         }
     }

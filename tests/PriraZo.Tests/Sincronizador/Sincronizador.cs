@@ -112,10 +112,10 @@ namespace PriraZo.Tests.Sincronizador
 
         /// <summary>
         /// A lot as the seller's handheld makes it: lot 1 of a new handheld database holding one visit
-        /// with an order of one line and an advance receipt paid in cash, packed by Sincronizacion.Generar
+        /// with an order of one line and an advance receipt paid in cash (and a return of one line), packed by Sincronizacion.Generar
         /// into a file named as the service looks for it.
         /// </summary>
-        public static string Lote()
+        public static string Lote(bool conDevolucion = false)
         {
             Cerrar();
             Conexion dispositivo = new Conexion { TipoConexion = Conexion.TiposConexion.SQLCE, PathAplicacion = Carpeta + "dispositivo/", BaseDatos = "EntradaPPC" };
@@ -137,11 +137,27 @@ namespace PriraZo.Tests.Sincronizador
             var recibo = new Recibo(visita) { Numero = 3, Anticipo = 150 };
             recibo.Guardar();
             new Recibo.LineaReciboPago(recibo) { MedioPago = "EF", Importe = 150 }.Guardar();
+            if (conDevolucion)
+            {
+                var devolucion = new Devolucion(visita) { Numero = 4 };
+                devolucion.Guardar();
+                new Devolucion.LineaDevolucion(devolucion) { Producto = "P2", CantidadUnidadMedida1 = 1, IdiUnidad = 3 }.Guardar();
+            }
 
             string lote = Carpeta + Conexion.NombreArchivoSalida(1);
             Sincronizacion.Generar(1, lote);
             Cerrar();
             return lote;
+        }
+
+        /// <summary>Saves the version of the application the seller's handheld runs.</summary>
+        public static void VersionAppMovil(string version)
+        {
+            Servidor();
+            PriraZo.Negocio.Vendedor vendedor = PriraZo.Negocio.Vendedor.Buscar(Vendedor);
+            vendedor.VersionAppMovil = version;
+            vendedor.Guardar();
+            Cerrar();
         }
 
         /// <summary>One pass of the service, as its timer runs it: search, then process what was found.</summary>
