@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using GallavoDal;
 
 namespace PriraZo.Negocio
@@ -315,13 +316,14 @@ namespace PriraZo.Negocio
 
         /// <summary>
         /// As Tabla(estado, columnas), restricted to the clients whose campoFiltrar equals
-        /// valorFiltrar (e.g. "Vendedor" and a seller's code).
+        /// valorFiltrar (e.g. "Vendedor" and a seller's code). The first column is a parameter of its
+        /// own, so that Tabla(estado, "Idi", "Nombre") still asks for two columns.
         /// </summary>
-        public static IDataReader Tabla(EstadosRuta estado, string campoFiltrar, string valorFiltrar, params string[] columnas)
+        public static IDataReader Tabla(EstadosRuta estado, string campoFiltrar, string valorFiltrar, string columna, params string[] columnas)
         {
             IDbDataParameter parametro = Conexion.Actual.DataBase.ParameterFromField(typeof(Cliente), campoFiltrar, valorFiltrar);
 
-            return Conexion.Actual.EjecutarResultSet("SELECT " + string.Join(", ", columnas) + " FROM " + NombreTabla +
+            return Conexion.Actual.EjecutarResultSet("SELECT " + string.Join(", ", new[] { columna }.Concat(columnas)) + " FROM " + NombreTabla +
                 " WHERE " + campoFiltrar + " = " + parametro.ParameterName + FiltroEstado(estado, " AND ") + " ORDER BY Secuencia, Idi", parametro);
         }
 
