@@ -47,6 +47,10 @@ namespace PriraZo.Desktop
             ToolStripDropDownButton encuestas = AgregarGrupo("TSDencuestas", "Encuestas");
             AgregarMenu(encuestas, "TSMIencuestas", "Encuestas", () => new FRMencuestas());
             AgregarMenu(encuestas, "TSMIencuestasVendedores", "Encuestas de los vendedores", () => new FRMencuestasVendedores());
+            ToolStripDropDownButton clientes = AgregarGrupo("TSDclientes", "Clientes");
+            AgregarMenu(clientes, "TSMIconsultaClientes", "Consulta de clientes", () => new FRMconsultaClientes());
+            AgregarMenu(clientes, "TSMImapaClientes", "Mapa de clientes", () => new FRMmapaClientes());
+            AgregarMenu(clientes, "TSMIadministracionEcheq", "Administración de echeqs", () => new FRMadministracionEcheq());
             ToolStripDropDownButton erp = AgregarGrupo("TSDerp", "ERP");
             AgregarMenu(erp, "TSMIcuentasClientes", "Cuentas de clientes", () => new FRMcuentasClientes());
             AgregarMenu(erp, "TSMIatributosProductosVendedor", "Atributos de productos por vendedor", () => new FRMatributosProductosVendedor());
