@@ -126,7 +126,6 @@ namespace ServicioSincronizador
         protected override void OnStop()
         {
             DejarProcesarDatos();
-            Stop();
         }
         #endregion
 

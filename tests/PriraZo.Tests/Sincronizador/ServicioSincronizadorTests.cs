@@ -99,6 +99,25 @@ namespace PriraZo.Tests.Sincronizador
             Assert.Equal(1, Filas("LineasDevoluciones", "Producto = 'P2' AND IdiUnidad = -1"));
         }
 
+        [Fact]
+        public void AlIniciarTomaElArchivoDeBloqueoYProgramaLasBusquedasYAlDetenerseLoLibera()
+        {
+            Preparar(ftp: true, webService: false);
+            string bloqueo = Compartido + "ProcesandoDatos.iwpc";
+
+            var servicio = Iniciar(out System.Timers.Timer temporizador);
+            Assert.True(File.Exists(bloqueo));
+            Assert.True(temporizador.Enabled);
+            Assert.Equal(5 * 60000, temporizador.Interval);
+
+            // Another start while the lock is taken (the desktop is generating routes) does not schedule.
+            Iniciar(out System.Timers.Timer otro);
+            Assert.False(otro.Enabled);
+
+            Detener(servicio);
+            Assert.False(File.Exists(bloqueo));
+        }
+
         /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>
         static string[] Tabla(ZipFile paquete, string archivo, string columna)
         {

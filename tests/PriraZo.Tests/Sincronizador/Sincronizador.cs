@@ -46,6 +46,8 @@ namespace PriraZo.Tests.Sincronizador
         /// </summary>
         public static ConfiguracionSincronizador Preparar(bool ftp, bool webService, int puertoSmtp = 25)
         {
+            // Timers a start left running do not wake up during the next tests.
+            foreach (System.Timers.Timer temporizador in temporizadores) temporizador.Dispose();
             Cerrar();
             foreach (string carpeta in new[] { Carpeta, Ftp })
                 if (Directory.Exists(carpeta)) Directory.Delete(carpeta, true);
@@ -158,6 +160,27 @@ namespace PriraZo.Tests.Sincronizador
             vendedor.VersionAppMovil = version;
             vendedor.Guardar();
             Cerrar();
+        }
+
+        /// <summary>
+        /// A new service started as the service host starts it (OnStart), with a timer of its own in
+        /// place of the one it shares, which is handed back.
+        /// </summary>
+        static readonly System.Collections.Generic.List<System.Timers.Timer> temporizadores = new System.Collections.Generic.List<System.Timers.Timer>();
+
+        public static Servicio Iniciar(out System.Timers.Timer temporizador)
+        {
+            temporizador = new System.Timers.Timer();
+            typeof(Servicio).GetField("TIMtemporizador", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, temporizador);
+            Servicio servicio = new Servicio();
+            typeof(Servicio).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servicio, new object[] { new string[0] });
+            temporizadores.Add(temporizador);
+            return servicio;
+        }
+
+        public static void Detener(Servicio servicio)
+        {
+            typeof(Servicio).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servicio, null);
         }
 
         /// <summary>One pass of the service, as its timer runs it: search, then process what was found.</summary>
