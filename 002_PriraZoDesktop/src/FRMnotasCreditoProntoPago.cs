@@ -478,6 +478,9 @@ namespace PriraZo.Desktop
             {
                 conexionICR.Desconectar();
             }
+
+            // Load made Bas the current connection; the program's own (PriraZo) is current again.
+            Conexion.Actual = Conexion.Conexiones[0];
         }
     }
 }

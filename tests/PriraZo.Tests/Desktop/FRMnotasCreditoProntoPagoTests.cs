@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using PriraZo.Desktop;
+using PriraZo.Negocio;
 using PriraZo.Tests.Common;
 using Xunit;
 
@@ -48,6 +49,9 @@ namespace PriraZo.Tests.Desktop
                 // A recorded invoice is not offered again.
                 Buscar(frm, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30));
                 Assert.Empty(comprobantes());
+                // Closing gives the program its own database back.
+                frm.Close();
+                Assert.Same(Conexion.Conexiones[0], Conexion.Actual);
             }
             string[] notas = TestDb.Sql("t_notascredito_icr", "SELECT CODEMP, CODSUC, ETIQUETA, REPLACE(CUERPO, '\\r\\n', '#') FROM ENTRADA ORDER BY IDENTIDAD").Split('\n');
             Assert.Equal(2, notas.Length);
