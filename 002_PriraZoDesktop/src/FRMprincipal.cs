@@ -78,6 +78,10 @@ namespace PriraZo.Desktop
             {
                 using (Form pantalla = crearPantalla())
                     pantalla.ShowDialog(this);
+                // A screen that ends the program (Application.Exit, as the data-path screen does)
+                // has disposed this window; Mono's outer message loop goes on after that, so the
+                // program ends here.
+                if (IsDisposed) Environment.Exit(0);
             };
             grupo.DropDownItems.Add(item);
             return item;

@@ -115,11 +115,11 @@ namespace PriraZo.Datos
 
         /// <summary>
         /// The recorded points of sale of branch <paramref name="sucursal"/> (all when null): CodigoExterno,
-        /// Nombre, Sucursal and the branch's name as Nombre1.
+        /// Nombre and the branch's name (as Nombre1).
         /// </summary>
         public static DataTable ObtenerPuntosDeVenta(string sucursal)
         {
-            string sql = "SELECT P.CodigoExterno, P.Nombre, P.Sucursal, S.Nombre FROM PuntosVentaMercadoPago P INNER JOIN SucursalesMercadoPago S ON S.CodigoExterno = P.Sucursal";
+            string sql = "SELECT P.CodigoExterno, P.Nombre, S.Nombre FROM PuntosVentaMercadoPago P INNER JOIN SucursalesMercadoPago S ON S.CodigoExterno = P.Sucursal";
             if (sucursal == null)
                 return Base().DataTable(sql + " ORDER BY P.Nombre");
             return Base().DataTable(sql + " WHERE P.Sucursal = @Sucursal ORDER BY P.Nombre", Parametro("Sucursal", sucursal));
