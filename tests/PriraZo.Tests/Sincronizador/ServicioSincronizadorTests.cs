@@ -26,6 +26,8 @@ namespace PriraZo.Tests.Sincronizador
             Assert.Equal(1, Filas("LotesProcesados", "Vendedor = 'V1' AND Lote = 1"));
             Assert.True(File.Exists(Compartido + "Backup/V1/" + Conexion.NombreArchivoSalida(1)));
             Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(1)));
+            // What the lot brought, in the files for the ERP in the seller's output folder (no header; Numero is the 4th field).
+            Assert.Equal("7", File.ReadAllLines(Ftp + "salida/Pedidos.txt").Single().Split('|')[3]);
         }
     
         [Fact]
@@ -46,22 +48,31 @@ namespace PriraZo.Tests.Sincronizador
         [Fact]
         public void UnaPasadaArmaLaRutaPedidaConLosClientesYProductosDelVendedorYLaDejaEnSuFtp()
         {
-            Preparar(ftp: true, webService: false);
-            File.WriteAllText(Ftp + "entrada/Clientes.txt",
-                "101|0|C1|0|Almacen Uno|1|ResponsableInscripto|CUIT|20-1|CTD|L1||0||1|1000|0|0|Calle 1|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n" +
-                "102|0|C2|0|Kiosco Dos|2|ConsumidorFinal|DNI|30|CTD|L1||0||1|500|0|0|Calle 2|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n");
-            File.WriteAllText(Ftp + "entrada/Productos.txt", "P1||Yerba 1kg|Almacen|UNIDAD|||1|1|21|0|0|0|100|UnidadMedida1|||||0|\r\n");
-            File.WriteAllText(Ftp + "entrada/ruta_nueva.txt", "");
-
-            Pasada();
-
-            string ruta = Ftp + "EntradaPPC.sdf";
-            Assert.True(File.Exists(ruta));
-            Assert.False(File.Exists(Ftp + "entrada/ruta_nueva.txt"));
-            using (ZipFile paquete = ZipFile.Read(ruta))
+            using (var smtp = new SmtpSink())
             {
-                Assert.Equal(new[] { "C1", "C2" }, Tabla(paquete, "Clientes.txt", "Codigo"));
-                Assert.Equal(new[] { "Yerba 1kg" }, Tabla(paquete, "Productos.txt", "Descripcion"));
+                var configuracion = Preparar(ftp: true, webService: false, puertoSmtp: smtp.Puerto);
+                configuracion.ParaVencimientoCAI = "administracion@prirazo.test";
+                configuracion.DiasVencimientoCAI = 10;
+                Guardar(configuracion);
+                CambiarVendedor(v => { v.CAI = "12345678901234"; v.VencimientoCAI = System.DateTime.Today.AddDays(3); });
+                File.WriteAllText(Ftp + "entrada/Clientes.txt",
+                    "101|0|C1|0|Almacen Uno|1|ResponsableInscripto|CUIT|20-1|CTD|L1||0||1|1000|0|0|Calle 1|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n" +
+                    "102|0|C2|0|Kiosco Dos|2|ConsumidorFinal|DNI|30|CTD|L1||0||1|500|0|0|Calle 2|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n");
+                File.WriteAllText(Ftp + "entrada/Productos.txt", "P1||Yerba 1kg|Almacen|UNIDAD|||1|1|21|0|0|0|100|UnidadMedida1|||||0|\r\n");
+                File.WriteAllText(Ftp + "entrada/ruta_nueva.txt", "");
+
+                Pasada();
+
+                string ruta = Ftp + "EntradaPPC.sdf";
+                Assert.True(File.Exists(ruta));
+                Assert.False(File.Exists(Ftp + "entrada/ruta_nueva.txt"));
+                using (ZipFile paquete = ZipFile.Read(ruta))
+                {
+                    Assert.Equal(new[] { "C1", "C2" }, Tabla(paquete, "Clientes.txt", "Codigo"));
+                    Assert.Equal(new[] { "Yerba 1kg" }, Tabla(paquete, "Productos.txt", "Descripcion"));
+                }
+                // The seller's C.A.I. expires within the warning days: a notice goes out.
+                Assert.Contains("Faltan 3 d", SmtpSink.Texto(Assert.Single(smtp.Mensajes)));
             }
         }
 
@@ -88,7 +99,7 @@ namespace PriraZo.Tests.Sincronizador
         public void UnLoteDeUnaVersionAnteriorRecibeLosCamposQueLeFaltan()
         {
             Preparar(ftp: true, webService: false);
-            Sincronizador.VersionAppMovil("2.1");
+            CambiarVendedor(v => v.VersionAppMovil = "2.1");
             string lote = Lote(conDevolucion: true);
             QuitarColumnas(lote, "LineasDevoluciones.txt", "IdiUnidad", "Unidad");
             File.Copy(lote, Ftp + Conexion.NombreArchivoSalida(1));
@@ -116,6 +127,23 @@ namespace PriraZo.Tests.Sincronizador
 
             Detener(servicio);
             Assert.False(File.Exists(bloqueo));
+        }
+
+        [Fact]
+        public void ConSalidaComprimidaLosArchivosDelLoteVanEnUnZip()
+        {
+            var configuracion = Preparar(ftp: true, webService: false);
+            configuracion.ArchivosSalidaZip = true;
+            Guardar(configuracion);
+            File.Copy(Lote(), Ftp + Conexion.NombreArchivoSalida(1));
+
+            Pasada();
+
+            string zip = Assert.Single(Directory.GetFiles(Ftp + "salida"));
+            Assert.EndsWith("_1.zip", zip);
+            using (ZipFile salida = ZipFile.Read(zip))
+            using (var pedidos = new StreamReader(salida["Pedidos.txt"].OpenReader()))
+                Assert.Equal("7", pedidos.ReadLine().Split('|')[3]);
         }
 
         /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>

@@ -80,13 +80,18 @@ namespace PriraZo.Tests.Sincronizador
             configuracion._ConfiguracionPalActual.Vendedores.Add(Vendedor);
             configuracion._ConfiguracionPalActual.MonitorearFtp = ftp;
             configuracion._ConfiguracionPalActual.MonitorearWebService = webService;
-            ConfiguracionSincronizador.Guardar(configuracion);
-            // Set as OnStart sets it (through reflection: the service's statics must not be touched
-            // before its class has read PathDatos.cfg).
-            ConfiguracionSincronizador leida = ConfiguracionSincronizador.Leer();
-            typeof(Servicio).GetField("configuracionLeida").SetValue(null, leida);
+            // Given to the service as OnStart gives it (through reflection: the service's statics must not be
+            // touched before its class has read PathDatos.cfg).
+            Guardar(configuracion);
             Cerrar();
-            return leida;
+            return configuracion;
+        }
+
+        /// <summary>Saves changed settings and gives them to the service, as a restart would.</summary>
+        public static void Guardar(ConfiguracionSincronizador configuracion)
+        {
+            ConfiguracionSincronizador.Guardar(configuracion);
+            typeof(Servicio).GetField("configuracionLeida").SetValue(null, ConfiguracionSincronizador.Leer());
         }
 
         /// <summary>The PriraZo database as the current connection.</summary>
@@ -152,12 +157,12 @@ namespace PriraZo.Tests.Sincronizador
             return lote;
         }
 
-        /// <summary>Saves the version of the application the seller's handheld runs.</summary>
-        public static void VersionAppMovil(string version)
+        /// <summary>Changes the seller's data, saved as the desktop saves it.</summary>
+        public static void CambiarVendedor(Action<PriraZo.Negocio.Vendedor> cambio)
         {
             Servidor();
             PriraZo.Negocio.Vendedor vendedor = PriraZo.Negocio.Vendedor.Buscar(Vendedor);
-            vendedor.VersionAppMovil = version;
+            cambio(vendedor);
             vendedor.Guardar();
             Cerrar();
         }
