@@ -36,16 +36,17 @@ namespace PriraZo.Tests.Common
                     vistos[modal] = DateTime.Now;
                     string texto = modal.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(modal) as string;
                     if (texto != null) mensajes.Add(texto);
-                    try
+                    Action<Form> respuesta = siguiente < respuestas.Length && error == null ? respuestas[siguiente++] : f => f.DialogResult = DialogResult.Cancel;
+                    // Answered after this tick, so that the timer goes on ticking for a window the answer opens.
+                    modal.BeginInvoke((Action)(() =>
                     {
-                        if (siguiente < respuestas.Length && error == null) respuestas[siguiente++](modal);
-                        else modal.DialogResult = DialogResult.Cancel;
-                    }
-                    catch (Exception ex)
-                    {
-                        error = error ?? ex;
-                        modal.DialogResult = DialogResult.Cancel;
-                    }
+                        try { respuesta(modal); }
+                        catch (Exception ex)
+                        {
+                            error = error ?? ex;
+                            modal.DialogResult = DialogResult.Cancel;
+                        }
+                    }));
                 };
                 timer.Start();
                 accion();
