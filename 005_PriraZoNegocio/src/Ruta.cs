@@ -77,7 +77,20 @@ namespace PriraZo.Negocio
 
             Ruta ruta = new Ruta();
             ruta.Xml = texto.ToString();
-            ruta.Guardar();
+
+            // On a server the route's database is the temporary one beside it (<BaseDatos>_Temp, open
+            // among the connections while a route is built), whose tables make the package.
+            Conexion actual = Conexion.Actual;
+            Conexion deRuta = actual.EsServidor ? Conexion.Conexiones.Find(c => c != actual && c.BaseDatos == actual.BaseDatos + "_Temp") : null;
+            if (deRuta != null) Conexion.Actual = deRuta;
+            try
+            {
+                ruta.Guardar();
+            }
+            finally
+            {
+                Conexion.Actual = actual;
+            }
         }
 
         /// <summary>

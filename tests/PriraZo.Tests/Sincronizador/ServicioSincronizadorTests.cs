@@ -53,7 +53,17 @@ namespace PriraZo.Tests.Sincronizador
                 var configuracion = Preparar(ftp: true, webService: false, puertoSmtp: smtp.Puerto);
                 configuracion.ParaVencimientoCAI = "administracion@prirazo.test";
                 configuracion.DiasVencimientoCAI = 10;
+                // The exchange rate comes from the ERP: the newest value of the second currency's index.
+                configuracion.ServidorBAS = TestDb.Servidor;
+                configuracion.BaseDatosBAS = "t_sincronizador_bas";
+                configuracion.AutenticacionSQLBAS = true;
+                configuracion.UsuarioBAS = TestDb.Usuario;
+                configuracion.ContraseñaBAS = TestDb.Contraseña;
+                configuracion.DescripcionSegundaMoneda = "DOLAR";
                 Guardar(configuracion);
+                TestDb.Create("t_sincronizador_bas", "stubs/SqlServer/sql/BAS.sql");
+                TestDb.Sql("t_sincronizador_bas", "INSERT INTO TABLAS (CODTAB, NOMBRE, TIPO, ACTUCOT, DECIMALES, FACTOR, BASEREDONDEO) VALUES (5, 'DOLAR', 'M', 'S', 2, 1, 0);" +
+                    "INSERT INTO INDICES (CODTAB, FECHA, VALOR) VALUES (5, '2025-01-01', 800), (5, '2026-01-01', 950.5);");
                 CambiarVendedor(v => { v.CAI = "12345678901234"; v.VencimientoCAI = System.DateTime.Today.AddDays(3); });
                 File.WriteAllText(Ftp + "entrada/Clientes.txt",
                     "101|0|C1|0|Almacen Uno|1|ResponsableInscripto|CUIT|20-1|CTD|L1||0||1|1000|0|0|Calle 1|Ciudad|1000|BA|||D1||V1||||||||||||0|0\r\n" +
@@ -70,6 +80,8 @@ namespace PriraZo.Tests.Sincronizador
                 {
                     Assert.Equal(new[] { "C1", "C2" }, Tabla(paquete, "Clientes.txt", "Codigo"));
                     Assert.Equal(new[] { "Yerba 1kg" }, Tabla(paquete, "Productos.txt", "Descripcion"));
+                    using (var rutas = new StreamReader(paquete["Rutas.txt"].OpenReader()))
+                        Assert.Contains("<Cotizacion>950.5</Cotizacion>", rutas.ReadToEnd());
                 }
                 // The seller's C.A.I. expires within the warning days: a notice goes out.
                 Assert.Contains("Faltan 3 d", SmtpSink.Texto(Assert.Single(smtp.Mensajes)));
