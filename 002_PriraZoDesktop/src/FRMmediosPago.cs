@@ -11,6 +11,7 @@ namespace PriraZo.Desktop
         public FRMmediosPago()
             : base(new MedioPago())
         {
+            Name = "FRMmediosPago";
             Text = "Medios de Pago";
         }
 
