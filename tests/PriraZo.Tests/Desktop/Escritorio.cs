@@ -78,6 +78,21 @@ namespace PriraZo.Tests.Desktop
             return vistas;
         }
 
+        /// <summary>
+        /// Application.Exit outside a message loop leaves, under Mono, its quit message pending, and the
+        /// next dialog would end at once on it; a short dialog takes it (or closes itself).
+        /// </summary>
+        public static void TomarSalidaPendiente()
+        {
+            using (var form = new Form())
+            using (var reloj = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                reloj.Tick += (s, e) => form.Close();
+                reloj.Start();
+                form.ShowDialog();
+            }
+        }
+
         /// <summary>Answers a dialog (a message box too) with <paramref name="resultado"/>, which closes it.</summary>
         public static void Responder(Form form, DialogResult resultado)
         {

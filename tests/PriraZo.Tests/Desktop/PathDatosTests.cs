@@ -21,6 +21,7 @@ namespace PriraZo.Tests.Desktop
                     Escritorio.Campo<TextBox>(pantalla, cajas[i]).Text = @"D:\PriraZo\" + i + @"\";
 
                 var vistas = Escritorio.Atender(() => Escritorio.Clic(pantalla, "BTNaceptar"), f => Escritorio.Responder(f, DialogResult.OK));
+                Escritorio.TomarSalidaPendiente();
                 Assert.Single(vistas);
 
                 PathDatosAplicacion leido = PathDatosAplicacion.Leer(Path.Combine(escritorio.Carpeta, PathDatosAplicacion.PathArchivoDesktop));
