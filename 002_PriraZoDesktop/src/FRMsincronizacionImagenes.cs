@@ -35,7 +35,7 @@ namespace PriraZo.Desktop
             try
             {
                 ConfiguracionDesktop config = ConfiguracionDesktop.Leer();
-                string ConnectionString = String.Format("Data Source = {0} ; Initial Catalog = {1} ; User ID = {2}; Password = {3}; Asynchronous Processing = True; Connection Timeout = 60", config.Servidor, config.BaseDatos, config.Usuario, config.Contraseña);
+                string ConnectionString = String.Format("Data Source = {0} ; Initial Catalog = {1} ; User ID = {2}; Password = {3}; Connection Timeout = 60", config.Servidor, config.BaseDatos, config.Usuario, config.Contraseña);
                 PriraZo = new PriraZoDataContext(ConnectionString);
                 PriraZo.Connection.Open();
             }
@@ -308,14 +308,17 @@ namespace PriraZo.Desktop
 
         private void CrearThumbnail(string pathFotos, string imagen)
         {
-            Image fullSizeImage = Image.FromFile(pathFotos + imagen);
+            // GDI+ (libgdiplus under Mono) opens a path itself, where these backslash paths are not
+            // mapped: the image is read and the thumbnail written through streams.
+            Image fullSizeImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(pathFotos + imagen)));
             Image thumb =
                 fullSizeImage.GetThumbnailImage(38, 38, ThumbnailCallback, IntPtr.Zero);
             if (!Directory.Exists(pathFotos + "\\Thumbnail\\"))
             {
                 Directory.CreateDirectory(pathFotos + "\\Thumbnail\\");
             }
-            thumb.Save(pathFotos + "\\Thumbnail\\" + imagen);
+            using (FileStream archivoThumb = File.Create(pathFotos + "\\Thumbnail\\" + imagen))
+                thumb.Save(archivoThumb, System.Drawing.Imaging.ImageFormat.Png);
             // The row is inserted only after both the image and its thumbnail are written.
             GuardarEnBase(pathFotos, imagen);
         }

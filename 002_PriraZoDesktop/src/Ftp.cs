@@ -179,7 +179,8 @@ namespace PriraZo.Desktop
             }
 
             // Regresamos la lista como un areglo
-            return lista.ToString().Split("\r\n".ToCharArray());
+            // Servers that name the listed folder in each line ("entrada/Clientes.txt") give the bare names too.
+            return lista.ToString().Split("\r\n".ToCharArray()).Select(n => n.Substring(n.LastIndexOf('/') + 1)).ToArray();
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 -- PriraZo database tables that the synchronizing service (008) writes with its own SQL and no class
 -- maps (the mapped tables come with 005_PriraZoNegocio/sql/PriraZo.sql or Conexion.CrearBaseDatos).
--- Transmisiones: one row per lot processed, with what it brought (ServicioSincronizador.4.cs).
+-- Transmisiones: one row per lot processed, with what it brought (ServicioSincronizador.4.cs); its columns in
+-- the order the desktop's INSERT without a column list gives them (SincronizadorDesktop.3.cs).
 CREATE TABLE IF NOT EXISTS [Transmisiones] (
   [Idi] INT NOT NULL,
   [Lote] INT NULL,
@@ -9,6 +10,7 @@ CREATE TABLE IF NOT EXISTS [Transmisiones] (
   [Pedidos] INT NULL,
   [Recibos] INT NULL,
   [Devoluciones] INT NULL,
+  [Remitos] INT NULL,
   [Visitas] INT NULL,
   [NoVisitas] INT NULL,
   [ClientesNuevos] INT NULL,
@@ -22,7 +24,6 @@ CREATE TABLE IF NOT EXISTS [Transmisiones] (
   [RecibosHasta] INT NULL,
   [DevolucionesDesde] INT NULL,
   [DevolucionesHasta] INT NULL,
-  [Remitos] INT NULL,
   [RemitosDesde] INT NULL,
   [RemitosHasta] INT NULL,
   PRIMARY KEY ([Idi])

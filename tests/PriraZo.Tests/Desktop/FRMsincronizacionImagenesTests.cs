@@ -1,0 +1,36 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using PriraZo.Desktop;
+using PriraZo.Tests.Common;
+using Xunit;
+
+namespace PriraZo.Tests.Desktop
+{
+    public class FRMsincronizacionImagenesTests
+    {
+        /// <summary>Two photos a seller's handheld left on FTP come down with their thumbnails and are stored as ImagenesComprobantes.</summary>
+        [Fact]
+        public void DosFotosDelFtpQuedanConSusMiniaturasYEnLaBase()
+        {
+            using (Escritorio escritorio = SincronizadorDesktopTests.Preparar())
+            {
+                foreach (string foto in new[] { "DEV12_VV15_C10_PP1_2024_01_02_03_04_05.png", "DEV13_VV15_C10_PP1_2024_01_02_03_04_06.png" })
+                    using (Bitmap imagen = new Bitmap(120, 90)) imagen.Save(SincronizadorDesktopTests.Ftp + foto, ImageFormat.Png);
+                var pantalla = new FRMsincronizacionImagenes();
+                pantalla.Show();
+                Application.DoEvents();
+                Escritorio.Campo<ComboBox>(pantalla, "CMBvendedor").SelectedIndex = 1;
+
+                var mensajes = Modales.Responder(() => Escritorio.Clic(pantalla, "BTNsincronizar"));
+
+                Assert.Equal(new[] { "Se completó con éxito la sincronización de imágenes" }, mensajes);
+                string[] miniaturas = Directory.GetFiles(escritorio.Carpeta + "/V15/Fotos/Thumbnail");
+                Assert.Equal(2, miniaturas.Length);
+                using (Image miniatura = Image.FromFile(miniaturas[0])) Assert.Equal(new Size(38, 38), miniatura.Size);
+                Assert.Equal("DEV\t12\tP1\nDEV\t13\tP1", TestDb.Sql(Escritorio.Base, "SELECT TipoComprobante, IdiComprobante, IdiProducto FROM ImagenesComprobantes ORDER BY IdiComprobante"));
+            }
+        }
+    }
+}

@@ -1,0 +1,153 @@
+extern alias sincronizador;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ionic.Zip;
+using PriraZo.Desktop;
+using PriraZo.Negocio;
+using PriraZo.Tests.Common;
+using Xunit;
+using ModosTransmision = sincronizador::ServicioSincronizador.ServicioSincronizador.ModosTransmision;
+
+namespace PriraZo.Tests.Desktop
+{
+    /// <summary>The desktop's own synchroniser, run from FRMgeneradorAutomatico: routes out to a seller and lots in from the seller.</summary>
+    public class SincronizadorDesktopTests
+    {
+        public const string Vendedor = "V15";
+        public static string Ftp => Path.Combine(Environment.GetEnvironmentVariable("PRIRAZO_RUN") ?? "/tmp/prirazo-run", "ftp", "t_desk") + "/";
+
+        /// <summary>
+        /// The desktop behind its main window (settings saved, connected to its database, data in
+        /// escritorio/datos, shared in escritorio) and seller V15 whose folders are on the FTP server.
+        /// </summary>
+        internal static Escritorio Preparar()
+        {
+            Escritorio escritorio = new Escritorio();
+            if (Directory.Exists(Ftp)) Directory.Delete(Ftp, true);
+            Directory.CreateDirectory(Ftp + "entrada");
+            Directory.CreateDirectory(Ftp + "salida");
+            Process.Start("chmod", "-R 777 " + Ftp).WaitForExit();
+            new PathDatosAplicacion { PathDatos = escritorio.Carpeta + "/datos/", PathDatosCompartido = escritorio.Carpeta + "/" }.Guardar(PathDatosAplicacion.PathArchivoDesktop);
+            Log.PathLog = escritorio.Carpeta + "/";
+            foreach (string script in new[] { "008_ServicioSincronizador/sql/PriraZo.sql", "002_PriraZoDesktop/sql/ImagenesComprobantes.sql" })
+                TestDb.Sql(Escritorio.Base, File.ReadAllText(Path.Combine(TestDb.RepoRoot, script)));
+            ConfiguracionDesktop.Guardar(Escritorio.Configuracion());
+            new FRMprincipal().Show();
+            Application.DoEvents();
+            new PriraZo.Negocio.Vendedor
+            {
+                Codigo = Vendedor, Nombre = "Vendedor quince", ServidorFTP = "127.0.0.1:" + (Environment.GetEnvironmentVariable("FTP_PORT") ?? "2121"),
+                UsuarioFTP = "anonymous", ClaveFTP = "x", ModoPasivoFTP = true, DirectoriosEnFTP = true,
+                PathFTP = "t_desk/", PathEntrada = "t_desk/entrada/", PathSalida = "t_desk/salida/"
+            }.Guardar();
+            File.WriteAllText(Ftp + "entrada/Clientes.txt",
+                "101|0|C1|0|Almacen Uno|1|ResponsableInscripto|CUIT|20-1|CTD|L1||0||1|1000|0|0|Calle 1|Ciudad|1000|BA|||D1||V15||||||||||||0|0\r\n" +
+                "102|0|C2|0|Kiosco Dos|2|ConsumidorFinal|DNI|30|CTD|L1||0||1|500|0|0|Calle 2|Ciudad|1000|BA|||D1||V15||||||||||||0|0\r\n");
+            File.WriteAllText(Ftp + "entrada/Productos.txt", "P1||Yerba 1kg|Almacen|UNIDAD|||1|1|21|0|0|0|100|UnidadMedida1|||||0|\r\n");
+            return escritorio;
+        }
+
+        /// <summary>The codes of the clients in a route package (a zip of table files, each with its header line).</summary>
+        public static string[] Clientes(string paquete)
+        {
+            using (ZipFile zip = ZipFile.Read(paquete))
+            using (StreamReader lector = new StreamReader(zip["Clientes.txt"].OpenReader()))
+            {
+                int codigo = Array.IndexOf(lector.ReadLine().Split('|'), "Codigo");
+                return lector.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('|')[codigo]).ToArray();
+            }
+        }
+
+        static void Generar(FRMgeneradorAutomatico generador)
+        {
+            generador.Generar(new List<string> { Vendedor });
+            Assert.DoesNotContain(Escritorio.Campo<ListBox>(generador, "LSTestado").Items.Cast<string>(), m => m.StartsWith("Error"));
+        }
+
+        [Fact]
+        public void UnaRutaEnColaSeArmaConLosDatosDelVendedorYLlegaASuFtp()
+        {
+            using (Preparar())
+            {
+                var generador = new FRMgeneradorAutomatico();
+                Escritorio.Campo<List<FRMgeneradorAutomatico.RutaPendiente>>(generador, "RutasGenerar")
+                    .Add(new FRMgeneradorAutomatico.RutaPendiente(new SincronizadorDesktop.DatosRuta { Codigo = "1" }, Vendedor, ModosTransmision.ServidorFtp));
+
+                Generar(generador);
+
+                Assert.Equal(new[] { "C1", "C2" }, Clientes(Ftp + "EntradaPPC.sdf"));
+            }
+        }
+
+        [Fact]
+        public void ElLoteDelVendedorEnElFtpSeProcesaEnLaBaseDePriraZo()
+        {
+            using (Escritorio escritorio = Preparar())
+            {
+                File.Copy(Lote(escritorio.Carpeta + "/dispositivo/"), Ftp + Conexion.NombreArchivoSalida(1));
+
+                Generar(new FRMgeneradorAutomatico());
+
+                Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM Visitas WHERE Vendedor = 'V15' AND Lote = 1").Trim());
+                Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM LineasPedidos WHERE Producto = 'P1' AND Cantidad = 2").Trim());
+                Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM LotesProcesados WHERE Vendedor = 'V15' AND Lote = 1").Trim());
+                Assert.Equal("1\t1", TestDb.Sql(Escritorio.Base, "SELECT Pedidos, Visitas FROM Transmisiones WHERE Vendedor = 'V15' AND Lote = 1"));
+                Assert.True(File.Exists(escritorio.Carpeta + "/Backup/V15/" + Conexion.NombreArchivoSalida(1)));
+                Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(1)));
+            }
+        }
+
+        [Fact]
+        public void LaRutaLlegaALaPocketPcPorActiveSync()
+        {
+            using (Escritorio escritorio = Preparar())
+            {
+                string pocket = escritorio.Carpeta + "/pocket/";
+                Directory.CreateDirectory(pocket + "Program Files/PriraZo");
+                Directory.CreateDirectory(pocket + "Datos/V15/Entrada");
+                new PathDatosAplicacion { PathDatos = @"\Datos\" }.Guardar(pocket + "Program Files/PriraZo/PathDatos.cfg");
+                Environment.SetEnvironmentVariable("PRIRAZO_POCKETPC", pocket);
+                try
+                {
+                    Assert.True(new SincronizadorDesktop().GenerarRutaActiveSync(PriraZo.Negocio.Vendedor.Buscar(Vendedor), new SincronizadorDesktop.DatosRuta { Codigo = "1" }, false));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PRIRAZO_POCKETPC", null);
+                }
+                Assert.Equal(new[] { "C1", "C2" }, Clientes(pocket + "Datos/V15/Entrada/EntradaPPC.sdf"));
+            }
+        }
+
+        /// <summary>Lot 1 of seller V15's handheld: one visit with an order of one line, packed as the handheld sends it.</summary>
+        static string Lote(string carpeta)
+        {
+            Conexion escritorio = Conexion.Actual;
+            Conexion dispositivo = new Conexion { TipoConexion = Conexion.TiposConexion.SQLCE, PathAplicacion = carpeta, BaseDatos = "EntradaPPC" };
+            Directory.CreateDirectory(carpeta);
+            Conexion.Actual = dispositivo;
+            dispositivo.CrearBaseDatos(true);
+            dispositivo.Conectar();
+            Ruta.Guardar(new Ruta.ArchivoRuta { LoteActual = 1, Vendedor = Vendedor });
+            var visita = new Visita { Cliente = 10, Vendedor = Vendedor };
+            visita.Guardar();
+            var pedido = new Pedido(visita) { Numero = 7 };
+            pedido.Guardar();
+            var linea = pedido.AgregarLinea();
+            linea.Producto = "P1";
+            linea.Cantidad = 2;
+            linea.Guardar();
+            string lote = carpeta + Conexion.NombreArchivoSalida(1);
+            Sincronizacion.Progreso += p => { };
+            Sincronizacion.Mensaje += m => { };
+            Sincronizacion.Generar(1, lote);
+            dispositivo.Desconectar();
+            Conexion.Actual = escritorio;
+            return lote;
+        }
+    }
+}
