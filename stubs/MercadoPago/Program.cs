@@ -1,5 +1,5 @@
 // Stands in for the MercadoPago API that the desktop's PriraZo.Datos.MercadoPago calls: an HTTP server on
-// 127.0.0.1 (port from the first argument, default 8089) that issues OAuth tokens for an authorization code
+// 127.0.0.1 (port from the first argument, default 8091) that issues OAuth tokens for an authorization code
 // or a refresh token, and keeps, per account, the stores and points of sale created through it (in memory,
 // for as long as it runs). Requests other than the token need "Authorization: Bearer <a token it issued>".
 //   POST   /oauth/token                      {client_id, client_secret, code | refresh_token, grant_type}
@@ -31,7 +31,7 @@ namespace MercadoPagoStandIn
 
         static void Main(string[] args)
         {
-            string puerto = args.Length > 0 ? args[0] : "8089";
+            string puerto = args.Length > 0 ? args[0] : "8091";
             HttpListener servidor = new HttpListener();
             servidor.Prefixes.Add("http://127.0.0.1:" + puerto + "/");
             servidor.Start();

@@ -41,7 +41,7 @@ namespace PriraZo.Desktop.Properties
 
         /// <summary>Base address of the payment service's API (MercadoPago).</summary>
         [ApplicationScopedSetting]
-        [DefaultSettingValue("http://127.0.0.1:8089/")]
+        [DefaultSettingValue("http://127.0.0.1:8091/")]
         public string UrlApiMercadoPago
         {
             get { return (string)this["UrlApiMercadoPago"]; }
