@@ -32,17 +32,14 @@ namespace PriraZo.Tests.Desktop
             });
         }
 
-        /// <summary>Runs the answer from the message loop, so that the dialogs it opens are answered too.</summary>
-        internal static Action<Form> Luego(Action<Form> respuesta) => f => f.BeginInvoke((Action)(() => respuesta(f)));
+        internal static readonly Action<Form> Aceptar = m => m.DialogResult = DialogResult.OK;
 
-        internal static readonly Action<Form> Aceptar = Luego(m => m.DialogResult = DialogResult.OK);
-
-        static Action<Form> Elegir(string producto) => Luego(f =>
+        static Action<Form> Elegir(string producto) => f =>
         {
             var lista = Modales.Control<ListBox>(f, "LSTresultados");
             lista.SelectedIndex = lista.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(producto + " "));
             Modales.Clic(f, "BTNaceptar");
-        });
+        };
 
         [Fact]
         public void UnaAgrupacionConDosProductosEscalaYBeneficioVaASusVendedores()
@@ -52,23 +49,23 @@ namespace PriraZo.Tests.Desktop
             {
                 frm.Show();
                 var mensajes = Modales.Responder(() => Modales.Clic(frm, "BTNnuevo"),
-                    Luego(f =>
+                    f =>
                     {
                         Modales.Clic(f, "BTNsiguiente"); // no code: refused
                         Modales.Control<TextBox>(f, "TXTcodigo").Text = "P1";
                         Modales.Control<TextBox>(f, "TXTdescripcion").Text = "Promo verano";
                         Modales.Control<ComboBox>(f, "CMBdestino").SelectedIndex = 0;
                         Modales.Clic(f, "BTNsiguiente");
-                    }),
+                    },
                     Aceptar,
-                    Luego(f =>
+                    f =>
                     {
                         Modales.Clic(f, "BTNbuscar");
                         Modales.Clic(f, "BTNbuscar");
                         Modales.Clic(f, "BTNsiguiente");
-                    }),
+                    },
                     Elegir("A1"), Elegir("G1"),
-                    Luego(f =>
+                    f =>
                     {
                         var escalas = Modales.Control<DataGridView>(f, "DGVescalas");
                         Modales.Control<RadioButton>(f, "RDBobjetivoConjunto").Checked = true;
@@ -81,12 +78,12 @@ namespace PriraZo.Tests.Desktop
                         Modales.Control<DataGridView>(f, "DGVbeneficios").Rows[0].Cells[1].Value = "5";
                         Modales.Clic(f, "BTNguardar");
                         Modales.Clic(f, "BTNsiguiente");
-                    }),
-                    Luego(f =>
+                    },
+                    f =>
                     {
                         Modales.Control<ListView>(f, "LSVvendedores").Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith("V1 ")).Checked = true;
                         Modales.Clic(f, "BTNguardar");
-                    }));
+                    });
                 Assert.Equal(new[] { "Faltan ingresar datos de la agrupación, revise los datos cargados" }, mensajes);
 
                 Assert.Equal(new object[] { "P1  (Promo verano)" }, Modales.Control<ListBox>(frm, "LSTdescripciones").Items.Cast<object>());
@@ -99,11 +96,11 @@ namespace PriraZo.Tests.Desktop
                 // Read back by the screen that edits it; cancelling keeps everything.
                 string descripcion = null;
                 Modales.Control<ListBox>(frm, "LSTdescripciones").SelectedIndex = 0;
-                Modales.Responder(() => Modales.Clic(frm, "BTNmodificar"), Luego(f =>
+                Modales.Responder(() => Modales.Clic(frm, "BTNmodificar"), f =>
                 {
                     descripcion = Modales.Control<TextBox>(f, "TXTdescripcion").Text;
                     Modales.Clic(f, "BTNcancelar");
-                }));
+                });
                 Assert.Equal("Promo verano", descripcion);
                 Assert.Equal(2, ComponentesAgrupacion("P1").Count);
                 Assert.Equal("Conjunto\tCantidad", TestDb.Sql(Base, "SELECT TipoObjetivo, TipoValor FROM AgrupacionesProductos"));

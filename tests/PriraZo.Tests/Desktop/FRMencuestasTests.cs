@@ -14,11 +14,11 @@ namespace PriraZo.Tests.Desktop
     {
         const string Base = "t_agrupaciones";
 
-        static Action<Form> Escribir(string control, string texto) => Luego(f =>
+        static Action<Form> Escribir(string control, string texto) => f =>
         {
             Modales.Control<TextBox>(f, control).Text = texto;
             Modales.Clic(f, "BTNguardar");
-        });
+        };
 
         static void Elegir(Form f, string lista, int indice) => Modales.Control<ListBox>(f, lista).SelectedIndex = indice;
 
@@ -31,7 +31,7 @@ namespace PriraZo.Tests.Desktop
             {
                 frm.Show();
                 var mensajes = Modales.Responder(() => Modales.Clic(frm, "BTNnuevo"),
-                    Luego(f =>
+                    f =>
                     {
                         Modales.Clic(f, "BTNguardar");
                         sinCodigo = f.DialogResult;
@@ -51,14 +51,14 @@ namespace PriraZo.Tests.Desktop
                         Elegir(f, "LSTpreguntas", 1);
                         Modales.Clic(f, "BTNcopiarCampos");
                         Modales.Clic(f, "BTNguardar");
-                    }),
+                    },
                     Escribir("TXTtexto", "Exhibición"), Escribir("TXTtexto", "¿Cómo está?"),
                     Escribir("TXTtexto", "Estado"), Escribir("TXTtexto", "Frentes"),
                     Escribir("TXTvalor", "Bien"), Escribir("TXTvalor", "Mal"),
                     Escribir("TXTtexto", "¿Y la competencia?"),
-                    Luego(f => { Modales.Clic(f, "BTNguardar"); Modales.Clic(f, "BTNcancelar"); }),
+                    f => { Modales.Clic(f, "BTNguardar"); Modales.Clic(f, "BTNcancelar"); },
                     Aceptar,
-                    Luego(f => Modales.Clic(f, "BTNguardar")));
+                    f => Modales.Clic(f, "BTNguardar"));
                 Assert.Equal(DialogResult.None, sinCodigo);
                 Assert.Equal(new[] { "La pregunta elegida no tiene campos para copiar" }, mensajes);
             }
@@ -82,14 +82,14 @@ namespace PriraZo.Tests.Desktop
                 frm.Show();
                 Elegir(frm, "LSTdescripciones", 0);
                 int preguntas = 0;
-                Modales.Responder(() => Modales.Clic(frm, "BTNmodificar"), Luego(f =>
+                Modales.Responder(() => Modales.Clic(frm, "BTNmodificar"), f =>
                 {
                     preguntas = Modales.Control<ListBox>(f, "LSTpreguntas").Items.Count;
                     Modales.Clic(f, "BTNcancelar");
-                }));
+                });
                 Assert.Equal(2, preguntas);
                 // Deleting the survey takes its content and sellers with it.
-                Modales.Responder(() => Modales.Clic(frm, "BTNeliminar"), Luego(Modales.Si));
+                Modales.Responder(() => Modales.Clic(frm, "BTNeliminar"), Modales.Si);
             }
             Assert.Equal("0\t0\t0", TestDb.Sql(Base, "SELECT (SELECT COUNT(*) FROM Preguntas), (SELECT COUNT(*) FROM ValoresCampos), (SELECT COUNT(*) FROM EncuestasVendedores)"));
         }
