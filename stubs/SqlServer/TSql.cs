@@ -297,6 +297,8 @@ namespace SqlServerStandIn
                     }
                     o.Add(new Tok('v', t.S, strParams != null && strParams.Contains(t.S))); continue;
                 }
+                // SQL Server reads 'yyyyMMdd HH:mm[:ss]' as a date and time; MariaDB only with dashes
+                if (t.K == 's' && System.Text.RegularExpressions.Regex.IsMatch(t.S, @"^\d{8} \d{1,2}:\d{2}(:\d{2}(\.\d{1,3})?)?$")) { o.Add(new Tok('s', t.S.Insert(6, "-").Insert(4, "-"), true)); continue; }
                 if (t.K != 'w') { o.Add(t); continue; }
                 // TOP (n) -> LIMIT n at the end of this SELECT's scope
                 if (t.Is("TOP") && next != null && o.Count > 0 && o.Last().Is("SELECT", "DISTINCT", "ALL", "UPDATE", "DELETE"))
