@@ -968,9 +968,9 @@ namespace PriraZo.Desktop
 
                         Log.Escribir("Procesando detalle de lineas de pedidos de agrupaciones");
                         Mensaje("Procesando detalle de lineas de pedidos de agrupaciones...");
-                        campos = "Idi|Lote|LineaPedido|Producto|Cantidad|Bonificacion|Observaciones|Bonificacion2";
+                        string camposAgrupaciones = "Idi|Lote|LineaPedido|Producto|Cantidad|Bonificacion|Observaciones|Bonificacion2";
                         DataTable tablaDetalleAgrupaciones = new DataTable();
-                        foreach (string campo in campos.Split('|'))
+                        foreach (string campo in camposAgrupaciones.Split('|'))
                         {
                             tablaDetalleAgrupaciones.Columns.Add(campo);
                         }
@@ -1223,8 +1223,6 @@ namespace PriraZo.Desktop
                         {
                             Log.Escribir("Convertir TXT a longitud fija");
                             Mensaje("Convirtiendo a formato de longitud fija...");
-                            // Uses the detail field list left in campos by the grouping step, not
-                            // the line fields.
                             GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.Pedido.LineaPedido));
                             Log.Ok();
                         }

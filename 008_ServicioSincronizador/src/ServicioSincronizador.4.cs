@@ -1043,9 +1043,9 @@ namespace ServicioSincronizador
 
                     #region Detalle de las Lineas de Pedidos de Agrupaciones
                     Log.Escribir("Procesando detalle de lineas de pedidos de agrupaciones");
-                    cabecera = "Idi|Lote|LineaPedido|Producto|Cantidad|Bonificacion|Observaciones|Bonificacion2";
+                    string cabeceraAgrupaciones = "Idi|Lote|LineaPedido|Producto|Cantidad|Bonificacion|Observaciones|Bonificacion2";
                     dtregistrosLinea = new DataTable(); //La diferencia es que va a contener filas y de esta manera no voy a tratarlas como le trataba antes (idéntico a la lineasPedido)
-                    foreach (string campo in cabecera.Split('|'))
+                    foreach (string campo in cabeceraAgrupaciones.Split('|'))
                     {
                         dtregistrosLinea.Columns.Add(campo);
                     }

@@ -15,8 +15,10 @@ namespace GallavoDal
     /// </summary>
     public class DataBase
     {
-        /// <summary>Date text used in the exchange files when ANSI dates are asked for.</summary>
+        /// <summary>Date text used in the handheld's exchange files (route packages, lots) when ANSI dates are asked for.</summary>
         public const string FormatoFechaANSI = "yyyyMMdd HH:mm:ss";
+        /// <summary>ANSI date text of the output files the synchronisers write for the ERP (008's ANSI), which Convert.ToDateTime reads back in any culture.</summary>
+        public const string FormatoFechaANSISalida = "yyyy-MM-dd HH:mm:ss";
         public const string FormatoFecha = "dd/MM/yyyy HH:mm:ss";
 
         private static readonly Dictionary<Type, FieldAttributes[]> _Campos = new Dictionary<Type, FieldAttributes[]>();
@@ -250,7 +252,11 @@ namespace GallavoDal
             }
         }
 
-        /// <summary>Copies the record into every column of <paramref name="row"/> that it maps. Dates go into text columns as ANSI text or as day/month/year text.</summary>
+        /// <summary>
+        /// Copies the record into every column of <paramref name="row"/> that it maps. Dates go into text columns as ANSI
+        /// text (<see cref="FormatoFechaANSISalida"/>: the services' output files, whose dates the fixed-width step reads
+        /// back with Convert.ToDateTime) or as day/month/year text.
+        /// </summary>
         public static void ObjectToDataRow(object obj, DataRow row, bool utilizarANSIenFechas)
         {
             foreach (FieldAttributes campo in FieldsFromType(obj.GetType()))
@@ -262,7 +268,8 @@ namespace GallavoDal
                 if (valor == null)
                     row[indice] = DBNull.Value;
                 else if (tipoColumna == typeof(string))
-                    row[indice] = ATexto(valor, utilizarANSIenFechas);
+                    row[indice] = valor is DateTime && utilizarANSIenFechas
+                        ? ((DateTime)valor).ToString(FormatoFechaANSISalida, CultureInfo.InvariantCulture) : ATexto(valor, utilizarANSIenFechas);
                 else if (valor is Enum)
                     row[indice] = Convert.ToInt32(valor);
                 else

@@ -21,7 +21,7 @@ namespace PriraZo.Tests.Negocio
             tabla.Rows.Add(fila);
             string archivo = Path.GetTempFileName();
             TextFile.ExportTxt(archivo, tabla, "|", false);
-            Assert.Equal("P2|A B|20301231 08:05:00\r\n", File.ReadAllText(archivo));
+            Assert.Equal("P2|A B|2030-12-31 08:05:00\r\n", File.ReadAllText(archivo));
 
             File.WriteAllText(archivo + "2", "Producto|Partida|Vencimiento\r\n" + File.ReadAllText(archivo) + "\r\n");
             DataTable leida = TextFile.ImportTxt(archivo + "2", "|");

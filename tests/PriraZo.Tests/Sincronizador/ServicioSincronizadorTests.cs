@@ -158,6 +158,26 @@ namespace PriraZo.Tests.Sincronizador
                 Assert.Equal("7", pedidos.ReadLine().Split('|')[3]);
         }
 
+        [Fact]
+        public void ConSalidaDeLongitudFijaCadaCampoOcupaSuAnchoEnLosArchivosDelLote()
+        {
+            var configuracion = Preparar(ftp: true, webService: false);
+            configuracion.ArchivosSalidaLogitudFija = true;
+            Guardar(configuracion);
+            File.Copy(Lote(), Ftp + Conexion.NombreArchivoSalida(1));
+
+            Pasada();
+
+            // Numbers take 15 characters, dates 14 (yyyyMMddHHmmss), text the size its class maps, in the header's order.
+            string pedido = File.ReadAllLines(Ftp + "salida/Pedidos.txt").Single(); // Idi|Lote|Visita|Numero|Inicio
+            Assert.Equal("0000000007.0000", pedido.Substring(45, 15));
+            Assert.Equal(TestDb.Sql(Base, "SELECT DATE_FORMAT(Inicio, '%Y%m%d%H%i%s') FROM Pedidos"), pedido.Substring(60, 14));
+            // Idi|Lote|Pedido|Producto (20)|DescripcionProducto (50)|PrecioProducto|Bonificacion|Cantidad
+            string linea = File.ReadAllLines(Ftp + "salida/LineasPedidos.txt").Single();
+            Assert.Equal("P1".PadRight(20), linea.Substring(45, 20));
+            Assert.Equal("0000000002.0000", linea.Substring(145, 15));
+        }
+
         /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>
         static string[] Tabla(ZipFile paquete, string archivo, string columna)
         {
