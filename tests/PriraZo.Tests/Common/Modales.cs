@@ -51,6 +51,9 @@ namespace PriraZo.Tests.Common
                 timer.Start();
                 accion();
             }
+            // Closed modal windows are not disposed by ShowDialog; left to the finalizer, Mono's Form
+            // detaches from its owner then, after the owner is gone, and fails.
+            foreach (Form visto in vistos.Keys) visto.Dispose();
             if (error != null) throw new InvalidOperationException("Respuesta a una ventana modal", error);
             return mensajes;
         }

@@ -75,6 +75,8 @@ namespace PriraZo.Tests.Desktop
                 reloj.Start();
                 accion();
             }
+            // Closed dialogs are not disposed by ShowDialog (see Modales.Responder).
+            foreach (Form vista in vistas) vista.Dispose();
             return vistas;
         }
 
