@@ -8,8 +8,12 @@ using static PriraZo.Tests.Sincronizador.Sincronizador;
 
 namespace PriraZo.Tests.Sincronizador
 {
-    public class ServicioSincronizadorTests
+    public class ServicioSincronizadorTests : System.IDisposable
     {
+        // Preparar works in a folder that the next test deletes; later tests get their working folder back.
+        readonly string carpetaAnterior = System.Environment.CurrentDirectory;
+        public void Dispose() => System.Environment.CurrentDirectory = carpetaAnterior;
+
         [Fact]
         public void UnaPasadaProcesaElLoteDelVendedorEnElFtp()
         {
