@@ -1,6 +1,6 @@
 namespace PriraZo.Desktop
 {
-    partial class FRMseccion
+    partial class FRMtextoEncuesta
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -28,8 +28,7 @@ namespace PriraZo.Desktop
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 12);
             this.label1.Name = "label1";
-            this.label1.Text = "Texto:";
-            this.TXTtexto.Location = new System.Drawing.Point(12, 28);
+                        this.TXTtexto.Location = new System.Drawing.Point(12, 28);
             this.TXTtexto.MaxLength = 100;
             this.TXTtexto.Name = "TXTtexto";
             this.TXTtexto.Size = new System.Drawing.Size(360, 21);
@@ -63,10 +62,9 @@ namespace PriraZo.Desktop
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FRMseccion";
+            this.Name = "FRMtextoEncuesta";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Sección";
-            this.Load += new System.EventHandler(this.FRMseccion_Load);
+            this.Load += new System.EventHandler(this.FRMtextoEncuesta_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ERPdatos)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
