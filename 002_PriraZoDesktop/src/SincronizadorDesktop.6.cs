@@ -22,50 +22,9 @@ namespace PriraZo.Desktop
             Progreso("Bytes transferidos: ", bytes, 0);
         }
 
-        /// <summary>
-        /// Rewrites the '|' delimited file <paramref name="pathArchivo"/> at fixed width: each of the
-        /// columns named in <paramref name="campos"/> takes the type and size that <paramref name="clase"/>
-        /// maps for it (dates yyyyMMddHHmmss, numbers 0000000000.0000, text padded to its size, flags 1/0).
-        /// </summary>
-        private static void GenerarLongitudFija(string pathArchivo, string campos, Type clase)
-        {
-            List<FieldAttributes> fieldsDb = new List<FieldAttributes>(DataBase.FieldsFromType(clase));
-            List<FieldAttributes> fieldsCampos = campos.Split('|').Select(c => fieldsDb.First(f => f.ColumnName == c)).ToList();
-            File.Copy(pathArchivo, pathArchivo + "2", true);
-            using (StreamReader lector = new StreamReader(pathArchivo + "2"))
-            using (StreamWriter escritor = new StreamWriter(pathArchivo, false))
-            {
-                while (!lector.EndOfStream)
-                {
-                    string[] items = lector.ReadLine().Split('|');
-                    string dato = "";
-                    for (int ix = 0; ix < fieldsCampos.Count; ix++)
-                    {
-                        switch (fieldsCampos[ix].dbType)
-                        {
-                            case System.Data.DbType.DateTime:
-                                dato += Convert.ToDateTime(items[ix]).ToString("yyyyMMddHHmmss");
-                                break;
-                            case System.Data.DbType.Double:
-                            case System.Data.DbType.Int32:
-                                dato += Convert.ToDouble(items[ix]).ToString("0000000000.0000");
-                                break;
-                            case System.Data.DbType.String:
-                                dato += items[ix].PadRight(fieldsCampos[ix].Size, ' ');
-                                break;
-                            case System.Data.DbType.Boolean:
-                                dato += Convert.ToBoolean(items[ix]) ? "1" : "0";
-                                break;
-                            default:
-                                dato += items[ix];
-                                break;
-                        }
-                    }
-                    escritor.WriteLine(dato);
-                }
-            }
-            File.Delete(pathArchivo + "2");
-        }
+        /// <summary>The fixed-width output files are written as the synchronizing service writes them.</summary>
+        private static void GenerarLongitudFija(string pathArchivo, string campos, Type clase) =>
+            global::ServicioSincronizador.ServicioSincronizador.GenerarLongitudFija(pathArchivo, campos, clase);
 
         /// <summary>
         /// Writes the route's Clientes.txt in <paramref name="pathEntrada"/> from the Discovery

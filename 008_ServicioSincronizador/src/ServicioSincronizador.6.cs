@@ -246,7 +246,7 @@ namespace ServicioSincronizador
         /// <param name="pathArchivo">Path del archivo que se generará de longitud fija</param>
         /// <param name="campos">Campos a generar en longitud Fija</param>
         /// <param name="clase">Clase sobre la que buscar los campos a generar</param>
-        private static void GenerarLongitudFija(String pathArchivo, String campos, Type clase)
+        public static void GenerarLongitudFija(String pathArchivo, String campos, Type clase)
         {
             /*se copia el archivo original para generar un respaldo, antes de sobreescribirlo con la info de longitud fija*/
             List<string> camposGenerar = new List<string>(campos.Split('|'));
