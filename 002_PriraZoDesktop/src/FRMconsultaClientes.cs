@@ -89,11 +89,11 @@ namespace PriraZo.Desktop
 						{
 							string text = array[i];
 							// Photo file names are expected as idi_kind_yyyyMMdd plus an
-							// extension. This takes the name after the last backslash, and the
+							// extension. This takes the file's name, and the
 							// next step drops the extension and splits on underscores. A name with
 							// no dot, or a matching name with fewer than three parts or a date not
 							// in yyyyMMdd form, throws.
-							string text2 = text.Substring(text.LastIndexOf("\\") + 1, text.Length - (text.LastIndexOf("\\") + 1));
+							string text2 = Path.GetFileName(text);
 							string[] array2 = text2.Substring(0, text2.LastIndexOf('.')).Split(new char[]
 							{
 								'_'

@@ -189,8 +189,7 @@ namespace PriraZo.Desktop
                     // Adding the customer and selecting it raises SelectedIndexChanged, which sets
                     // codigoCliente and fills both account lists for the new choice.
                     cuentaClienteModificada = BasCs.GALLAVO_CuentasCliente.First(c => c.Cliente == clienteBuscado.Codigo);
-                    LSBclientes.Items.Add(clienteBuscado.Codigo + " - " + clienteBuscado.Nombre);
-                    LSBclientes.SelectedIndex = 0;
+                    LSBclientes.SelectedIndex = LSBclientes.Items.Add(clienteBuscado.Codigo + " - " + clienteBuscado.Nombre);
                 }
             }
         }

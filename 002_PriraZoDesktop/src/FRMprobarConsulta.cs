@@ -101,9 +101,9 @@ namespace PriraZo.Desktop
                 CMBvendedor.Visible = true;
                 DataTable tabla=new DataTable();
                 tabla.Load(Vendedor.Tabla("Codigo", "Nombre"));
-                CMBvendedor.DataSource = tabla;
                 CMBvendedor.DisplayMember = "Nombre";
                 CMBvendedor.ValueMember = "Codigo";
+                CMBvendedor.DataSource = tabla;
             }
         }
 

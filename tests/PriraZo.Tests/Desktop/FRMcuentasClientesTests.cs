@@ -52,6 +52,13 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal("C001\t1\t2", TestDb.Sql("t_cuentas_bas", "SELECT Cliente, CuentaPrimeraMoneda, CuentaSegundaMoneda FROM GALLAVO_CuentasCliente"));
                 var fila = Modales.Control<ListView>(frm, "LSVcuentasClientes").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "C001", "1", "2" }, fila.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                // Modificar after another search selects the client chosen, with its own accounts.
+                Modales.Control<TextBox>(frm, "TXTbusqueda").Text = "KIOSCO";
+                Modales.Clic(frm, "BTNbuscar");
+                fila.Selected = true;
+                Modales.Clic(frm, "BTNmodificar");
+                Assert.StartsWith("C001 ", (string)clientes.SelectedItem);
+                Assert.Equal(new object[] { "2 - DEUDORES DOLARES" }, segunda.Items.Cast<object>());
             }
         }
     }

@@ -24,13 +24,14 @@ namespace PriraZo.Tests.Desktop
             using (var archivo = new StreamWriter(Path.Combine(servicio, "ConfiguracionConsultas.cfg")))
                 new XmlSerializer(typeof(ConfiguracionConsultas)).Serialize(archivo, new ConfiguracionConsultas { ServidorConsulta = TestDb.Servidor, BaseConsulta = "t_consultas", UsuarioConsulta = TestDb.Usuario, ContraseñaConsulta = TestDb.Contraseña });
             // A client made on a handheld has no ERP code yet and is not offered.
-            TestDb.Sql("t_consultas", "INSERT INTO Clientes (Idi, Codigo, Boca, Nombre, Secuencia, DeudaCuentaCorriente) VALUES (1, 'C001', '', 'ALMACEN DON PEDRO', 1, 1250.5), (-7, '', '', 'NUEVO', 2, 0);");
+            TestDb.Sql("t_consultas", "INSERT INTO Clientes (Idi, Codigo, Boca, Nombre, Secuencia, DeudaCuentaCorriente) VALUES (1, 'C001', '', 'ALMACEN DON PEDRO', 1, 1250.5), (-7, '', '', 'NUEVO', 2, 0);" +
+                "INSERT INTO Vendedores (Codigo, Nombre) VALUES ('V01', 'JUAN PEREZ');");
             string[] objetos = null, columnas = null, filas = null;
             using (var frm = new FRMconfiguracionConsultas())
             {
                 frm.Show();
                 Modales.Control<TextBox>(frm, "TXTtitulo").Text = "Saldo";
-                Modales.Control<TextBox>(frm, "TXTconsulta").Text = "SELECT Codigo, Nombre, DeudaCuentaCorriente AS Saldo FROM Clientes WHERE Codigo = @Cliente";
+                Modales.Control<TextBox>(frm, "TXTconsulta").Text = "SELECT Codigo, Nombre, DeudaCuentaCorriente AS Saldo, @Usuario AS Vendedor FROM Clientes WHERE Codigo = @Cliente";
                 Modales.Clic(frm, "BTNaceptarConsulta");
                 Modales.Responder(() => Modales.Clic(frm, "BTNprobar"), f => f.BeginInvoke((Action)(() =>
                 {
@@ -44,8 +45,9 @@ namespace PriraZo.Tests.Desktop
                 Modales.Clic(frm, "BTNguardar");
             }
             Assert.Equal(new[] { "1  (ALMACEN DON PEDRO)" }, objetos);
-            Assert.Equal(new[] { "Codigo", "Nombre", "Saldo" }, columnas);
-            Assert.Equal(new[] { "C001|ALMACEN DON PEDRO|1250.5" }, filas);
+            Assert.Equal(new[] { "Codigo", "Nombre", "Saldo", "Vendedor" }, columnas);
+            // With @Usuario in the query, the seller box's first seller is sent.
+            Assert.Equal(new[] { "C001|ALMACEN DON PEDRO|1250.5|V01" }, filas);
             Assert.Equal("Saldo", ConfiguracionDesktop.Leer().ConsultasOnline.Single().Titulo);
         }
     }
