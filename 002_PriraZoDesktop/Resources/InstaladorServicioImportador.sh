@@ -1,6 +1,8 @@
 #!/bin/sh
 # Installer of the importer service (ServicioImportador) for this machine, in place of the Windows
 # .msi the desktop writes and opens: Debian's mono-service is the service host here (README). It
-# starts ServicioImportador.exe from the folder this file is in (the desktop's, where the build
-# copies the service) with the settings file saved there; the lock file holds the service's PID.
-cd "$(dirname "$0")" && MONO_IOMAP=all exec mono-service -l:/tmp/ServicioImportador.lock -d:"$PWD" "$PWD/ServicioImportador.exe"
+# installs the service, with the libraries it uses, into the folder ServicioImportador beside this file
+# (the desktop's, where the build copies them), says which folder that is, and starts it from there; the
+# Servicios screen saves the service's settings into that folder. The lock file holds the service's PID.
+cd "$(dirname "$0")" && d="$PWD/ServicioImportador" && mkdir -p "$d" && cp -f ServicioImportador.exe* ServicioExportador.exe *.dll* "$d/" &&
+echo "Servicio instalado en $d" && cd "$d" && MONO_IOMAP=all exec mono-service -l:/tmp/ServicioImportador.lock -d:"$d" "$d/ServicioImportador.exe"

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PriraZo.Negocio;
@@ -10,7 +11,8 @@ namespace PriraZo.Desktop
     /// Runs a service's job now, from the desktop, with the settings the service reads: the export
     /// of the ERP's data into the input files of the sellers chosen (006's GeneradorRutas), or the
     /// import of the sellers' documents into the ERP (007's Importador, which takes every lot not
-    /// yet imported).
+    /// yet imported). Each service's settings are read from the folder its installer runs it from, beside
+    /// the program, where its Servicios screen saves them.
     /// </summary>
     public partial class FRMgenerarArchivosVendedores : Form
     {
@@ -62,6 +64,7 @@ namespace PriraZo.Desktop
         private void BTNgenerar_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            string carpeta = Path.Combine(Path.GetDirectoryName(typeof(FRMgenerarArchivosVendedores).Assembly.Location), Modo == ExportacionImportacion.Exportacion ? "ServicioExportador" : "ServicioImportador");
             try
             {
                 if (Modo == ExportacionImportacion.Exportacion)
@@ -75,6 +78,7 @@ namespace PriraZo.Desktop
                     Log.Escribir("Generando los archivos de los vendedores: " + string.Join(", ", elegidos));
                     // The service forgets the sellers of a run once it ends; so does a run from here.
                     ServicioExportador.GeneradorRutas.rutasGeneradas.Clear();
+                    ServicioExportador.ConfiguracionServicio.PathInicio = carpeta;
                     new ServicioExportador.GeneradorRutas().GenerarArchivos(elegidos);
                     LBLresultado.Text = "Archivos generados: " + string.Join(", ", ServicioExportador.GeneradorRutas.rutasGeneradas);
                     ServicioExportador.GeneradorRutas.rutasGeneradas.Clear();
@@ -82,6 +86,7 @@ namespace PriraZo.Desktop
                 else
                 {
                     Log.Escribir("Importando los comprobantes de los vendedores");
+                    ServicioImportador.ConfiguracionServicio.PathInicio = carpeta;
                     int documentos = new ServicioImportador.Importador(ServicioImportador.ConfiguracionServicio.Leer()).Importar();
                     LBLresultado.Text = "Comprobantes importados: " + documentos;
                 }

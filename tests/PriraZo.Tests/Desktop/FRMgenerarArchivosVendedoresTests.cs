@@ -20,13 +20,16 @@ namespace PriraZo.Tests.Desktop
             TestDb.Create("t_generar_bas", "stubs/SqlServer/sql/BAS.sql", "stubs/SqlServer/sql/BAS-ejemplo.sql");
             TestDb.Create("t_generar_prz", "005_PriraZoNegocio/sql/PriraZo.sql", "006_ServicioExportador/sql/PriraZo.sql", "006_ServicioExportador/sql/PriraZo-ejemplo.sql");
             TestDb.Sql("t_generar_prz", "UPDATE Vendedores SET PathEntrada = CONCAT('" + carpeta + "/', Codigo, '/')");
-            ConfiguracionServicio.PathInicio = carpeta;
+            // Saved in the exporter's folder beside the program, where its installer runs it and its screen saves.
+            string programa = Path.GetDirectoryName(typeof(FRMprincipal).Assembly.Location);
+            ConfiguracionServicio.PathInicio = Directory.CreateDirectory(Path.Combine(programa, "ServicioExportador")).FullName;
             ConfiguracionServicio.Guardar(new ConfiguracionServicio
             {
                 Servidor = TestDb.Servidor, BaseDatos = "t_generar_prz", Usuario = TestDb.Usuario, Contraseña = TestDb.Contraseña,
                 ServidorBAS = TestDb.Servidor, BaseDatosBAS = "t_generar_bas", UsuarioBAS = TestDb.Usuario, ContraseñaBAS = TestDb.Contraseña,
                 DescripcionMoneda = "PESOS", DescripcionSegundaMoneda = "DOLARES"
             });
+            ConfiguracionServicio.PathInicio = programa; // as a new desktop process starts
             global::ServicioExportador.ServicioExportador.configuracionLeida = null;
             Conexion conexion = new Conexion { TipoConexion = Conexion.TiposConexion.SqlServer, Servidor = TestDb.Servidor, BaseDatos = "t_generar_prz", Usuario = TestDb.Usuario, Contraseña = TestDb.Contraseña };
             Conexion.Conexiones.Add(conexion);
