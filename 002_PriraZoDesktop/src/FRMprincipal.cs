@@ -28,7 +28,11 @@ namespace PriraZo.Desktop
         private void CrearMenues()
         {
             ToolStripDropDownButton configuracion = AgregarGrupo("TSDconfiguracion", "Configuración");
-            AgregarMenu(configuracion, "TSMIconfiguracionDesktop", "Configuración general", () => new FRMconfiguracionDesktop());
+            // On first use the window connects once the settings screen has saved a server.
+            AgregarMenu(configuracion, "TSMIconfiguracionDesktop", "Configuración general", () => new FRMconfiguracionDesktop()).Click += (sender, e) =>
+            {
+                if (Conexion.Actual == null && configuracionLeida.Servidor.Length > 0) FRMprincipal_Load(sender, e);
+            };
             AgregarMenu(configuracion, "TSMIpathDatos", "Directorios de datos", () => new FRMpathDatos());
             AgregarMenu(configuracion, "TSMIconsultasOnline", "Consultas online", () => new FRMconfiguracionConsultas());
             AgregarMenu(configuracion, "TSMIusuarios", "Usuarios", () => new FRMusuarios(TSmenues));
@@ -100,6 +104,7 @@ namespace PriraZo.Desktop
             {
                 configuracionLeida = ConfiguracionDesktop.Leer();
                 ConectarPriraZo();
+                IniciarSesion();
                 if (Usuario.Actual != null)
                     HabilitarMenues(MenuesUsuario(Usuario.Actual.Codigo));
             }
@@ -139,6 +144,20 @@ namespace PriraZo.Desktop
             conexion.Conectar();
         }
 
+        /// <summary>
+        /// When the Usuarios table holds users, asks who is using the program (FRMinicioSesion sets
+        /// Usuario.Actual); cancelling ends it here, since Application.Exit during Load leaves Mono's
+        /// Application.Run showing a disposed window.
+        /// </summary>
+        private void IniciarSesion()
+        {
+            bool hayUsuarios;
+            using (IDataReader lector = Usuario.Tabla("Codigo")) hayUsuarios = lector.Read();
+            if (!hayUsuarios) return;
+            using (FRMinicioSesion inicio = new FRMinicioSesion())
+                if (inicio.ShowDialog(this) != DialogResult.OK) Environment.Exit(0);
+        }
+
         /// <summary>The menu names a user's MenuUsuario rows enable.</summary>
         private static List<string> MenuesUsuario(string usuario)
         {
@@ -150,20 +169,25 @@ namespace PriraZo.Desktop
             return menues;
         }
 
-        /// <summary>Enables the groups and items named in <paramref name="menues"/> and disables the others.</summary>
+        /// <summary>
+        /// Enables the groups and items named in <paramref name="menues"/> and disables the others; a
+        /// group is enabled too when an item under it is (FRMusuario lets an item be ticked alone).
+        /// </summary>
         public void HabilitarMenues(ICollection<string> menues)
         {
             foreach (ToolStripItem item in TSmenues.Items)
                 HabilitarMenu(item, menues);
         }
 
-        private static void HabilitarMenu(ToolStripItem item, ICollection<string> menues)
+        private static bool HabilitarMenu(ToolStripItem item, ICollection<string> menues)
         {
-            item.Enabled = menues.Contains(item.Name);
+            bool habilitado = menues.Contains(item.Name);
             ToolStripDropDownItem desplegable = item as ToolStripDropDownItem;
             if (desplegable != null)
                 foreach (ToolStripItem hijo in desplegable.DropDownItems)
-                    HabilitarMenu(hijo, menues);
+                    habilitado |= HabilitarMenu(hijo, menues);
+            item.Enabled = habilitado;
+            return habilitado;
         }
     }
 }

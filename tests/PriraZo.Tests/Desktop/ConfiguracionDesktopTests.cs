@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PriraZo.Desktop;
+using PriraZo.Tests.Common;
 using Xunit;
 using static PriraZo.Tests.Desktop.Escritorio;
 
@@ -9,27 +10,31 @@ namespace PriraZo.Tests.Desktop
     public class ConfiguracionDesktopTests
     {
         /// <summary>
-        /// The settings screen: on first use it saves the machine's licence seed; what it saves reads
-        /// back the same through ConfiguracionDesktop.Leer, and it shows it again when it opens.
+        /// The settings screen, opened from the main window: on first use it saves the machine's licence
+        /// seed, and once it has saved the main window is connected; what it saves reads back the same
+        /// through ConfiguracionDesktop.Leer, and it shows it again when it opens.
         /// </summary>
         [Fact]
         public void LoGuardadoEnLaPantallaSeLeeIgual()
         {
             using (new Escritorio())
             {
-                var pantalla = new FRMconfiguracionDesktop();
-                pantalla.Show();
-                Assert.Equal(PriraZo.Licencia.Licencia.CrearSemilla(), ConfiguracionDesktop.Leer().SemillaLicencia);
+                var principal = new FRMprincipal();
+                principal.Show();
                 var esperada = Configuracion();
-                Campo<TextBox>(pantalla, "TXTservidor").Text = esperada.Servidor;
-                Campo<TextBox>(pantalla, "TXTbaseDatos").Text = esperada.BaseDatos;
-                Campo<TextBox>(pantalla, "TXTusuario").Text = esperada.Usuario;
-                Campo<TextBox>(pantalla, "TXTcontraseña").Text = esperada.Contraseña;
-                Clic(pantalla, "BTNguardar");
+                Modales.Responder(() => PrincipalTests.Item(principal, "TSMIconfiguracionDesktop").PerformClick(), f =>
+                {
+                    Assert.Equal(PriraZo.Licencia.Licencia.CrearSemilla(), ConfiguracionDesktop.Leer().SemillaLicencia);
+                    Campo<TextBox>(f, "TXTservidor").Text = esperada.Servidor;
+                    Campo<TextBox>(f, "TXTbaseDatos").Text = esperada.BaseDatos;
+                    Campo<TextBox>(f, "TXTusuario").Text = esperada.Usuario;
+                    Campo<TextBox>(f, "TXTcontraseña").Text = esperada.Contraseña;
+                    Clic(f, "BTNguardar");
+                });
                 Assert.Equal(esperada.BaseDatos, ConfiguracionDesktop.Leer().BaseDatos);
+                Assert.True(PriraZo.Negocio.Conexion.Actual.ConexionAbierta);
 
-                new FRMprincipal().Show();
-                pantalla = new FRMconfiguracionDesktop();
+                var pantalla = new FRMconfiguracionDesktop();
                 pantalla.Show();
                 Campo<TextBox>(pantalla, "TXTnombreEmpresa").Text = "  Distribuidora Norte  ";
                 Campo<CheckBox>(pantalla, "CHKcalcularPPC").Checked = true;

@@ -9,15 +9,16 @@ namespace PriraZo.Tests.Desktop
 {
     public class PrincipalTests
     {
-        static ToolStripItem Item(FRMprincipal principal, string nombre)
+        internal static ToolStripItem Item(FRMprincipal principal, string nombre)
         {
             return principal.TSmenues.Items.OfType<ToolStripDropDownItem>().SelectMany(g => g.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == nombre);
         }
 
         /// <summary>
         /// On a saved configuration the main window reads it, connects to the PriraZo database as
-        /// Conexion.Conexiones[0]/Actual and offers its screens; a current user gets only the items
-        /// his MenuUsuario rows name.
+        /// Conexion.Conexiones[0]/Actual and offers its screens, all while there are no users; once
+        /// there are, it asks for a user's code and password, refuses a wrong one, and enables the items
+        /// that user's MenuUsuario rows name, with their groups.
         /// </summary>
         [Fact]
         public void AbreConLaConfiguracionGuardadaYSeConecta()
@@ -25,7 +26,6 @@ namespace PriraZo.Tests.Desktop
             using (new Escritorio())
             {
                 ConfiguracionDesktop.Guardar(Escritorio.Configuracion());
-                TestDb.Sql(Escritorio.Base, "INSERT INTO MenuesUsuarios (Idi, Menu, Usuario) VALUES (0, 'TSDconfiguracion', 'ana'), (1, 'TSMIpathDatos', 'ana');");
 
                 var principal = new FRMprincipal();
                 principal.Show();
@@ -34,17 +34,22 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal(Escritorio.Base, FRMprincipal.configuracionLeida.BaseDatos);
                 Assert.Same(Conexion.Conexiones[0], Conexion.Actual);
                 Assert.True(Conexion.Actual.ConexionAbierta);
-                Assert.Equal(2, System.Convert.ToInt32(Conexion.Actual.DataBase.Scalar("SELECT COUNT(*) FROM MenuesUsuarios")));
                 Assert.True(Item(principal, "TSMIconfiguracionDesktop").Enabled);
-
-                Usuario.Actual = new Usuario { Codigo = "ana" };
                 principal.Close();
-                principal = new FRMprincipal();
-                principal.Show();
-                Application.DoEvents();
 
-                Assert.True(Item(principal, "TSMIpathDatos").Enabled);
-                Assert.False(Item(principal, "TSMIconfiguracionDesktop").Enabled);
+                TestDb.Sql(Escritorio.Base, "INSERT INTO Usuarios (Codigo, Nombre, Clave, Observaciones) VALUES ('ana', 'Ana', 'secreta', ''), ('beto', 'Beto', 'otra', '');" +
+                    "INSERT INTO MenuesUsuarios (Idi, Menu, Usuario) VALUES (0, 'TSMIusuarios', 'ana'), (1, 'TSDtablas', 'beto'), (2, 'TSMIunidades', 'beto');");
+                var mensajes = Modales.Responder(() => (principal = new FRMprincipal()).Show(), f =>
+                {
+                    Modales.Control<TextBox>(f, "TXTcodigo").Text = "ana";
+                    Modales.Control<TextBox>(f, "TXTclave").Text = "otra";
+                    Modales.Clic(f, "BTNaceptar");
+                    Modales.Control<TextBox>(f, "TXTclave").Text = "secreta";
+                    Modales.Clic(f, "BTNaceptar");
+                });
+                Assert.Equal(new[] { "El usuario o la clave no son correctos." }, mensajes);
+                Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, principal.TSmenues.Items.OfType<ToolStripDropDownItem>()
+                    .SelectMany(g => g.DropDownItems.Cast<ToolStripItem>().Prepend(g)).Where(i => i.Enabled).Select(i => i.Name));
                 principal.Close();
             }
         }
