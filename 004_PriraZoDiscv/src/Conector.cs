@@ -792,8 +792,6 @@ namespace PriraZo.Discv
                 jstatus = LeerClave(DatoBuscado, nkeyn, "S", 0, " ");
             }
 
-            FileSystem.PrintLine(1, new object[] { query });
-
             FileSystem.FileClose(1);
             FileSystem.FileClose(2);
         }
@@ -2549,8 +2547,6 @@ namespace PriraZo.Discv
                 DatoBuscado = "itm_key";
                 jstatus = LeerClave(DatoBuscado, nkeyn, "S", 0, " ");
             }
-
-            FileSystem.PrintLine(1, new object[] { query });
 
             FileSystem.FileClose(1);
         }

@@ -48,10 +48,8 @@ namespace PriraZo.Tests.Conectores
 
             new Conector().GenerarArchivos("V01", "1", carpeta, false, "", "", false, ClientesDiscovery.listasPrecios.ToList());
 
-            var productos = File.ReadAllLines(carpeta + "Productos.txt");
-            Assert.Contains("P001|7790001|Agua 500cc|Bebidas|UN|||0||21||5|50|10.46|UnidadMedida1||B", productos);
-            Assert.Contains("P002|7790002|Queso barra|Almacen|Unidades|Kilogramos||2.5||10.5||5|8|4|UnidadMedida2||N", productos);
-            Assert.DoesNotContain(productos, l => l.StartsWith("P003"));
+            Assert.Equal(new[] { "P001|7790001|Agua 500cc|Bebidas|UN|||0||21||5|50|10.46|UnidadMedida1||B", "P002|7790002|Queso barra|Almacen|Unidades|Kilogramos||2.5||10.5||5|8|4|UnidadMedida2||N" },
+                File.ReadAllLines(carpeta + "Productos.txt"));
             // Lists 1 and 3 are the customers'; list 3 is column 1 times 0.8 by the item's price policy.
             Assert.Equal(new[] { "1||P001|100|" + Relleno, "3||P001|80|" + Relleno, "1||P002|40|16" + Relleno },
                 File.ReadAllLines(carpeta + "PreciosProductos.txt"));

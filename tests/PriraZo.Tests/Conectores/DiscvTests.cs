@@ -47,9 +47,7 @@ namespace PriraZo.Tests.Conectores
 
             conector.GenerarArchivos("V01", "1", carpeta, true, "SEL", "Bultos", true, new List<string> { "1", "3" });
 
-            var productos = File.ReadAllLines(carpeta + "Productos.txt");
-            Assert.Contains("P002|7790002|Queso barra|Almacen|Bultos|KG||2.5||10.5||5|8|4|UnidadMedida1||N", productos);
-            Assert.DoesNotContain(productos, l => l.StartsWith("P001"));
+            Assert.Equal(new[] { "P002|7790002|Queso barra|Almacen|Bultos|KG||2.5||10.5||5|8|4|UnidadMedida1||N" }, File.ReadAllLines(carpeta + "Productos.txt"));
             // List 3 is list 1 times 1.1, except for policy A items: list 2 plus 21% VAT.
             Assert.Equal(new[] { "1||P001|100|" + Relleno, "1||P002|40|16" + Relleno, "3||P001|114.95|" + Relleno, "3||P002|44|17.6" + Relleno },
                 File.ReadAllLines(carpeta + "PreciosProductos.txt"));
