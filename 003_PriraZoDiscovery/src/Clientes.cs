@@ -167,7 +167,7 @@ namespace PriraZo.Discovery
 
                     Cliente cliente = new Cliente();
                     StringBuilder _camposalida = new StringBuilder("cli_cod");
-                    StringBuilder _salida = new StringBuilder("");
+                    StringBuilder _salida = new StringBuilder(256);
                     ad.FromLES(_camposalida, _salida);
                     cliente.Codigo = _salida.ToString().Trim();
                     codProv = cliente.Codigo;
@@ -548,7 +548,7 @@ namespace PriraZo.Discovery
         {
             List<Domicilio> domicilios = new List<Domicilio>();
             StringBuilder _camposalida = new StringBuilder();
-            StringBuilder _salida = new StringBuilder();
+            StringBuilder _salida = new StringBuilder(256);
             int _retInit = 0;
 
             StringBuilder _campo = new StringBuilder("ent_key");
@@ -616,7 +616,7 @@ namespace PriraZo.Discovery
         {
             listaClientes = new List<ClientesRutas>();
             StringBuilder _camposalida = new StringBuilder();
-            StringBuilder _salida = new StringBuilder();
+            StringBuilder _salida = new StringBuilder(256);
             int _retInit = 0;
 
             StringBuilder _campo = new StringBuilder("rus_key");

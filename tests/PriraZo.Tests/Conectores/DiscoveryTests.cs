@@ -27,7 +27,7 @@ namespace PriraZo.Tests.Conectores
             Assert.Equal(new[] { "2", "1", "-1" }, clientes.Select(c => c.Secuencia));
             Assert.Equal(new[] { "8", "7", "9" }, clientes.Select(c => c.Idi));
             var c1 = clientes[0];
-            Assert.Equal("Almacen Sur", c1.Nombre);
+            Assert.Equal("Almacen Sur de Avellaneda", c1.Nombre);
             Assert.Equal(Cliente.ResponsabilidadesIva.Inscripto.ToString(), c1.CategoriaIVA);
             Assert.Equal("IVA general", c1.ReferenciaContML);
             Assert.Equal("Contado", c1.CondicionVta);
