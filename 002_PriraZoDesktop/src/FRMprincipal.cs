@@ -115,7 +115,7 @@ namespace PriraZo.Desktop
             }
         }
 
-        /// <summary>The PriraZo database of the configuration, as Conexion.Conexiones[0] and Conexion.Actual.</summary>
+        /// <summary>The PriraZo database of the configuration, as Conexion.Conexiones[0] and Conexion.Actual; and the Discv store when its routes are used.</summary>
         private void ConectarPriraZo()
         {
             Conexion conexion = new Conexion();
@@ -142,6 +142,9 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexion;
             conexion.Inicializar();
             conexion.Conectar();
+            // The Discv store that the route and map screens read through SincronizadorDesktop.ConectorDiscv.
+            if (configuracionLeida.UsaRutasDiscv)
+                PriraZo.Discovery.Clientes.Conexion(configuracionLeida.PathDiscv, configuracionLeida.PathEmpresaDiscv);
         }
 
         /// <summary>

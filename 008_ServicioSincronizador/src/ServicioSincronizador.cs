@@ -75,6 +75,9 @@ namespace ServicioSincronizador
                 Log.Escribir("Iniciando el servicio sincronizador");
 
                 configuracionLeida = ConfiguracionSincronizador.Leer();
+                // The Discv connector reads the store that this call opens, as the desktop's route build opens it.
+                if (configuracionLeida.UsaRutasDiscv)
+                    PriraZo.Discovery.Clientes.Conexion(configuracionLeida.PathDiscv, configuracionLeida.PathEmpresaDiscv);
 
                 // The timer starts only when the configuration says so or PuedeProcesarDatos
                 // allows it. Otherwise the service stops itself so it does not run alongside

@@ -30,6 +30,14 @@ namespace PriraZo.Tests.Conectores
             return carpeta;
         }
 
+        /// <summary>A company folder EMP01 of its own in <paramref name="carpeta"/>: the sample store with <paramref name="de"/> turned into <paramref name="a"/>.</summary>
+        internal static void Empresa(string carpeta, string de, string a)
+        {
+            Directory.CreateDirectory(Path.Combine(carpeta, "EMP01"));
+            foreach (string tabla in Directory.GetFiles(Path.Combine(Erp, "EMP01")))
+                File.WriteAllText(Path.Combine(carpeta, "EMP01", Path.GetFileName(tabla)), File.ReadAllText(tabla).Replace(de, a));
+        }
+
         internal static void BaseDatos()
         {
             TestDb.Create(Db, "005_PriraZoNegocio/sql/PriraZo.sql");

@@ -16,16 +16,22 @@ namespace PriraZo.Tests.Desktop
 
         /// <summary>
         /// On a saved configuration the main window reads it, connects to the PriraZo database as
-        /// Conexion.Conexiones[0]/Actual and offers its screens, all while there are no users; once
-        /// there are, it asks for a user's code and password, refuses a wrong one, and enables the items
-        /// that user's MenuUsuario rows name, with their groups.
+        /// Conexion.Conexiones[0]/Actual, opens the Discv store and offers its screens, all while there are
+        /// no users; once there are, it asks for a user's code and password, refuses a wrong one, and enables
+        /// the items that user's MenuUsuario rows name, with their groups.
         /// </summary>
         [Fact]
         public void AbreConLaConfiguracionGuardadaYSeConecta()
         {
-            using (new Escritorio())
+            using (var escritorio = new Escritorio())
             {
-                ConfiguracionDesktop.Guardar(Escritorio.Configuracion());
+                // With Discv's routes, on a company folder of its own (route 1 renamed).
+                Conectores.DiscvTests.Empresa(escritorio.Carpeta, "Centro", "Puerto");
+                var configuracion = Escritorio.Configuracion();
+                configuracion.UsaRutasDiscv = true;
+                configuracion.PathDiscv = escritorio.Carpeta + "\\";
+                configuracion.PathEmpresaDiscv = escritorio.Carpeta + "\\EMP01\\";
+                ConfiguracionDesktop.Guardar(configuracion);
 
                 var principal = new FRMprincipal();
                 principal.Show();
@@ -35,6 +41,7 @@ namespace PriraZo.Tests.Desktop
                 Assert.Same(Conexion.Conexiones[0], Conexion.Actual);
                 Assert.True(Conexion.Actual.ConexionAbierta);
                 Assert.True(Item(principal, "TSMIconfiguracionDesktop").Enabled);
+                Assert.Equal(new[] { "1-Puerto", "2-Afueras" }, SincronizadorDesktop.ConectorDiscv.RutasVendedor("V01"));
                 principal.Close();
 
                 TestDb.Sql(Escritorio.Base, "INSERT INTO Usuarios (Codigo, Nombre, Clave, Observaciones) VALUES ('ana', 'Ana', 'secreta', ''), ('beto', 'Beto', 'otra', '');" +

@@ -93,6 +93,26 @@ namespace PriraZo.Tests.Sincronizador
         }
 
         [Fact]
+        public void ConRutasDiscvLaRutaTomaLosArchivosDelErpQueAbreAlIniciar()
+        {
+            var configuracion = Preparar(ftp: false, webService: true);
+            // The ERP on a company folder of its own (family 1 renamed), which the service opens when it starts.
+            PriraZo.Tests.Conectores.DiscvTests.Empresa(Carpeta + "erp", "Bebidas", "Lacteos");
+            configuracion.UsaRutasDiscv = true;
+            configuracion.PathDiscv = Carpeta + "erp\\";
+            configuracion.PathEmpresaDiscv = Carpeta + "erp\\EMP01\\";
+            configuracion.ListaClientesNuevos = "1";
+            Guardar(configuracion);
+            File.WriteAllText(Carpeta + "entrada/ruta_nueva.txt", "");
+
+            var servicio = Iniciar(out System.Timers.Timer temporizador);
+            Pasada();
+            Detener(servicio);
+
+            Assert.Equal(new[] { "1|Lacteos", "2|Almacen" }, File.ReadAllLines(Carpeta + "entrada/RubrosProducto.txt"));
+        }
+
+        [Fact]
         public void UnLoteQueFallaQuedaEnErroresYSeAvisaPorCorreo()
         {
             using (var smtp = new SmtpSink())

@@ -46,8 +46,9 @@ namespace PriraZo.Tests.Sincronizador
         /// </summary>
         public static ConfiguracionSincronizador Preparar(bool ftp, bool webService, int puertoSmtp = 25)
         {
-            // Timers a start left running do not wake up during the next tests.
+            // Timers a start left running do not wake up during the next tests; the service gets an unused one, as before a start.
             foreach (System.Timers.Timer temporizador in temporizadores) temporizador.Dispose();
+            Temporizador.SetValue(null, new System.Timers.Timer());
             Cerrar();
             foreach (string carpeta in new[] { Carpeta, Ftp })
                 if (Directory.Exists(carpeta)) Directory.Delete(carpeta, true);
@@ -172,11 +173,12 @@ namespace PriraZo.Tests.Sincronizador
         /// place of the one it shares, which is handed back.
         /// </summary>
         static readonly System.Collections.Generic.List<System.Timers.Timer> temporizadores = new System.Collections.Generic.List<System.Timers.Timer>();
+        static FieldInfo Temporizador => typeof(Servicio).GetField("TIMtemporizador", BindingFlags.NonPublic | BindingFlags.Static);
 
         public static Servicio Iniciar(out System.Timers.Timer temporizador)
         {
             temporizador = new System.Timers.Timer();
-            typeof(Servicio).GetField("TIMtemporizador", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, temporizador);
+            Temporizador.SetValue(null, temporizador);
             Servicio servicio = new Servicio();
             typeof(Servicio).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servicio, new object[] { new string[0] });
             temporizadores.Add(temporizador);
