@@ -16,7 +16,8 @@ namespace PriraZo.Desktop
     /// <summary>
     /// Builds a salesperson's route end to end. It fetches the input TXT files, writes the route
     /// XML, imports each entity into the desktop base and, for many entities, into the "_Temp" base
-    /// as well. It then packages the route file and commits. Any exception rolls back the desktop
+    /// as well; the desktop tables read when a file is absent go into "_Temp". It then packages
+    /// "_Temp" as the route file and commits. Any exception rolls back the desktop
     /// transaction and is rethrown to the caller.
     /// </summary>
     private void GenerarRuta(Vendedor vendedor, SincronizadorDesktop.DatosRuta datosRuta)
@@ -446,7 +447,7 @@ namespace PriraZo.Desktop
             GallavoDal.DataBase.DataRowToObject(row, cliente);
             ((Persistido) cliente).Guardar();
             // The same client is saved a second time to the temporary base. Entities saved only
-            // once below never reach "_Temp".
+            // to the desktop base below never reach "_Temp".
             Conexion.Actual = conexion;
             ((Persistido) cliente).Guardar();
           }
@@ -566,6 +567,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, alertaCliente);
             ((Persistido) alertaCliente).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) alertaCliente).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -585,6 +588,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoAlertas);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, alertaCliente);
@@ -648,6 +652,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoCondicionesVenta);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, condicionVenta);
@@ -783,6 +788,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, visitaDevolucion);
             ((Persistido) visitaDevolucion).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) visitaDevolucion).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -800,6 +807,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoObservacionesDevolucion);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, visitaDevolucion);
@@ -844,6 +852,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, observacionNoVisita);
             ((Persistido) observacionNoVisita).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) observacionNoVisita).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -861,6 +871,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoObservacionesNoVisita);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, observacionNoVisita);
@@ -905,6 +916,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, observacionPedido);
             ((Persistido) observacionPedido).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) observacionPedido).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -922,6 +935,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoObservacionesPedido);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, observacionPedido);
@@ -1014,6 +1028,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoRubros);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, rubroProducto);
@@ -1058,6 +1073,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, medioPago);
             ((Persistido) medioPago).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) medioPago).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1075,6 +1092,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoMediosPago);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, medioPago);
@@ -1119,6 +1137,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoComprobante);
             ((Persistido) tipoComprobante).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) tipoComprobante).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1136,6 +1156,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoTiposComprobantes);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoComprobante);
@@ -1180,6 +1201,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoGasto);
             ((Persistido) tipoGasto).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) tipoGasto).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1197,6 +1220,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoTiposGasto);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoGasto);
@@ -1241,6 +1265,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoVisita);
             ((Persistido) tipoVisita).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) tipoVisita).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1258,6 +1284,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoTiposVisita);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoVisita);
@@ -1302,6 +1329,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoCliente);
             ((Persistido) tipoCliente).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) tipoCliente).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1319,6 +1348,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoTiposClientes);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoCliente);
@@ -1363,6 +1393,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, provincia);
             ((Persistido) provincia).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) provincia).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1380,6 +1412,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoProvincias);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, provincia);
@@ -1424,6 +1457,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, banco);
             ((Persistido) banco).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) banco).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1441,6 +1476,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoBancos);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, banco);
@@ -1485,6 +1521,8 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, destinoDevolucion);
             ((Persistido) destinoDevolucion).Guardar();
+            Conexion.Actual = conexion;
+            ((Persistido) destinoDevolucion).Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1502,6 +1540,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoDestinosDevolucion);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, destinoDevolucion);
@@ -1683,6 +1722,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoCantidadesMaximas);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, cantidadesMaximas);
@@ -1755,6 +1795,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoDestinosMercaderia);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, destinoMercaderia);
@@ -2017,6 +2058,7 @@ namespace PriraZo.Desktop
         Log.Ok();
         cantidadItems = this.CantidadDeItems(archivoProductosEstrella);
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaProductosEstrella.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, productoEstrella);
@@ -2282,6 +2324,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoBonificaciones);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, encuesta);
@@ -2306,6 +2349,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoBonificaciones);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, seccion);
@@ -2332,6 +2376,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoBonificaciones);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, pregunta);
@@ -2356,6 +2401,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoBonificaciones);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, campoPregunta);
@@ -2380,6 +2426,7 @@ namespace PriraZo.Desktop
           Log.Ok();
           cantidadItems = this.CantidadDeItems(archivoBonificaciones);
           Log.Escribir("Guardar objetos leidos en la ruta");
+          Conexion.Actual = conexion;
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, valorCampo);
@@ -2405,6 +2452,7 @@ namespace PriraZo.Desktop
         Log.Ok();
         cantidadItems = this.CantidadDeItems(archivoUnidades);
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaUnidades.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, unidad);
@@ -2430,6 +2478,7 @@ namespace PriraZo.Desktop
         Log.Ok();
         cantidadItems = this.CantidadDeItems(archivoUnidadesProducto);
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaUnidadesProducto.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, unidadProducto);
@@ -2462,6 +2511,7 @@ namespace PriraZo.Desktop
         Log.Ok();
         cantidadItems = this.CantidadDeItems(archivoOfertas);
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaOfertas.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, oferta);
@@ -2487,6 +2537,7 @@ namespace PriraZo.Desktop
         Log.Ok();
         cantidadItems = this.CantidadDeItems(archivoOfertasCliente);
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaOfertasCliente.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, ofertaCliente);
@@ -2606,6 +2657,7 @@ namespace PriraZo.Desktop
         tablaTiposAgrupaciones.Load(lectorTiposAgrupaciones);
         Log.Ok();
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaTiposAgrupaciones.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, tipoAgrupacionProducto);
@@ -2779,6 +2831,7 @@ namespace PriraZo.Desktop
         tablaCompetencia.Load(lectorCompetencia);
         Log.Ok();
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaCompetencia.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, competencia);
@@ -2994,6 +3047,7 @@ namespace PriraZo.Desktop
         tablaPPC.Load(lectorPPC);
         Log.Ok();
         Log.Escribir("Guardar objetos leidos en la ruta");
+        Conexion.Actual = conexion;
         foreach (DataRow row in tablaPPC.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, ppcTipoCliente);

@@ -17,11 +17,11 @@ namespace ServicioSincronizador
     public partial class ServicioSincronizador : ServiceBase
     {
         /// <summary>
-        /// Builds one salesperson's route package. It loads the input files (or desktop tables when
-        /// a file is absent) into the desktop database, and for many entities also into the
-        /// temporary "_Temp" database. It then zips the result over the route database file and
-        /// warns by mail when the C.A.I. is near expiry. Any exception is logged, the desktop
-        /// transaction is rolled back when possible, and the exception is rethrown.
+        /// Builds one salesperson's route package. It loads the input files into the desktop
+        /// database, and for many entities also into the temporary "_Temp" database, which also
+        /// takes the desktop tables read when a file is absent. It then zips the result over the
+        /// route database file and warns by mail when the C.A.I. is near expiry. Any exception is
+        /// logged, the desktop transaction is rolled back when possible, and the exception is rethrown.
         /// </summary>
         private static void GenerarRuta(Vendedor vendedor, DatosRuta datosRuta)
         {
@@ -630,6 +630,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -652,6 +654,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -733,6 +736,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -915,6 +919,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -935,6 +941,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -993,6 +1000,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1013,6 +1022,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1071,6 +1081,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1091,6 +1103,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1200,6 +1213,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1259,6 +1273,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1279,6 +1295,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1337,6 +1354,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1357,6 +1376,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1415,6 +1435,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1435,6 +1457,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1493,6 +1516,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1513,6 +1538,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1571,6 +1597,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1591,6 +1619,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1649,6 +1678,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1669,6 +1700,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1727,6 +1759,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1747,6 +1781,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -1805,6 +1840,8 @@ namespace ServicioSincronizador
                         Conexion.Actual = ConexionOriginal;
                         DataBase.DataRowToObject(FilaActual, RegistroEntrada);
                         RegistroEntrada.Guardar();
+                        Conexion.Actual = ConexionTemporal;
+                        RegistroEntrada.Guardar();
                     }
                     Log.Ok();
                     ObjetosImportados.Dispose();
@@ -1825,6 +1862,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -2065,6 +2103,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -2160,6 +2199,7 @@ namespace ServicioSincronizador
                     TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                     Log.Escribir("Guardar objetos leidos en la ruta");
+                    Conexion.Actual = ConexionTemporal;
                     foreach (DataRow FilaActual in ObjetosImportados.Rows)
                     {
                         TotalItems++;
@@ -2518,6 +2558,7 @@ namespace ServicioSincronizador
                 TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                 Log.Escribir("Guardar objetos leidos en la ruta");
+                Conexion.Actual = ConexionTemporal;
                 foreach (DataRow FilaActual in ObjetosImportadosEstrella.Rows)
                 {
                     TotalItems++;
@@ -2879,6 +2920,7 @@ namespace ServicioSincronizador
                         TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                         Log.Escribir("Guardar objetos leidos en la ruta");
+                        Conexion.Actual = ConexionTemporal;
                         foreach (DataRow FilaActual in ObjetosImportados.Rows)
                         {
                             TotalItems++;
@@ -2914,6 +2956,7 @@ namespace ServicioSincronizador
                         TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                         Log.Escribir("Guardar objetos leidos en la ruta");
+                        Conexion.Actual = ConexionTemporal;
                         foreach (DataRow FilaActual in ObjetosImportados.Rows)
                         {
                             TotalItems++;
@@ -2949,6 +2992,7 @@ namespace ServicioSincronizador
                         TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                         Log.Escribir("Guardar objetos leidos en la ruta");
+                        Conexion.Actual = ConexionTemporal;
                         foreach (DataRow FilaActual in ObjetosImportados.Rows)
                         {
                             TotalItems++;
@@ -2984,6 +3028,7 @@ namespace ServicioSincronizador
                         TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                         Log.Escribir("Guardar objetos leidos en la ruta");
+                        Conexion.Actual = ConexionTemporal;
                         foreach (DataRow FilaActual in ObjetosImportados.Rows)
                         {
                             TotalItems++;
@@ -3019,6 +3064,7 @@ namespace ServicioSincronizador
                         TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                         Log.Escribir("Guardar objetos leidos en la ruta");
+                        Conexion.Actual = ConexionTemporal;
                         foreach (DataRow FilaActual in ObjetosImportados.Rows)
                         {
                             TotalItems++;
@@ -3055,6 +3101,7 @@ namespace ServicioSincronizador
                 TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                 Log.Escribir("Guardar objetos leidos en la ruta");
+                Conexion.Actual = ConexionTemporal;
                 foreach (DataRow FilaActual in ObjetosImportadosUnidad.Rows)
                 {
                     TotalItems++;
@@ -3090,6 +3137,7 @@ namespace ServicioSincronizador
                 TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                 Log.Escribir("Guardar objetos leidos en la ruta");
+                Conexion.Actual = ConexionTemporal;
                 foreach (DataRow FilaActual in ObjetosImportadosUnidadProducto.Rows)
                 {
                     TotalItems++;
@@ -3178,6 +3226,7 @@ namespace ServicioSincronizador
                 TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                 Log.Escribir("Guardar objetos leidos en la ruta");
+                Conexion.Actual = ConexionTemporal;
                 foreach (DataRow FilaActual in ObjetosImportadosOferta.Rows)
                 {
                     TotalItems++;
@@ -3211,6 +3260,7 @@ namespace ServicioSincronizador
                 TotalItemsOriginal = CantidadDeItems(ArchivoClientes);
 
                 Log.Escribir("Guardar objetos leidos en la ruta");
+                Conexion.Actual = ConexionTemporal;
                 foreach (DataRow FilaActual in ObjetosImportadosOfertaCliente.Rows)
                 {
                     TotalItems++;
@@ -3314,7 +3364,7 @@ namespace ServicioSincronizador
                 foreach (DataRow FilaActual in ObjetosImportadosTiposAgrupaciones.Rows)
                 {
                     TotalItems++;
-                    Conexion.Actual = ConexionOriginal;
+                    Conexion.Actual = ConexionTemporal;
                     DataBase.DataRowToObject(FilaActual, RegistroEntradaTipoAgrupacion);
                     RegistroEntradaTipoAgrupacion.Guardar();
                 }
@@ -3526,7 +3576,7 @@ namespace ServicioSincronizador
                 foreach (DataRow FilaActual in ObjetosImportadosCompetencia.Rows)
                 {
                     TotalItems++;
-                    Conexion.Actual = ConexionOriginal;
+                    Conexion.Actual = ConexionTemporal;
                     DataBase.DataRowToObject(FilaActual, RegistroEntradaCompetencia);
                     RegistroEntradaCompetencia.Guardar();
                 }
@@ -3812,6 +3862,7 @@ namespace ServicioSincronizador
 
                 TotalItems = 0;
                 Log.Escribir("Guardar objetos leidos en la ruta");
+                Conexion.Actual = ConexionTemporal;
                 foreach (DataRow FilaActual in ObjetosImportadosPPC.Rows)
                 {
                     TotalItems++;
@@ -3833,6 +3884,7 @@ namespace ServicioSincronizador
                 {
                     BasCs.Connection.Close();
                 }
+                Conexion.Actual = ConexionOriginal;
                 PrepararDirectorioTemporal();
 
                 if (vendedor.UsaAndroid)

@@ -51,11 +51,11 @@ namespace PriraZo.Tests.Desktop
             return escritorio;
         }
 
-        /// <summary>The codes of the clients in a route package (a zip of table files, each with its header line).</summary>
-        public static string[] Clientes(string paquete)
+        /// <summary>The codes of a table (the clients') in a route package (a zip of table files, each with its header line).</summary>
+        public static string[] Codigos(string paquete, string tabla = "Clientes")
         {
             using (ZipFile zip = ZipFile.Read(paquete))
-            using (StreamReader lector = new StreamReader(zip["Clientes.txt"].OpenReader()))
+            using (StreamReader lector = new StreamReader(zip[tabla + ".txt"].OpenReader()))
             {
                 int codigo = Array.IndexOf(lector.ReadLine().Split('|'), "Codigo");
                 return lector.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('|')[codigo]).ToArray();
@@ -73,13 +73,15 @@ namespace PriraZo.Tests.Desktop
         {
             using (Preparar())
             {
+                new MedioPago { Codigo = "EF", Descripcion = "Efectivo" }.Guardar();
                 var generador = new FRMgeneradorAutomatico();
                 Escritorio.Campo<List<FRMgeneradorAutomatico.RutaPendiente>>(generador, "RutasGenerar")
                     .Add(new FRMgeneradorAutomatico.RutaPendiente(new SincronizadorDesktop.DatosRuta { Codigo = "1" }, Vendedor, ModosTransmision.ServidorFtp));
 
                 Generar(generador);
 
-                Assert.Equal(new[] { "C1", "C2" }, Clientes(Ftp + "EntradaPPC.sdf"));
+                Assert.Equal(new[] { "C1", "C2" }, Codigos(Ftp + "EntradaPPC.sdf"));
+                Assert.Equal(new[] { "EF" }, Codigos(Ftp + "EntradaPPC.sdf", "MediosPago"));
             }
         }
 
@@ -119,7 +121,7 @@ namespace PriraZo.Tests.Desktop
                 {
                     Environment.SetEnvironmentVariable("PRIRAZO_POCKETPC", null);
                 }
-                Assert.Equal(new[] { "C1", "C2" }, Clientes(pocket + "Datos/V15/Entrada/EntradaPPC.sdf"));
+                Assert.Equal(new[] { "C1", "C2" }, Codigos(pocket + "Datos/V15/Entrada/EntradaPPC.sdf"));
             }
         }
 

@@ -84,6 +84,8 @@ namespace PriraZo.Tests.Sincronizador
                 {
                     Assert.Equal(new[] { "C1", "C2" }, Tabla(paquete, "Clientes.txt", "Codigo"));
                     Assert.Equal(new[] { "Yerba 1kg" }, Tabla(paquete, "Productos.txt", "Descripcion"));
+                    // The database's payment methods (no MediosPago.txt in the seller's input) go with the route.
+                    Assert.Equal(new[] { "EF" }, Tabla(paquete, "MediosPago.txt", "Codigo"));
                     using (var rutas = new StreamReader(paquete["Rutas.txt"].OpenReader()))
                         Assert.Contains("<Cotizacion>950.5</Cotizacion>", rutas.ReadToEnd());
                 }
