@@ -271,6 +271,14 @@ namespace PriraZo.Desktop
 
         private void BKWsincronizacion_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (RutaGenerada)
+            {
+                MessageBox.Show("Ruta enviada con exito!", "Generar Ruta", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("Se produjo un error al generar la Ruta, la misma no ha sido enviada.", "Generar Ruta", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void BKWsincronizacion_DoWork(object sender, DoWorkEventArgs e)
@@ -308,18 +316,9 @@ namespace PriraZo.Desktop
                 }
 
                 // A failed transmission is reported by mail and not rethrown. The result message
-                // below is still shown.
+                // is still shown, on the UI thread, when the work completes.
                 Correo.EnviarCorreo(ConfiguracionDesktop.ConfiguracionCorreo(), "ERROR en la generación de ruta", "Error al generar la ruta " + modoAcceso + " para el vendedor: " +
                     VendedorActual.Codigo.Trim() + " - " + VendedorActual.Nombre.Trim() + ". " + ex.Message);
-            }
-
-            if (RutaGenerada)
-            {
-                MessageBox.Show("Ruta enviada con exito!", "Generar Ruta", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            else
-            {
-                MessageBox.Show("Se produjo un error al generar la Ruta, la misma no ha sido enviada.", "Generar Ruta", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -86,6 +86,22 @@ namespace PriraZo.Tests.Desktop
         }
 
         [Fact]
+        public void GenerarRutaAhoraPorFtpTerminaConSuMensajeYLaVentanaSigueRespondiendo()
+        {
+            using (Preparar())
+            using (var ventana = new FRMgenerarRutaVendedor(Vendedor, new List<FRMgeneradorAutomatico.RutaPendiente>()))
+            {
+                // The result box comes from the window's thread (one from the worker can hang Mono's X11 driver while the
+                // window scrolls its list); the window then closes through its own messages.
+                List<string> mensajes = Modales.Responder(() => ventana.ShowDialog(),
+                    f => { Escritorio.Campo<RadioButton>(f, "RBTftp").Checked = true; Escritorio.Clic(f, "BTNgenerarRutaAhora"); },
+                    f => { Assert.False(ventana.InvokeRequired); f.DialogResult = DialogResult.OK; ventana.BeginInvoke((Action)ventana.Close); });
+
+                Assert.Equal(new[] { "Ruta enviada con exito!" }, mensajes);
+            }
+        }
+
+        [Fact]
         public void ElLoteDelVendedorEnElFtpSeProcesaEnLaBaseDePriraZo()
         {
             using (Escritorio escritorio = Preparar())
