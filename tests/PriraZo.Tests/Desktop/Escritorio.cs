@@ -27,11 +27,22 @@ namespace PriraZo.Tests.Desktop
 
         public Escritorio(bool conBase = true)
         {
+            // As the program starts: without the connections or user that an earlier test may have left.
+            Soltar();
             Directory.CreateDirectory(Carpeta);
             Environment.CurrentDirectory = Carpeta;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-AR");
             new PathDatosAplicacion { PathDatosCompartido = Carpeta }.Guardar(PathDatosAplicacion.PathArchivoDesktop);
             if (conBase) TestDb.Create(Base, "005_PriraZoNegocio/sql/PriraZo.sql", "002_PriraZoDesktop/sql/MercadoPago.sql");
+        }
+
+        static void Soltar()
+        {
+            foreach (Conexion c in Conexion.Conexiones) c.Desconectar();
+            Conexion.Conexiones.Clear();
+            Conexion.Actual = null;
+            Usuario.Actual = null;
+            FRMprincipal.configuracionLeida = null;
         }
 
         /// <summary>A configuration pointing at the test database.</summary>
@@ -43,11 +54,7 @@ namespace PriraZo.Tests.Desktop
         public void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-            foreach (Conexion c in Conexion.Conexiones) c.Desconectar();
-            Conexion.Conexiones.Clear();
-            Conexion.Actual = null;
-            Usuario.Actual = null;
-            FRMprincipal.configuracionLeida = null;
+            Soltar();
             Environment.CurrentDirectory = anterior;
             Thread.CurrentThread.CurrentCulture = cultura;
             Directory.Delete(Carpeta, true);
