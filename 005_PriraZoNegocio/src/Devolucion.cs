@@ -108,13 +108,7 @@ namespace PriraZo.Negocio
         /// </summary>
         public static int ObtenerIdi(string numero, string vendedor)
         {
-            IDbDataParameter parametroNumero = Conexion.Actual.DataBase.Parameter("Numero", DbType.String, numero);
-            IDbDataParameter parametroVendedor = Conexion.Actual.DataBase.ParameterFromField(typeof(Visita), "Vendedor", vendedor);
-
-            object idi = Conexion.Actual.DataBase.Scalar("SELECT D.Idi FROM " + NombreTabla + " D JOIN Visitas V ON V.Idi = D.Visita " +
-                "WHERE V.Vendedor = @Vendedor AND D.Numero = @Numero", parametroNumero, parametroVendedor);
-
-            return idi == null || idi == DBNull.Value ? 0 : Convert.ToInt32(idi);
+            return IdiPorNumero(NombreTabla, numero, vendedor);
         }
 
         /// <summary>

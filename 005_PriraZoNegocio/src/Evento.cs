@@ -45,6 +45,20 @@ namespace PriraZo.Negocio
         [FieldAttributes(dbType = DbType.DateTime)]
         public DateTime Fin { get { return _Fin; } set { _Fin = value; } }
 
+        /// <summary>
+        /// Idi of the activity of <paramref name="tabla"/> with this number taken by this seller, 0 when there is none.
+        /// </summary>
+        protected static int IdiPorNumero(string tabla, string numero, string vendedor)
+        {
+            IDbDataParameter parametroNumero = Conexion.Actual.DataBase.Parameter("Numero", DbType.String, numero);
+            IDbDataParameter parametroVendedor = Conexion.Actual.DataBase.ParameterFromField(typeof(Visita), "Vendedor", vendedor);
+
+            object idi = Conexion.Actual.DataBase.Scalar("SELECT E.Idi FROM " + tabla + " E JOIN Visitas V ON V.Idi = E.Visita " +
+                "WHERE V.Vendedor = @Vendedor AND E.Numero = @Numero", parametroNumero, parametroVendedor);
+
+            return idi == null || idi == DBNull.Value ? 0 : Convert.ToInt32(idi);
+        }
+
         [FieldAttributes(dbType = DbType.Int32)]
         public int Visita { get { return _Visita; } set { _Visita = value; } }
 
