@@ -55,11 +55,7 @@ namespace PriraZo.Tests.Desktop
         public static string[] Codigos(string paquete, string tabla = "Clientes")
         {
             using (ZipFile zip = ZipFile.Read(paquete))
-            using (StreamReader lector = new StreamReader(zip[tabla + ".txt"].OpenReader()))
-            {
-                int codigo = Array.IndexOf(lector.ReadLine().Split('|'), "Codigo");
-                return lector.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('|')[codigo]).ToArray();
-            }
+                return Sincronizador.ServicioSincronizadorTests.Tabla(zip, tabla + ".txt", "Codigo");
         }
 
         static void Generar(FRMgeneradorAutomatico generador)

@@ -205,7 +205,7 @@ namespace PriraZo.Tests.Sincronizador
         }
 
         /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>
-        static string[] Tabla(ZipFile paquete, string archivo, string columna)
+        internal static string[] Tabla(ZipFile paquete, string archivo, string columna)
         {
             using (var lector = new StreamReader(paquete[archivo].OpenReader()))
             {
