@@ -163,6 +163,9 @@ namespace PriraZo.Desktop
 			this.LBLfechaFotoExterna.Text = "Imagen tomada el ";
 			this.PBXfotoExterna.ImageLocation = string.Empty;
 			this.PBXfotoInterna.ImageLocation = string.Empty;
+			// An empty location does not clear a picture loaded from an earlier one under Mono.
+			this.PBXfotoExterna.Image = null;
+			this.PBXfotoInterna.Image = null;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -28,10 +28,10 @@ namespace PriraZo.Desktop
         private void CrearMenues()
         {
             ToolStripDropDownButton configuracion = AgregarGrupo("TSDconfiguracion", "Configuración");
-            // On first use the window connects once the settings screen has saved a server.
+            // While the window is not connected (first use, a failed start) it connects once the settings screen has saved a server.
             AgregarMenu(configuracion, "TSMIconfiguracionDesktop", "Configuración general", () => new FRMconfiguracionDesktop()).Click += (sender, e) =>
             {
-                if (Conexion.Actual == null && configuracionLeida.Servidor.Length > 0) FRMprincipal_Load(sender, e);
+                if ((Conexion.Actual == null || !Conexion.Actual.ConexionAbierta) && configuracionLeida.Servidor.Length > 0) FRMprincipal_Load(sender, e);
             };
             AgregarMenu(configuracion, "TSMIpathDatos", "Directorios de datos", () => new FRMpathDatos());
             AgregarMenu(configuracion, "TSMIconsultasOnline", "Consultas online", () => new FRMconfiguracionConsultas());
@@ -93,8 +93,8 @@ namespace PriraZo.Desktop
 
         private void FRMprincipal_Load(object sender, EventArgs e)
         {
-            // Until the settings screen saves a first configuration there is nothing to connect to;
-            // the menu stays open so that it can be reached.
+            // Until the settings screen saves a configuration with a server there is nothing to connect
+            // to (its first opening saves only the licence seed); the menu stays open so that it can be reached.
             if (!File.Exists(ConfiguracionDesktop.PathArchivoConfiguracionDesktopEncriptado))
             {
                 configuracionLeida = new ConfiguracionDesktop();
@@ -103,6 +103,7 @@ namespace PriraZo.Desktop
             try
             {
                 configuracionLeida = ConfiguracionDesktop.Leer();
+                if (configuracionLeida.Servidor.Length == 0) return;
                 ConectarPriraZo();
                 IniciarSesion();
                 if (Usuario.Actual != null)

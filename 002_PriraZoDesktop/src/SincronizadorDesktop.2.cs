@@ -27,6 +27,7 @@ namespace PriraZo.Desktop
       // temporary one. Every save goes to whichever connection is current at that moment, so the
       // order of assignments matters.
       Conexion conexionActual = Conexion.Conexiones[0];
+      Conexion conexion = new Conexion();
       string pathEntrada = "";
       int cantidadItems = 0;
       double cotizacionSegundaMoneda = 0.0;
@@ -118,7 +119,6 @@ namespace PriraZo.Desktop
         // A separate SQL Server base named "<BaseDatos>_Temp" receives a second copy of many
         // entities. Registering it in Conexiones and initialising it must happen before it is made
         // current.
-        Conexion conexion = new Conexion();
         conexion.TipoConexion = Conexion.TiposConexion.SqlServer;
         conexion.Servidor = configuracionDesktopLeida.Servidor;
         conexion.BaseDatos = configuracionDesktopLeida.BaseDatos + "_Temp";
@@ -3108,8 +3108,10 @@ namespace PriraZo.Desktop
         // The transaction reference is cleared so a later route does not see a stale one.
         Conexion.Actual.DataBase.Transaction = (IDbTransaction) null;
         Log.Escribir("Desconecta de la base de datos de ruta");
-        Conexion.Actual = conexionActual;
+        Conexion.Actual = conexion;
         Conexion.Actual.Desconectar();
+        Conexion.Conexiones.Remove(conexion);
+        Conexion.Actual = conexionActual;
         Log.Ok();
         this.Mensaje("Error en la generación de la ruta (ver Log de la aplicación)");
         Log.Escribir("SE DISPARA EL ERROR HACIA ARRIBA, POR LO QUE SE VOLVERA A CAPTURAR COMO ERROR)");

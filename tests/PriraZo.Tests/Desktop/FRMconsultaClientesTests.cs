@@ -12,6 +12,16 @@ namespace PriraZo.Tests.Desktop
 {
     public class FRMconsultaClientesTests
     {
+        static void Buscar(FRMconsultaClientes frm, string nombre)
+        {
+            Modales.Responder(() => Modales.Clic(frm, "BTNbuscarCliente"), f =>
+            {
+                Modales.Control<TextBox>(f, "TXTbuscar").Text = nombre;
+                Modales.Clic(f, "BTNbuscar");
+                Modales.Clic(f, "BTNaceptar");
+            });
+        }
+
         [Fact]
         public void LasFotosDelClienteBuscadoSeMuestran()
         {
@@ -20,7 +30,7 @@ namespace PriraZo.Tests.Desktop
                 new PathDatosAplicacion { PathDatosCompartido = escritorio.Carpeta + "/" }.Guardar(PathDatosAplicacion.PathArchivoDesktop);
                 BaseNegocio.Servidor("t_consultaclientes");
                 TestDb.Sql("t_consultaclientes", "INSERT INTO Vendedores (Codigo, Nombre) VALUES ('V01', 'JUAN PEREZ');" +
-                    "INSERT INTO Clientes (Idi, Codigo, Boca, Nombre, Secuencia, Vendedor) VALUES (1, 'C001', '', 'ALMACEN DON PEDRO', 1, 'V01');");
+                    "INSERT INTO Clientes (Idi, Codigo, Boca, Nombre, Secuencia, Vendedor) VALUES (1, 'C001', '', 'ALMACEN DON PEDRO', 1, 'V01'), (2, 'C002', '', 'KIOSCO LUNA', 2, 'V01');");
                 // A photo as the handhelds leave it in the seller's folder: client code, kind (I: indoor) and date.
                 string fotos = Path.Combine(escritorio.Carpeta, "V01", "Fotos");
                 Directory.CreateDirectory(fotos);
@@ -28,14 +38,15 @@ namespace PriraZo.Tests.Desktop
                 using (var frm = new FRMconsultaClientes())
                 {
                     frm.Show();
-                    Modales.Responder(() => Modales.Clic(frm, "BTNbuscarCliente"), f =>
-                    {
-                        Modales.Control<TextBox>(f, "TXTbuscar").Text = "DON";
-                        Modales.Clic(f, "BTNbuscar");
-                        Modales.Clic(f, "BTNaceptar");
-                    });
-                    Assert.Equal("C001_I_20261201.png", Path.GetFileName(Escritorio.Campo<PictureBox>(frm, "PBXfotoInterna").ImageLocation));
+                    Buscar(frm, "DON");
+                    PictureBox fotoInterna = Escritorio.Campo<PictureBox>(frm, "PBXfotoInterna");
+                    Assert.Equal("C001_I_20261201.png", Path.GetFileName(fotoInterna.ImageLocation));
                     Assert.Equal("Imagen tomada el 01/12/2026", Escritorio.Campo<Label>(frm, "LBLfechaFotoInterna").Text);
+                    Assert.NotNull(fotoInterna.Image);
+
+                    // A client without photos then shows none.
+                    Buscar(frm, "LUNA");
+                    Assert.Null(fotoInterna.Image);
                 }
             }
         }

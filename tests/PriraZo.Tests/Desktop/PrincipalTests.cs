@@ -25,6 +25,35 @@ namespace PriraZo.Tests.Desktop
         {
             using (var escritorio = new Escritorio())
             {
+                // A file that names no server (the settings screen cancelled on first use) is first use: nothing is tried at
+                // start. After a start that could not connect (here a wrong password), a save of Configuración general connects.
+                // Its load error (it reads the database when the file is there) is let through as Windows' error dialog lets it:
+                // without a handler, Mono ends the program.
+                FRMprincipal principal = null;
+                ConfiguracionDesktop.Guardar(new ConfiguracionDesktop());
+                Assert.Empty(Modales.Responder(() => (principal = new FRMprincipal()).Show()));
+                Assert.Null(Conexion.Actual);
+                principal.Close();
+                ConfiguracionDesktop guardada = Escritorio.Configuracion();
+                ConfiguracionDesktop.Guardar(new ConfiguracionDesktop { Servidor = guardada.Servidor, BaseDatos = guardada.BaseDatos, Usuario = guardada.Usuario, Contraseña = "otra" });
+                Assert.Single(Modales.Responder(() => (principal = new FRMprincipal()).Show()));
+                System.Threading.ThreadExceptionEventHandler continuar = (s, e) => { };
+                Application.ThreadException += continuar;
+                try
+                {
+                    Modales.Responder(() => Item(principal, "TSMIconfiguracionDesktop").PerformClick(), f =>
+                    {
+                        Modales.Control<TextBox>(f, "TXTservidor").Text = guardada.Servidor;
+                        Modales.Control<TextBox>(f, "TXTbaseDatos").Text = guardada.BaseDatos;
+                        Modales.Control<TextBox>(f, "TXTusuario").Text = guardada.Usuario;
+                        Modales.Control<TextBox>(f, "TXTcontraseña").Text = guardada.Contraseña;
+                        Modales.Clic(f, "BTNguardar");
+                    });
+                }
+                finally { Application.ThreadException -= continuar; }
+                Assert.True(Conexion.Actual.ConexionAbierta);
+                principal.Close();
+
                 // With Discv's routes, on a company folder of its own (route 1 renamed).
                 Conectores.DiscvTests.Empresa(escritorio.Carpeta, "Centro", "Puerto");
                 var configuracion = Escritorio.Configuracion();
@@ -33,7 +62,7 @@ namespace PriraZo.Tests.Desktop
                 configuracion.PathEmpresaDiscv = escritorio.Carpeta + "\\EMP01\\";
                 ConfiguracionDesktop.Guardar(configuracion);
 
-                var principal = new FRMprincipal();
+                principal = new FRMprincipal();
                 principal.Show();
                 Application.DoEvents();
 

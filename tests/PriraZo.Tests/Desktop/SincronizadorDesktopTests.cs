@@ -73,6 +73,15 @@ namespace PriraZo.Tests.Desktop
                 var generador = new FRMgeneradorAutomatico();
                 Escritorio.Campo<List<FRMgeneradorAutomatico.RutaPendiente>>(generador, "RutasGenerar")
                     .Add(new FRMgeneradorAutomatico.RutaPendiente(new SincronizadorDesktop.DatosRuta { Codigo = "1" }, Vendedor, ModosTransmision.ServidorFtp));
+                // A route that fails (a VAT rate that is no number) leaves the desktop connected for the next one.
+                string productos = File.ReadAllText(Ftp + "entrada/Productos.txt");
+                File.WriteAllText(Ftp + "entrada/Productos.txt", productos.Replace("|21|", "|veintiuno|"));
+                generador.Generar(new List<string> { Vendedor });
+                ListBox estado = Escritorio.Campo<ListBox>(generador, "LSTestado");
+                Assert.Contains(estado.Items.Cast<string>(), m => m.StartsWith("Error"));
+                Assert.Same(Conexion.Conexiones.Single(), Conexion.Actual);
+                File.WriteAllText(Ftp + "entrada/Productos.txt", productos);
+                estado.Items.Clear();
 
                 Generar(generador);
 
