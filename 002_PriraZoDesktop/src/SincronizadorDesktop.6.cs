@@ -43,11 +43,12 @@ namespace PriraZo.Desktop
                     // DeudaCuentaCorriente|Domicilio|Localidad|CodigoPostal|Provincia|Telefono|Fax|Deposito|AlertaCliente|Vendedor|
                     // Observaciones|TipoCliente|Canal|SubCanal|DiasPromedioPago|Email|TipoBonificacionCliente|
                     // DeudaCuentaCorrienteSegundaMoneda|TelefonoWhatsapp|Transporte|Latitud|Longitud
+                    // cli_bon (Bonificacion) is the client's one-letter bonus type, which 004 writes as TipoBonificacionCliente.
                     string[] campos = {
                         c.Idi, "0", c.Codigo, "", c.Nombre, c.Secuencia, c.CategoriaIVA, c.IDimpositiva, c.NumeroIdentifiacionImpositiva,
-                        c.CondicionVta, c.ListaPrecios, "", c.Bonificacion, "", c.Activo, c.CreditoMax, c.CarteraValores,
+                        c.CondicionVta, c.ListaPrecios, "", "", "", c.Activo, c.CreditoMax, c.CarteraValores,
                         c.SaldoML, c.Domicilio, c.Localidad, c.CodigoPostal, c.Provincia, c.Telefono, "", c.Deposito, "", c.Vendedor,
-                        c.Motivo, c.Tipo, "", "", "", c.Email, "",
+                        c.Motivo, c.Tipo, "", "", "", c.Email, c.Bonificacion,
                         c.SaldoME, "", c.Transporte, "", "" };
                     escritor.WriteLine(string.Join("|", campos.Select(v => (v ?? "").Replace("|", " ").Trim())));
                 }

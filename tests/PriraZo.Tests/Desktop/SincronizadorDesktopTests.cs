@@ -22,9 +22,10 @@ namespace PriraZo.Tests.Desktop
 
         /// <summary>
         /// The desktop behind its main window (settings saved, connected to its database, data in
-        /// escritorio/datos, shared in escritorio) and seller V15 whose folders are on the FTP server.
+        /// escritorio/datos, shared in escritorio) and seller V15 whose folders are on the FTP server; with
+        /// <paramref name="discv"/>, Discv's routes on a company folder of its own where V01's routes and clients are V15's.
         /// </summary>
-        internal static Escritorio Preparar()
+        internal static Escritorio Preparar(bool discv = false)
         {
             Escritorio escritorio = new Escritorio();
             if (Directory.Exists(Ftp)) Directory.Delete(Ftp, true);
@@ -35,7 +36,15 @@ namespace PriraZo.Tests.Desktop
             Log.PathLog = escritorio.Carpeta + "/";
             foreach (string script in new[] { "008_ServicioSincronizador/sql/PriraZo.sql", "002_PriraZoDesktop/sql/ImagenesComprobantes.sql" })
                 TestDb.Sql(Escritorio.Base, File.ReadAllText(Path.Combine(TestDb.RepoRoot, script)));
-            ConfiguracionDesktop.Guardar(Escritorio.Configuracion());
+            ConfiguracionDesktop configuracion = Escritorio.Configuracion();
+            if (discv)
+            {
+                Conectores.DiscvTests.Empresa(escritorio.Carpeta, "V01", Vendedor);
+                configuracion.UsaRutasDiscv = true;
+                configuracion.PathDiscv = escritorio.Carpeta + "\\";
+                configuracion.PathEmpresaDiscv = escritorio.Carpeta + "\\EMP01\\";
+            }
+            ConfiguracionDesktop.Guardar(configuracion);
             new FRMprincipal().Show();
             Application.DoEvents();
             new PriraZo.Negocio.Vendedor
@@ -103,6 +112,29 @@ namespace PriraZo.Tests.Desktop
                     f => { Assert.False(ventana.InvokeRequired); f.DialogResult = DialogResult.OK; ventana.BeginInvoke((Action)ventana.Close); });
 
                 Assert.Equal(new[] { "Ruta enviada con exito!" }, mensajes);
+            }
+        }
+
+        [Fact]
+        public void ConRutasDiscvLaRutaQueOfreceLaPantallaLlevaLosClientesYProductosDelErp()
+        {
+            using (Preparar(discv: true))
+            using (var ventana = new FRMgenerarRutaVendedor(Vendedor, new List<FRMgeneradorAutomatico.RutaPendiente>()))
+            {
+                // The screen offers the seller's Discv routes with the first (1-Centro) chosen.
+                List<string> mensajes = Modales.Responder(() => ventana.ShowDialog(),
+                    f => { Escritorio.Campo<RadioButton>(f, "RBTftp").Checked = true; Escritorio.Clic(f, "BTNgenerarRutaAhora"); },
+                    f => { f.DialogResult = DialogResult.OK; ventana.BeginInvoke((Action)ventana.Close); });
+
+                Assert.Equal(new[] { "Ruta enviada con exito!" }, mensajes);
+                using (ZipFile paquete = ZipFile.Read(Ftp + "EntradaPPC.sdf"))
+                {
+                    // The seller's clients (C003 is on its other route), active as cli_des S says, with cli_bon's bonus type; the route's products.
+                    Assert.Equal(new[] { "C001", "C002", "C003" }, Sincronizador.ServicioSincronizadorTests.Tabla(paquete, "Clientes.txt", "Codigo"));
+                    Assert.Equal(new[] { "True", "True", "False" }, Sincronizador.ServicioSincronizadorTests.Tabla(paquete, "Clientes.txt", "CuentaActiva"));
+                    Assert.Equal(new[] { "S", "N", "N" }, Sincronizador.ServicioSincronizadorTests.Tabla(paquete, "Clientes.txt", "TipoBonificacionCliente"));
+                    Assert.Equal(new[] { "P001", "P002" }, Sincronizador.ServicioSincronizadorTests.Tabla(paquete, "Productos.txt", "Codigo"));
+                }
             }
         }
 
