@@ -26,34 +26,9 @@ namespace PriraZo.Desktop
         private static void GenerarLongitudFija(string pathArchivo, string campos, Type clase) =>
             global::ServicioSincronizador.ServicioSincronizador.GenerarLongitudFija(pathArchivo, campos, clase);
 
-        /// <summary>
-        /// Writes the route's Clientes.txt in <paramref name="pathEntrada"/> from the Discovery
-        /// clients, one '|' delimited line each in the column order GenerarRuta reads it.
-        /// </summary>
-        private void GenerarArchivoClientes(List<PriraZo.Discovery.Clientes.Cliente> clientes, string pathEntrada)
-        {
-            if (!Directory.Exists(pathEntrada))
-                Directory.CreateDirectory(pathEntrada);
-            using (StreamWriter escritor = new StreamWriter(pathEntrada + "Clientes.txt", false))
-            {
-                foreach (PriraZo.Discovery.Clientes.Cliente c in clientes)
-                {
-                    // Idi|Lote|Codigo|Boca|Nombre|Secuencia|ResponsabilidadIva|IdentificacionImpositiva|NumeroIdentificacionImpositiva|
-                    // CondicionVenta|ListaPrecios|SubListaPrecios|Bonificacion|UltimoPlazoPago|CuentaActiva|CreditoAsignado|CarteraValores|
-                    // DeudaCuentaCorriente|Domicilio|Localidad|CodigoPostal|Provincia|Telefono|Fax|Deposito|AlertaCliente|Vendedor|
-                    // Observaciones|TipoCliente|Canal|SubCanal|DiasPromedioPago|Email|TipoBonificacionCliente|
-                    // DeudaCuentaCorrienteSegundaMoneda|TelefonoWhatsapp|Transporte|Latitud|Longitud
-                    // cli_bon (Bonificacion) is the client's one-letter bonus type, which 004 writes as TipoBonificacionCliente.
-                    string[] campos = {
-                        c.Idi, "0", c.Codigo, "", c.Nombre, c.Secuencia, c.CategoriaIVA, c.IDimpositiva, c.NumeroIdentifiacionImpositiva,
-                        c.CondicionVta, c.ListaPrecios, "", "", "", c.Activo, c.CreditoMax, c.CarteraValores,
-                        c.SaldoML, c.Domicilio, c.Localidad, c.CodigoPostal, c.Provincia, c.Telefono, "", c.Deposito, "", c.Vendedor,
-                        c.Motivo, c.Tipo, "", "", "", c.Email, c.Bonificacion,
-                        c.SaldoME, "", c.Transporte, "", "" };
-                    escritor.WriteLine(string.Join("|", campos.Select(v => (v ?? "").Replace("|", " ").Trim())));
-                }
-            }
-        }
+        /// <summary>The Discovery clients' input file is written as the synchronizing service writes it.</summary>
+        private void GenerarArchivoClientes(List<PriraZo.Discovery.Clientes.Cliente> clientes, string pathEntrada) =>
+            global::ServicioSincronizador.ArchivoClientesDiscovery.Generar(clientes, pathEntrada);
 
         #region Lotes
 

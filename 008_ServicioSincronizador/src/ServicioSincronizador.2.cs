@@ -101,8 +101,12 @@ namespace ServicioSincronizador
                     }
                 }
 
+                // As the desktop's route build: the clients file, and their price lists, from Discovery.
                 if (ConfiguracionLeida.UsaRutasDiscv)
-                    ConectorDiscv.GenerarArchivos(vendedor.Codigo, datosRuta.Codigo, Directorio, ConfiguracionLeida.VersionSuperior371, ConfiguracionLeida.CodigoSeleccionProductos, ConfiguracionLeida.SegundaUnidadDiscv, ConfiguracionLeida.ModificarBonificacionAsignada, new List<string> { ConfiguracionLeida.ListaClientesNuevos });
+                {
+                    ArchivoClientesDiscovery.Generar(PriraZo.Discovery.Clientes.ObtenerLista(vendedor.Codigo, datosRuta.Codigo), Directorio);
+                    ConectorDiscv.GenerarArchivos(vendedor.Codigo, datosRuta.Codigo, Directorio, ConfiguracionLeida.VersionSuperior371, ConfiguracionLeida.CodigoSeleccionProductos, ConfiguracionLeida.SegundaUnidadDiscv, ConfiguracionLeida.ModificarBonificacionAsignada, PriraZo.Discovery.Clientes.listasPrecios);
+                }
 
                 if (File.Exists("ConversorEntrada.exe"))
                 {

@@ -347,7 +347,9 @@ namespace ServicioSincronizador
 
                             DatosRuta datosRuta = new DatosRuta();
                             datosRuta.AnticipoGastos = 0D;
-                            datosRuta.Codigo = "";
+                            // A handheld's request names no route: with Discv's routes it is the seller's
+                            // first, as the desktop's route screen preselects it.
+                            datosRuta.Codigo = conf.UsaRutasDiscv ? ConectorDiscv.RutasVendedor(vendedor.Codigo)[0].Split('-')[0] : "";
                             // The delivery date is today plus an offset. The offset is 0 when the
                             // route is for today and delivery is "Hoy", and it goes up by one day
                             // for each of those that does not hold. For example, a route for the

@@ -95,23 +95,29 @@ namespace PriraZo.Tests.Sincronizador
         }
 
         [Fact]
-        public void ConRutasDiscvLaRutaTomaLosArchivosDelErpQueAbreAlIniciar()
+        public void ConRutasDiscvLaRutaPedidaEsLaPrimeraDelVendedorConLosClientesYProductosDelErpQueAbreAlIniciar()
         {
-            var configuracion = Preparar(ftp: false, webService: true);
-            // The ERP on a company folder of its own (family 1 renamed), which the service opens when it starts.
-            PriraZo.Tests.Conectores.DiscvTests.Empresa(Carpeta + "erp", "Bebidas", "Lacteos");
+            var configuracion = Preparar(ftp: true, webService: false);
+            // The ERP on a company folder of its own (V01's routes and clients are V1's), which the service opens when it starts.
+            PriraZo.Tests.Conectores.DiscvTests.Empresa(Carpeta + "erp", "V01", "V1");
             configuracion.UsaRutasDiscv = true;
             configuracion.PathDiscv = Carpeta + "erp\\";
             configuracion.PathEmpresaDiscv = Carpeta + "erp\\EMP01\\";
-            configuracion.ListaClientesNuevos = "1";
             Guardar(configuracion);
-            File.WriteAllText(Carpeta + "entrada/ruta_nueva.txt", "");
+            File.WriteAllText(Ftp + "entrada/ruta_nueva.txt", "");
 
             var servicio = Iniciar(out System.Timers.Timer temporizador);
             Pasada();
             Detener(servicio);
 
-            Assert.Equal(new[] { "1|Lacteos", "2|Almacen" }, File.ReadAllLines(Carpeta + "entrada/RubrosProducto.txt"));
+            using (ZipFile paquete = ZipFile.Read(Ftp + "EntradaPPC.sdf"))
+            {
+                // Route 1 (the seller's first) in its order, C003 from the seller's other route; route 1's products in the clients' price lists.
+                Assert.Equal(new[] { "C001", "C002", "C003" }, Tabla(paquete, "Clientes.txt", "Codigo"));
+                Assert.Equal(new[] { "2", "1", "-1" }, Tabla(paquete, "Clientes.txt", "Secuencia"));
+                Assert.Equal(new[] { "P001", "P002" }, Tabla(paquete, "Productos.txt", "Codigo"));
+                Assert.Equal(new[] { "1", "1", "3" }, Tabla(paquete, "PreciosProductos.txt", "Lista"));
+            }
         }
 
         [Fact]
