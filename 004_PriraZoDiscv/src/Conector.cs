@@ -1878,7 +1878,8 @@ namespace PriraZo.Discv
             var LeerClientes = new List<string>();
             var LeerProductos = new List<string>();
             string linea;
-            string[] camposLinea, camposlineaped, camposCliente;
+            string[] camposLinea;
+            Dictionary<string, string> camposlineaped, camposCliente;
             string nrocli, serie, puntodeventa, tipoSalida, NroLote;
             string DatoBuscado;
             int jtabla = 0;
@@ -1899,7 +1900,7 @@ namespace PriraZo.Discv
             System.IO.StreamReader lectorPedido = new System.IO.StreamReader(pathArchivos + "Pedidos.txt");
             System.IO.StreamReader lectorLineaPedido = new System.IO.StreamReader(pathArchivos + "LineasPedidos.txt");
             System.IO.StreamReader lectorVisitas = new System.IO.StreamReader(pathArchivos + "Visitas.txt");
-            System.IO.StreamReader lectorRuta = new System.IO.StreamReader(pathArchivos + "PriraZoRuta.txt");
+            System.IO.StreamReader lectorRuta = new System.IO.StreamReader(pathArchivos + Ruta.NombreTabla + ".txt");
             System.IO.StreamReader lectorClientes = new System.IO.StreamReader(pathArchivos + "Clientes.txt");
             System.IO.StreamReader lectorProductos = new System.IO.StreamReader(pathArchivos + "Productos.txt");
 
@@ -1924,16 +1925,16 @@ namespace PriraZo.Discv
 
             // Ruta Instalada
             t = lectorRuta.ReadToEnd();
-            // Reads the text between the <Codigo> and <LoteActual> tags of PriraZoRuta.txt. If a
-            // tag is missing, IndexOf returns -1 and Substring throws or cuts the wrong text.
+            // Reads the text between the <Codigo> and <LoteActual> tags of the lot's route file
+            // (Rutas.txt). If a tag is missing, IndexOf returns -1 and Substring throws or cuts the wrong text.
             // NroLote is read but not written to the output.
             rutaInstalada = t.Substring(t.IndexOf("<Codigo>") + 8, t.IndexOf("</Codigo>") - t.IndexOf("<Codigo>") - 8);
             NroLote = t.Substring(t.IndexOf("<LoteActual>") + 12, t.IndexOf("</LoteActual>") - t.IndexOf("<LoteActual>") - 12);
             lectorRuta.Close();
 
-            // The first line of each input file is read and discarded as a header. Only the lines
-            // after it are loaded into the lists.
-            linea = lectorPedido.ReadLine();
+            // The first line of each input file is its header. The lot's files are read by the column
+            // names of theirs; LineasPedidos, which VerificarAgrupaciones writes, by position.
+            string[] cabeceraPedido = lectorPedido.ReadLine().Split('|');
             while (!lectorPedido.EndOfStream)
             {
                 LeerPedido.Add(lectorPedido.ReadLine());
@@ -1943,19 +1944,19 @@ namespace PriraZo.Discv
             {
                 LeerLineaPedido.Add(lectorLineaPedido.ReadLine());
             }
-            linea = lectorVisitas.ReadLine();
+            string[] cabeceraVisitas = lectorVisitas.ReadLine().Split('|');
             while (!lectorVisitas.EndOfStream)
             {
                 LeerVisitas.Add(lectorVisitas.ReadLine());
             }
 
-            linea = lectorClientes.ReadLine();
+            string[] cabeceraClientes = lectorClientes.ReadLine().Split('|');
             while (!lectorClientes.EndOfStream)
             {
                 LeerClientes.Add(lectorClientes.ReadLine());
             }
 
-            linea = lectorProductos.ReadLine();
+            string[] cabeceraProductos = lectorProductos.ReadLine().Split('|');
             while (!lectorProductos.EndOfStream)
             {
                 LeerProductos.Add(lectorProductos.ReadLine());
@@ -1971,36 +1972,36 @@ namespace PriraZo.Discv
 
             foreach (var p in LeerPedido)
             {
-                camposlineaped = p.Split('|');
+                camposlineaped = Campos(cabeceraPedido, p);
 
                 depositoCli = 0;
                 foreach (var v in LeerVisitas)
                 {
-                    // An order is joined to a visit when order field 18 equals visit field 9 and
-                    // order field 8 is "FALSE", compared without regard to case. Visit field 0
+                    // An order is joined to a visit when the order's Visita equals the visit's Idi and
+                    // its Anulado is "FALSE", compared without regard to case. The visit's Cliente
                     // holds the client number, and numbers starting with "-" are skipped.
-                    if (string.Compare(camposlineaped[18], v.Split('|')[9], false) == 0
-                    & string.Compare(camposlineaped[8].ToUpper(), "FALSE", false) == 0)
+                    if (string.Compare(camposlineaped["Visita"], Campos(cabeceraVisitas, v)["Idi"], false) == 0
+                    & string.Compare(camposlineaped["Anulado"].ToUpper(), "FALSE", false) == 0)
                     {
-                        nrocli = v.Split('|')[0];
+                        nrocli = Campos(cabeceraVisitas, v)["Cliente"];
                         if (!nrocli.StartsWith("-"))
                         {
 
                             foreach (var lc in LeerClientes)
                             {
-                                camposCliente = lc.Split('|');
+                                camposCliente = Campos(cabeceraClientes, lc);
                                 DatoBuscado = "cli_key";
                                 jstatus = LeerClave(DatoBuscado, nkeyn + 1, "1", 0, "");
                                 // This rescans the whole cli store once for every line in the
                                 // clients file. depositoCli keeps the cli_po1 value of the last
-                                // store record whose code equals camposCliente[1]. It keeps its
+                                // store record whose code equals the Codigo of the line. It keeps its
                                 // value across clients until the next order resets it to 0.
                                 while (jstatus == 0)
                                 {
                                     DatoBuscado = "cli_cod";
                                     jstatus = libreria.UnDato(ref DatoBuscado, ref jtabla, ref jlong, ref jreal, ref jalfa, ref ret, 16);
                                     codigoCliente = jalfa.Substring(0, 8);
-                                    if (string.Compare(codigoCliente.Trim(), camposCliente[1], false) == 0)
+                                    if (string.Compare(codigoCliente.Trim(), camposCliente["Codigo"], false) == 0)
                                     {
                                         DatoBuscado = "cli_po1";
                                         jstatus = libreria.UnDato(ref DatoBuscado, ref jtabla, ref jlong, ref jreal, ref jalfa, ref ret, 16);
@@ -2011,25 +2012,25 @@ namespace PriraZo.Discv
                                     jstatus = LeerClave(DatoBuscado, nkeyn + 1, "S", 0, "");
                                 }
 
-                                // The clients file line matches when its field 36 equals the
-                                // visit's client number. Field 5 is used as the series, and field
-                                // 23 is written padded to 3 digits.
-                                if (string.Compare(camposCliente[36], nrocli, false) == 0)
+                                // The clients file line matches when its Idi equals the
+                                // visit's client number. Deposito is used as the series, and
+                                // ListaPrecios is written padded to 3 digits.
+                                if (string.Compare(camposCliente["Idi"], nrocli, false) == 0)
                                 {
-                                    serie = camposCliente[5];
-                                    puntodeventa = BuscarPuntoVta(camposCliente[1], rutaInstalada, PuntoVentaDefecto);
+                                    serie = camposCliente["Deposito"];
+                                    puntodeventa = BuscarPuntoVta(camposCliente["Codigo"], rutaInstalada, PuntoVentaDefecto);
 
                                     foreach (var lineaPed in LeerLineaPedido)
                                     {
                                         camposLinea = lineaPed.Split('|');
                                         // Order lines belong to this order when line field 0
-                                        // equals order field 19. Each matching line becomes one
+                                        // equals the order's Idi. Each matching line becomes one
                                         // fixed-width output record.
-                                        if (string.Compare(camposLinea[0], camposlineaped[19], false) == 0)
+                                        if (string.Compare(camposLinea[0], camposlineaped["Idi"], false) == 0)
                                         {
-                                            linea = camposCliente[1].PadRight(8);
+                                            linea = camposCliente["Codigo"].PadRight(8);
                                             linea = linea + vendedor.PadRight(3);
-                                            linea = linea + camposlineaped[0].PadLeft(8, '0');
+                                            linea = linea + camposlineaped["Numero"].PadLeft(8, '0');
                                             // In ANSI mode the dates are parsed exactly as
                                             // "yyyyMMdd HH:mm:ss" with invariant culture.
                                             // Otherwise Convert.ToDateTime parses them using the
@@ -2038,36 +2039,36 @@ namespace PriraZo.Discv
                                             // padded to 10.
                                             if (UtilizaFormatoANSI)
                                             {
-                                                linea = linea + DateTime.ParseExact(camposlineaped[16], "yyyyMMdd HH:mm:ss", dtfi).ToShortDateString().PadRight(10);
-                                                linea = linea + DateTime.ParseExact(camposlineaped[16], "yyyyMMdd HH:mm:ss", dtfi).ToShortTimeString().PadRight(10);
+                                                linea = linea + DateTime.ParseExact(camposlineaped["Inicio"], "yyyyMMdd HH:mm:ss", dtfi).ToShortDateString().PadRight(10);
+                                                linea = linea + DateTime.ParseExact(camposlineaped["Inicio"], "yyyyMMdd HH:mm:ss", dtfi).ToShortTimeString().PadRight(10);
                                             }
                                             else
                                             {
-                                                linea = linea + Convert.ToDateTime(camposlineaped[16]).ToShortDateString().PadRight(10);
-                                                linea = linea + Convert.ToDateTime(camposlineaped[16]).ToShortTimeString().PadRight(10);
+                                                linea = linea + Convert.ToDateTime(camposlineaped["Inicio"]).ToShortDateString().PadRight(10);
+                                                linea = linea + Convert.ToDateTime(camposlineaped["Inicio"]).ToShortTimeString().PadRight(10);
                                             }
                                             linea = linea + rutaInstalada.PadLeft(8, '0');
                                             if (UtilizaFormatoANSI)
-                                                linea = linea + DateTime.ParseExact(camposlineaped[1], "yyyyMMdd HH:mm:ss", dtfi).ToShortDateString().PadRight(10);
+                                                linea = linea + DateTime.ParseExact(camposlineaped["FechaEntrega"], "yyyyMMdd HH:mm:ss", dtfi).ToShortDateString().PadRight(10);
                                             else
                                             {
-                                                linea = linea + Convert.ToDateTime(camposlineaped[1]).ToShortDateString().PadRight(10);
+                                                linea = linea + Convert.ToDateTime(camposlineaped["FechaEntrega"]).ToShortDateString().PadRight(10);
                                             }
-                                            linea = linea + camposlineaped[2].PadRight(3);
+                                            linea = linea + camposlineaped["CondicionVenta"].PadRight(3);
                                             linea = linea + camposLinea[1].PadRight(13);
 
                                             foreach (string l in LeerProductos)
                                             {
-                                                string[] lpd = l.Split('|');
+                                                Dictionary<string, string> lpd = Campos(cabeceraProductos, l);
 
-                                                if (string.Compare(lpd[0], camposLinea[1], false) == 0)
+                                                if (string.Compare(lpd["Codigo"], camposLinea[1], false) == 0)
                                                 {
 
-                                                    // Clients file field 3 is the second-unit quantity.
+                                                    // The product's Unidad2porUnidad1 is the second-unit quantity.
                                                     // When it is 0, quantity and amount are written as
                                                     // they are and a zero field of 10 characters
                                                     // follows.
-                                                    if (Conversion.Val(lpd[3]) == 0)
+                                                    if (Conversion.Val(lpd["Unidad2porUnidad1"]) == 0)
                                                     {
                                                         linea = linea + Math.Round(Conversion.Val(camposLinea[3]), 2).ToString().PadLeft(12, '0').Replace(",", ".");
                                                         if (camposLinea[2].ToString().Contains("-"))
@@ -2089,7 +2090,7 @@ namespace PriraZo.Discv
                                                     else
                                                     {
                                                         // Hacer la cuenta de las cantidades
-                                                        if (string.Compare(lpd[18].ToUpper(), "UNIDADMEDIDA1", false) == 0)
+                                                        if (string.Compare(lpd["UnidadMedidaVenta"].ToUpper(), "UNIDADMEDIDA1", false) == 0)
                                                         {
 
                                                             // If the order is in UnidadMedida1, the amount is
@@ -2101,8 +2102,8 @@ namespace PriraZo.Discv
                                                             // number with a "." decimal separator and returns 0
                                                             // for text that is not numeric. A relacion of 0
                                                             // never reaches these branches.
-                                                            valImporteProducto = Conversion.Val(camposLinea[2]) * Conversion.Val(lpd[3]);
-                                                            linea = linea + Math.Round(Conversion.Val(camposLinea[3]) / Conversion.Val(lpd[3]), 2).ToString().PadLeft(12, '0').Replace(",", ".");
+                                                            valImporteProducto = Conversion.Val(camposLinea[2]) * Conversion.Val(lpd["Unidad2porUnidad1"]);
+                                                            linea = linea + Math.Round(Conversion.Val(camposLinea[3]) / Conversion.Val(lpd["Unidad2porUnidad1"]), 2).ToString().PadLeft(12, '0').Replace(",", ".");
 
                                                             if (valImporteProducto > 0)
                                                             {
@@ -2119,7 +2120,7 @@ namespace PriraZo.Discv
                                                         else
                                                         {
 
-                                                            valImporteProducto = Math.Round(Conversion.Val(camposLinea[2]) / Conversion.Val(lpd[3]), 2);
+                                                            valImporteProducto = Math.Round(Conversion.Val(camposLinea[2]) / Conversion.Val(lpd["Unidad2porUnidad1"]), 2);
                                                             linea = linea + Math.Round(Conversion.Val(camposLinea[3]), 2).ToString().PadLeft(12, '0').Replace(",", ".");
                                                             if (valImporteProducto > 0)
                                                             {
@@ -2144,7 +2145,7 @@ namespace PriraZo.Discv
                                             double valImporteTotal = Conversion.Val(camposLinea[7]) + Conversion.Val(camposLinea[11]);
                                             linea = linea + valImporteTotal.ToString().PadLeft(5, '0').Replace(",", ".");
 
-                                            linea = linea + camposCliente[23].PadLeft(3, '0');
+                                            linea = linea + camposCliente["ListaPrecios"].PadLeft(3, '0');
                                             linea = linea + camposLinea[10].PadRight(10);
                                             linea = linea + depositoCli.ToString("00.00").Replace(",", ".");
 
@@ -2171,6 +2172,13 @@ namespace PriraZo.Discv
             // A timestamped copy is kept in the vendor's folder. File.Copy throws if a file with
             // the same name already exists, for example after two runs in the same second.
             System.IO.File.Copy(pathDiscv + "PEDIDOS" + vendedor + ".ODB", pathSalidaVendedor + "PEDIDOS" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".ODB");
+        }
+
+        /// <summary>The fields of a line of a lot's file, by the names of the file's header line.</summary>
+        private static Dictionary<string, string> Campos(string[] cabecera, string linea)
+        {
+            string[] valores = linea.Split('|');
+            return Enumerable.Range(0, cabecera.Length).ToDictionary(i => cabecera[i], i => valores[i]);
         }
 
         public string BuscarPuntoVta(string cliente, string ruta, string PuntoVentaDefecto)

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using PriraZo.Discv;
 using PriraZo.Negocio;
 using PriraZo.Tests.Common;
+using Servicio = PriraZo.Tests.Sincronizador.Sincronizador;
 using Xunit;
 
 namespace PriraZo.Tests.Conectores
@@ -71,44 +71,47 @@ namespace PriraZo.Tests.Conectores
             Assert.Equal(new[] { "C001", "C002" }, conector.ListaClientesRuta("V01", "1"));
         }
 
-        static string Linea(int campos, Dictionary<int, string> valores) =>
-            string.Join("|", Enumerable.Range(0, campos).Select(i => valores.ContainsKey(i) ? valores[i] : ""));
-
         [Fact]
-        public void ArmarPedidos_EscribeLosPedidosDelLoteParaElErp()
+        public void ConRutasDiscvLosPedidosDeUnLoteProcesadoLleganAlErp()
         {
-            var conector = new Conector();
-            Assert.True(conector.Iniciar(Erp, "EMP01", "Dvy0008x.grp"));
-            string lote = Carpeta(), erp = Carpeta(), salida = Carpeta();
-            File.WriteAllText(lote + "PriraZoRuta.txt", "<Ruta><Codigo>1</Codigo><LoteActual>7</LoteActual></Ruta>");
-            // Each file starts with a header line. Order 16 is cancelled.
-            File.WriteAllLines(lote + "Pedidos.txt", new[] { "h",
-                Linea(20, new Dictionary<int, string> { [0] = "15", [1] = "20240305 00:00:00", [2] = "CTD", [8] = "False", [16] = "20240305 10:30:00", [18] = "V9", [19] = "101" }),
-                Linea(20, new Dictionary<int, string> { [0] = "16", [1] = "20240305 00:00:00", [2] = "CTD", [8] = "True", [16] = "20240305 11:00:00", [18] = "V9", [19] = "102" }) });
-            File.WriteAllLines(lote + "LineasPedidos.txt", new[] { "h",
-                Linea(12, new Dictionary<int, string> { [0] = "101", [1] = "P001", [2] = "3", [3] = "100", [7] = "1", [10] = "OBS", [11] = "2" }),
-                Linea(12, new Dictionary<int, string> { [0] = "101", [1] = "P002", [2] = "24", [3] = "40" }),
-                Linea(12, new Dictionary<int, string> { [0] = "102", [1] = "P001", [2] = "1", [3] = "100" }) });
-            File.WriteAllLines(lote + "Visitas.txt", new[] { "h", Linea(10, new Dictionary<int, string> { [0] = "8", [9] = "V9" }) });
-            File.WriteAllLines(lote + "Clientes.txt", new[] { "h",
-                Linea(37, new Dictionary<int, string> { [1] = "C001", [5] = "A", [23] = "7", [36] = "8" }),
-                Linea(37, new Dictionary<int, string> { [1] = "C002", [5] = "B", [23] = "1", [36] = "9" }) });
-            File.WriteAllLines(lote + "Productos.txt", new[] { "h",
-                Linea(19, new Dictionary<int, string> { [0] = "P001", [3] = "0" }),
-                Linea(19, new Dictionary<int, string> { [0] = "P002", [3] = "12", [18] = "UnidadMedida2" }) });
+            string carpetaAnterior = Environment.CurrentDirectory;
+            try
+            {
+                var configuracion = Servicio.Preparar(ftp: false, webService: true);
+                // A copy of the sample store, into which the orders for the ERP are written.
+                Empresa(Servicio.Carpeta + "erp", "|", "|");
+                configuracion.UsaRutasDiscv = true;
+                configuracion.PathDiscv = Servicio.Carpeta + "erp\\";
+                configuracion.PathEmpresaDiscv = Servicio.Carpeta + "erp\\EMP01\\";
+                configuracion.PuntoVentaDefecto = "9";
+                Servicio.Guardar(configuracion);
+                // The handheld's order (7: 2 of P1 at the visit of client 10) on route 1, which brought client 10 (C001) and P1 (sold by the box of 12).
+                string lote = Servicio.Lote(ruta: () =>
+                {
+                    Ruta.Guardar(new Ruta.ArchivoRuta { LoteActual = 1, Vendedor = Servicio.Vendedor, Codigo = "1", UtilizarANSIenFechas = true });
+                    new Cliente { Idi = 10, Lote = 0, Codigo = "C001", Deposito = "4", ListaPrecios = "1" }.Guardar();
+                    new Producto { Codigo = "P1", Unidad2porUnidad1 = 12, UnidadMedidaVenta = "UnidadMedida1" }.Guardar();
+                });
+                new ServicioPriraZo(Servicio.UrlWebService).SubirArchivo(Conexion.NombreArchivoSalida(1), File.ReadAllBytes(lote), "t_sinc\\");
 
-            conector.ArmarPedidos("V01", lote, erp, salida, true, "9");
+                var servicio = Servicio.Iniciar(out _);
+                Servicio.Pasada();
+                Servicio.Detener(servicio);
 
-            DateTime hora = new DateTime(2024, 3, 5, 10, 30, 0);
-            // Customer, seller, order, taken at, route, date, terms, item; then per item the amounts; then series,
-            // point of sale (C001's on route 1), lines 7+11, customer field 23, line 10, the customer's cli_po1.
-            string cabecera = "C001    V0100000015" + hora.ToShortDateString().PadRight(10) + hora.ToShortTimeString().PadRight(10)
-                + "00000001" + hora.Date.ToShortDateString().PadRight(10) + "CTD";
-            Assert.Equal(new[] {
-                cabecera + "P001         " + "000000000100" + "0000000003" + "0000000000" + "00A0003" + "00003" + "007" + "OBS       " + "02.00",
-                cabecera + "P002         " + "000000000040" + "0000000024" + "0000000002" + "00A0003" + "00000" + "007" + "          " + "02.00" },
-                File.ReadAllLines(erp + "PEDIDOSV01.ODB"));
-            Assert.Single(Directory.GetFiles(salida, "PEDIDOS*.ODB"));
+                Assert.Equal(1, Servicio.Filas("LotesProcesados", "Vendedor = 'V1' AND Lote = 1"));
+                string pedido = Assert.Single(File.ReadAllLines(Servicio.Carpeta + "erp/PEDIDOSV1.ODB"));
+                // Client, seller, order; (taken at); route; (delivery date); terms, product, price, units (2 boxes of 12), quantity,
+                // series (the client's warehouse), point of sale (C001's on route 1), bonus, price list, line remark, cli_po1.
+                Assert.Equal("C001    V1 00000007", pedido.Substring(0, 19));
+                Assert.Equal("00000001", pedido.Substring(39, 8));
+                Assert.Equal("   " + "P1           " + "000000000000" + "0000000024" + "0000000002" + "004" + "0003" + "00000" + "001" + "          " + "02.00",
+                    pedido.Substring(57));
+                Assert.Single(Directory.GetFiles(Servicio.Carpeta + "salida", "PEDIDOS*.ODB"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = carpetaAnterior;
+            }
         }
     }
 }

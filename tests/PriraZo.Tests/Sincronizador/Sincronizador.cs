@@ -121,9 +121,9 @@ namespace PriraZo.Tests.Sincronizador
         /// <summary>
         /// A lot as the seller's handheld makes it: lot 1 of a new handheld database holding one visit
         /// with an order of one line and an advance receipt paid in cash (and a return of one line), packed by Sincronizacion.Generar
-        /// into a file named as the service looks for it.
+        /// into a file named as the service looks for it; <paramref name="ruta"/> first puts in what the route brought.
         /// </summary>
-        public static string Lote(bool conDevolucion = false)
+        public static string Lote(bool conDevolucion = false, Action ruta = null)
         {
             Cerrar();
             Conexion dispositivo = new Conexion { TipoConexion = Conexion.TiposConexion.SQLCE, PathAplicacion = Carpeta + "dispositivo/", BaseDatos = "EntradaPPC" };
@@ -133,6 +133,7 @@ namespace PriraZo.Tests.Sincronizador
             dispositivo.CrearBaseDatos(true);
             dispositivo.Conectar();
             Ruta.Guardar(new Ruta.ArchivoRuta { LoteActual = 1, Vendedor = Vendedor });
+            ruta?.Invoke();
 
             var visita = new Visita { Cliente = 10, Vendedor = Vendedor };
             visita.Guardar();
