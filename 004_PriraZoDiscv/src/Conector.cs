@@ -1975,15 +1975,15 @@ namespace PriraZo.Discv
                 camposlineaped = Campos(cabeceraPedido, p);
 
                 depositoCli = 0;
-                foreach (var v in LeerVisitas)
+                foreach (var v in LeerVisitas.Select(l => Campos(cabeceraVisitas, l)))
                 {
                     // An order is joined to a visit when the order's Visita equals the visit's Idi and
                     // its Anulado is "FALSE", compared without regard to case. The visit's Cliente
                     // holds the client number, and numbers starting with "-" are skipped.
-                    if (string.Compare(camposlineaped["Visita"], Campos(cabeceraVisitas, v)["Idi"], false) == 0
+                    if (string.Compare(camposlineaped["Visita"], v["Idi"], false) == 0
                     & string.Compare(camposlineaped["Anulado"].ToUpper(), "FALSE", false) == 0)
                     {
-                        nrocli = Campos(cabeceraVisitas, v)["Cliente"];
+                        nrocli = v["Cliente"];
                         if (!nrocli.StartsWith("-"))
                         {
 
