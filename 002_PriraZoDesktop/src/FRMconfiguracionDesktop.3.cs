@@ -15,7 +15,7 @@ namespace PriraZo.Desktop
 
         /// <summary>
         /// Fills the settings form when it opens. If the encrypted settings file exists, the pick
-        /// lists are filled first and then the saved values are copied into them. Otherwise this is
+        /// lists are filled first (while connected) and then the saved values are copied into them. Otherwise this is
         /// a first use, and only a licence seed is created and saved.
         /// </summary>
         private void FRMconfiguracionDesktop_Load(object sender, EventArgs e)
@@ -27,30 +27,38 @@ namespace PriraZo.Desktop
                 // next one is assigned.
                 IDataReader d;
 
-                // Las listas de precios:
-                d = PrecioProducto.Tabla("DISTINCT Lista");
-                // Each distinct price list is added as a string. GetString(0) throws on a NULL
-                // value.
-                while (d.Read())
-                {
-                    CMBlistaClientesNuevos.Items.Add(d.GetString(0));
-                }
-                d.Close();
+                // Without an open connection (a failed or first start) the lists read from the
+                // database stay empty, and the saved values are still shown, so the connection can
+                // be corrected here.
+                bool conectado = Conexion.Actual != null && Conexion.Actual.ConexionAbierta;
 
-                // Las subListas de precios:
-                d = PrecioProducto.Tabla("DISTINCT SubLista");
-                while (d.Read())
+                if (conectado)
                 {
-                    CMBsubListaClientesNuevos.Items.Add(d.GetString(0));
-                }
-                d.Close();
+                    // Las listas de precios:
+                    d = PrecioProducto.Tabla("DISTINCT Lista");
+                    // Each distinct price list is added as a string. GetString(0) throws on a NULL
+                    // value.
+                    while (d.Read())
+                    {
+                        CMBlistaClientesNuevos.Items.Add(d.GetString(0));
+                    }
+                    d.Close();
 
-                // Los códigos de condición de venta:
-                foreach (string item in CondicionVenta.Lista())
-                {
-                    // The combo holds the codes returned by ObtenerCodigo, not the entries from
-                    // Lista. The saved value is matched against those codes.
-                    CMBcondicionVentaClientesNuevos.Items.Add(CondicionVenta.ObtenerCodigo(item));
+                    // Las subListas de precios:
+                    d = PrecioProducto.Tabla("DISTINCT SubLista");
+                    while (d.Read())
+                    {
+                        CMBsubListaClientesNuevos.Items.Add(d.GetString(0));
+                    }
+                    d.Close();
+
+                    // Los códigos de condición de venta:
+                    foreach (string item in CondicionVenta.Lista())
+                    {
+                        // The combo holds the codes returned by ObtenerCodigo, not the entries from
+                        // Lista. The saved value is matched against those codes.
+                        CMBcondicionVentaClientesNuevos.Items.Add(CondicionVenta.ObtenerCodigo(item));
+                    }
                 }
 
                 // Las respnsabilidades IVA:
@@ -60,19 +68,22 @@ namespace PriraZo.Desktop
                     CMBcategoriaIVA.Items.Add(item.ToString());
                 }
 
-                // Los códigos de concepto:
-                d = PriraZo.Negocio.Concepto.Tabla("DISTINCT Codigo");
-                while (d.Read())
+                if (conectado)
                 {
-                    // Each concept code is added to all three concept combos, so the three always
-                    // offer the same choices.
-                    CMBconceptoPedidos.Items.Add(d.GetString(0));
-                    CMBconceptoRemitos.Items.Add(d.GetString(0));
-                    CMBconceptoDevoluciones.Items.Add(d.GetString(0));
+                    // Los códigos de concepto:
+                    d = PriraZo.Negocio.Concepto.Tabla("DISTINCT Codigo");
+                    while (d.Read())
+                    {
+                        // Each concept code is added to all three concept combos, so the three always
+                        // offer the same choices.
+                        CMBconceptoPedidos.Items.Add(d.GetString(0));
+                        CMBconceptoRemitos.Items.Add(d.GetString(0));
+                        CMBconceptoDevoluciones.Items.Add(d.GetString(0));
+                    }
+                    // The concept combos must be filled before the saved defaults are assigned further
+                    // down.
+                    d.Close();
                 }
-                // The concept combos must be filled before the saved defaults are assigned further
-                // down.
-                d.Close();
 
                 // Lo deserializa:
                 ConfiguracionDesktopLeida = ConfiguracionDesktop.Leer();
@@ -407,7 +418,7 @@ namespace PriraZo.Desktop
                 // Points of sale are queried and shown only when at least one branch exists. With
                 // no branches, both grids and both delete buttons are left as the designer set
                 // them.
-                dt = MercadoPago.ObtenerSucursales();
+                dt = conectado ? MercadoPago.ObtenerSucursales() : dt;
                 if (dt.Rows.Count > 0)
                 {
                     dgvSucursales.DataSource = dt;

@@ -26,31 +26,25 @@ namespace PriraZo.Tests.Desktop
             using (var escritorio = new Escritorio())
             {
                 // A file that names no server (the settings screen cancelled on first use) is first use: nothing is tried at
-                // start. After a start that could not connect (here a wrong password), a save of Configuración general connects.
-                // Its load error (it reads the database when the file is there) is let through as Windows' error dialog lets it:
-                // without a handler, Mono ends the program.
+                // start. After a start that could not connect (here a wrong password), Configuración general opens with the
+                // saved settings, and a save with the right password connects and keeps them.
                 FRMprincipal principal = null;
                 ConfiguracionDesktop.Guardar(new ConfiguracionDesktop());
                 Assert.Empty(Modales.Responder(() => (principal = new FRMprincipal()).Show()));
                 Assert.Null(Conexion.Actual);
                 principal.Close();
                 ConfiguracionDesktop guardada = Escritorio.Configuracion();
-                ConfiguracionDesktop.Guardar(new ConfiguracionDesktop { Servidor = guardada.Servidor, BaseDatos = guardada.BaseDatos, Usuario = guardada.Usuario, Contraseña = "otra" });
+                string semilla = PriraZo.Licencia.Licencia.CrearSemilla();
+                ConfiguracionDesktop.Guardar(new ConfiguracionDesktop { Servidor = guardada.Servidor, BaseDatos = guardada.BaseDatos, Usuario = guardada.Usuario, Contraseña = "otra", NombreEmpresa = "Distribuidora Sur", SemillaLicencia = semilla });
                 Assert.Single(Modales.Responder(() => (principal = new FRMprincipal()).Show()));
-                System.Threading.ThreadExceptionEventHandler continuar = (s, e) => { };
-                Application.ThreadException += continuar;
-                try
+                Modales.Responder(() => Item(principal, "TSMIconfiguracionDesktop").PerformClick(), f =>
                 {
-                    Modales.Responder(() => Item(principal, "TSMIconfiguracionDesktop").PerformClick(), f =>
-                    {
-                        Modales.Control<TextBox>(f, "TXTservidor").Text = guardada.Servidor;
-                        Modales.Control<TextBox>(f, "TXTbaseDatos").Text = guardada.BaseDatos;
-                        Modales.Control<TextBox>(f, "TXTusuario").Text = guardada.Usuario;
-                        Modales.Control<TextBox>(f, "TXTcontraseña").Text = guardada.Contraseña;
-                        Modales.Clic(f, "BTNguardar");
-                    });
-                }
-                finally { Application.ThreadException -= continuar; }
+                    Assert.Equal("Distribuidora Sur", Modales.Control<TextBox>(f, "TXTnombreEmpresa").Text);
+                    Assert.Equal(semilla, Modales.Control<TextBox>(f, "TXTsemillaLicencia").Text);
+                    Modales.Control<TextBox>(f, "TXTcontraseña").Text = guardada.Contraseña;
+                    Modales.Clic(f, "BTNguardar");
+                });
+                Assert.Equal(new[] { "Distribuidora Sur", semilla }, new[] { ConfiguracionDesktop.Leer().NombreEmpresa, ConfiguracionDesktop.Leer().SemillaLicencia });
                 Assert.True(Conexion.Actual.ConexionAbierta);
                 principal.Close();
 
