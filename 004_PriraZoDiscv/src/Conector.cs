@@ -113,8 +113,9 @@ namespace PriraZo.Discv
         /// <summary>
         /// The order matters. Rubros must run before the product step, which looks up family names
         /// in listaRubros. On the newer path, ListasPrecios371 and CargarListasPrecios371 must run
-        /// before ArmarListasPrecios, which uses listaPoliticas built by Productos371. Every call
-        /// appends the vendor's lists to listaP without clearing it.
+        /// before ArmarListasPrecios, which uses listaPoliticas built by Productos371. On the older
+        /// path, ListasPrecios must run before Productos, which prices from the lists' base and
+        /// factor. Each call starts listaP again from this call's lists.
         /// </summary>
         public void GenerarArchivos(string vendedor, string ruta, string pathEntrada, bool versionSuperior371, string codigoSeleccionProductos, string segundaUnidad, bool utilizaTablaBonificacion, List<string> listasPreciosVendedor)
         {
@@ -126,6 +127,7 @@ namespace PriraZo.Discv
             Log.Ok();
 
             Log.Escribir("Armar archivo CLIENTES");
+            listaP.Clear();
             foreach (string o in listasPreciosVendedor)
             {
                 ListaPrecios p = new ListaPrecios();
@@ -151,12 +153,12 @@ namespace PriraZo.Discv
             }
             else
             {
-                Log.Escribir("Armar archivo PRODUCTOS");
-                Productos(pathEntrada, Convert.ToInt32(ruta));
-                Log.Ok();
-
                 Log.Escribir("Armar archivo LISTASPRECIOS");
                 ListasPrecios();
+                Log.Ok();
+
+                Log.Escribir("Armar archivo PRODUCTOS");
+                Productos(pathEntrada, Convert.ToInt32(ruta));
                 Log.Ok();
             }
             Log.Escribir("Armar archivo CONDICIONESVENTAS");

@@ -104,20 +104,25 @@ namespace PriraZo.Tests.Sincronizador
             configuracion.PathDiscv = Carpeta + "erp\\";
             configuracion.PathEmpresaDiscv = Carpeta + "erp\\EMP01\\";
             Guardar(configuracion);
-            File.WriteAllText(Ftp + "entrada/ruta_nueva.txt", "");
-
             var servicio = Iniciar(out System.Timers.Timer temporizador);
-            Pasada();
-            Detener(servicio);
-
-            using (ZipFile paquete = ZipFile.Read(Ftp + "EntradaPPC.sdf"))
+            string[] precios = null;
+            for (int pedido = 0; pedido < 2; pedido++)
             {
-                // Route 1 (the seller's first) in its order, C003 from the seller's other route; route 1's products in the clients' price lists.
-                Assert.Equal(new[] { "C001", "C002", "C003" }, Tabla(paquete, "Clientes.txt", "Codigo"));
-                Assert.Equal(new[] { "2", "1", "-1" }, Tabla(paquete, "Clientes.txt", "Secuencia"));
-                Assert.Equal(new[] { "P001", "P002" }, Tabla(paquete, "Productos.txt", "Codigo"));
-                Assert.Equal(new[] { "1", "1", "3" }, Tabla(paquete, "PreciosProductos.txt", "Lista"));
+                File.WriteAllText(Ftp + "entrada/ruta_nueva.txt", "");
+                Pasada();
+                using (ZipFile paquete = ZipFile.Read(Ftp + "EntradaPPC.sdf"))
+                {
+                    // Route 1 (the seller's first) in its order, C003 from the seller's other route; route 1's products in the clients' price lists.
+                    Assert.Equal(new[] { "C001", "C002", "C003" }, Tabla(paquete, "Clientes.txt", "Codigo"));
+                    Assert.Equal(new[] { "2", "1", "-1" }, Tabla(paquete, "Clientes.txt", "Secuencia"));
+                    Assert.Equal(new[] { "P001", "P002" }, Tabla(paquete, "Productos.txt", "Codigo"));
+                    // List 3 derives from list 1 from the first request on, and a second request in the same run gives the same prices.
+                    string[] lineas = Tabla(paquete, "PreciosProductos.txt", "Lista").Zip(Tabla(paquete, "PreciosProductos.txt", "Producto"), (l, p) => l + "|" + p).ToArray();
+                    Assert.Equal(new[] { "1|P001", "1|P002", "3|P001", "3|P002" }, lineas);
+                    Assert.Equal(precios ?? (precios = Tabla(paquete, "PreciosProductos.txt", "PrecioLista1")), Tabla(paquete, "PreciosProductos.txt", "PrecioLista1"));
+                }
             }
+            Detener(servicio);
         }
 
         [Fact]
