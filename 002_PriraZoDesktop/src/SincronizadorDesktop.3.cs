@@ -2398,7 +2398,14 @@ namespace PriraZo.Desktop
 
                         if (configuracion.UsaRutasDiscv)
                         {
-                            ConectorDiscv.ArmarPedidos(vendedor.Codigo, PathTemp, configuracion.PathDiscv, vendedor.PathSalida, configuracion.UtilizarANSIenFechas, configuracion.PuntoVentaDefecto);
+                            // A seller on FTP gets the orders' copy in the local output folder, and from there in his FTP output folder.
+                            ConectorDiscv.ArmarPedidos(vendedor.Codigo, PathTemp, configuracion.PathDiscv, pathTxt, configuracion.UtilizarANSIenFechas, configuracion.PuntoVentaDefecto);
+                            foreach (string archivo in vendedor.DirectoriosEnFTP ? Directory.GetFiles(pathTxt, "PEDIDOS*.ODB") : new string[0])
+                            {
+                                ftpInterno.SubirArchivo(archivo, vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathSalida.Length - 1) + "/" + archivo.Split('\\').Last(),
+                                        vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
+                                File.Delete(archivo);
+                            }
                         }
                         
                         #endregion

@@ -2704,8 +2704,16 @@ namespace ServicioSincronizador
                     #endregion
                     #region Conversion a salida de Discv
                     //SI SE MARCA ESTA CONFIGURACION, SE CONVIERTE AUTOMATICAMENTE A SALIDA DE DISCV
+                    //UN VENDEDOR EN FTP RECIBE LA COPIA DE LOS PEDIDOS EN EL DIRECTORIO DE SALIDA LOCAL, Y DE AHI EN SU DIRECTORIO DE SALIDA DEL FTP
                     if (configuracionSincronizador.UsaRutasDiscv)
-                        ConectorDiscv.ArmarPedidos(vendedor.Codigo, PathTemp, configuracionSincronizador.PathDiscv, vendedor.PathSalida, configuracionSincronizador.UtilizarANSIenFechas, configuracionSincronizador.PuntoVentaDefecto);
+                    {
+                        ConectorDiscv.ArmarPedidos(vendedor.Codigo, PathTemp, configuracionSincronizador.PathDiscv, directorioSalida, configuracionSincronizador.UtilizarANSIenFechas, configuracionSincronizador.PuntoVentaDefecto);
+                        foreach (string item in vendedor.DirectoriosEnFTP ? Directory.GetFiles(directorioSalida, "PEDIDOS*.ODB") : new string[0])
+                        {
+                            ftp.SubirArchivo(item, (vendedor.ServidorFTP + "/" + vendedor.PathSalida.Substring(0, vendedor.PathSalida.Length - 1) + "/" + item.Split('\\').Last()), vendedor.UsuarioFTP, vendedor.ClaveFTP, vendedor.ModoPasivoFTP);
+                            File.Delete(item);
+                        }
+                    }
                     #endregion
                     #region Mostrar información de errores
                     if (advertencias.Count > 0)

@@ -77,7 +77,7 @@ namespace PriraZo.Tests.Conectores
             string carpetaAnterior = Environment.CurrentDirectory;
             try
             {
-                var configuracion = Servicio.Preparar(ftp: false, webService: true);
+                var configuracion = Servicio.Preparar(ftp: true, webService: false);
                 // A copy of the sample store, into which the orders for the ERP are written.
                 Empresa(Servicio.Carpeta + "erp", "|", "|");
                 configuracion.UsaRutasDiscv = true;
@@ -92,13 +92,14 @@ namespace PriraZo.Tests.Conectores
                     new Cliente { Idi = 10, Lote = 0, Codigo = "C001", Deposito = "4", ListaPrecios = "1" }.Guardar();
                     new Producto { Codigo = "P1", Unidad2porUnidad1 = 12, UnidadMedidaVenta = "UnidadMedida1" }.Guardar();
                 });
-                new ServicioPriraZo(Servicio.UrlWebService).SubirArchivo(Conexion.NombreArchivoSalida(1), File.ReadAllBytes(lote), "t_sinc\\");
+                File.Copy(lote, Servicio.Ftp + Conexion.NombreArchivoSalida(1));
 
                 var servicio = Servicio.Iniciar(out _);
                 Servicio.Pasada();
                 Servicio.Detener(servicio);
 
                 Assert.Equal(1, Servicio.Filas("LotesProcesados", "Vendedor = 'V1' AND Lote = 1"));
+                Assert.True(File.Exists(Servicio.Compartido + "Backup/V1/" + Conexion.NombreArchivoSalida(1)));
                 string pedido = Assert.Single(File.ReadAllLines(Servicio.Carpeta + "erp/PEDIDOSV1.ODB"));
                 // Client, seller, order; (taken at); route; (delivery date); terms, product, price, units (2 boxes of 12), quantity,
                 // series (the client's warehouse), point of sale (C001's on route 1), bonus, price list, line remark, cli_po1.
@@ -106,7 +107,8 @@ namespace PriraZo.Tests.Conectores
                 Assert.Equal("00000001", pedido.Substring(39, 8));
                 Assert.Equal("   " + "P1           " + "000000000000" + "0000000024" + "0000000002" + "004" + "0003" + "00000" + "001" + "          " + "02.00",
                     pedido.Substring(57));
-                Assert.Single(Directory.GetFiles(Servicio.Carpeta + "salida", "PEDIDOS*.ODB"));
+                // The seller's folders are on FTP: the timestamped copy is in his FTP output folder.
+                Assert.Single(Directory.GetFiles(Servicio.Ftp + "salida", "PEDIDOS*.ODB"));
             }
             finally
             {

@@ -42,6 +42,7 @@ namespace PriraZo.Tests.Desktop
                 Conectores.DiscvTests.Empresa(escritorio.Carpeta, "V01", Vendedor);
                 configuracion.UsaRutasDiscv = true;
                 configuracion.PathDiscv = escritorio.Carpeta + "\\";
+                configuracion.UtilizarANSIenFechas = true;
                 configuracion.PathEmpresaDiscv = escritorio.Carpeta + "\\EMP01\\";
             }
             ConfiguracionDesktop.Guardar(configuracion);
@@ -141,7 +142,7 @@ namespace PriraZo.Tests.Desktop
         [Fact]
         public void ElLoteDelVendedorEnElFtpSeProcesaEnLaBaseDePriraZo()
         {
-            using (Escritorio escritorio = Preparar())
+            using (Escritorio escritorio = Preparar(discv: true))
             {
                 File.Copy(Lote(escritorio.Carpeta + "/dispositivo/"), Ftp + Conexion.NombreArchivoSalida(1));
 
@@ -153,6 +154,8 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal("1\t1", TestDb.Sql(Escritorio.Base, "SELECT Pedidos, Visitas FROM Transmisiones WHERE Vendedor = 'V15' AND Lote = 1"));
                 Assert.True(File.Exists(escritorio.Carpeta + "/Backup/V15/" + Conexion.NombreArchivoSalida(1)));
                 Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(1)));
+                // With Discv's routes the orders reach the ERP, and their copy the seller's FTP output folder.
+                Assert.Single(Directory.GetFiles(Ftp + "salida", "PEDIDOS*.ODB"));
             }
         }
 
@@ -187,7 +190,9 @@ namespace PriraZo.Tests.Desktop
             Conexion.Actual = dispositivo;
             dispositivo.CrearBaseDatos(true);
             dispositivo.Conectar();
-            Ruta.Guardar(new Ruta.ArchivoRuta { LoteActual = 1, Vendedor = Vendedor });
+            Ruta.Guardar(new Ruta.ArchivoRuta { LoteActual = 1, Vendedor = Vendedor, Codigo = "1", UtilizarANSIenFechas = true });
+            new Cliente { Idi = 10, Lote = 0, Codigo = "C001", Deposito = "4", ListaPrecios = "1" }.Guardar();
+            new Producto { Codigo = "P1", Unidad2porUnidad1 = 12, UnidadMedidaVenta = "UnidadMedida1" }.Guardar();
             var visita = new Visita { Cliente = 10, Vendedor = Vendedor };
             visita.Guardar();
             var pedido = new Pedido(visita) { Numero = 7 };
