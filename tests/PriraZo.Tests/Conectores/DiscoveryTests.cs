@@ -50,8 +50,8 @@ namespace PriraZo.Tests.Conectores
 
             Assert.Equal(new[] { "P001|7790001|Agua 500cc|Bebidas|UN|||0||21||5|50|10.46|UnidadMedida1||B", "P002|7790002|Queso barra|Almacen|Unidades|Kilogramos||2.5||10.5||5|8|4|UnidadMedida2||N" },
                 File.ReadAllLines(carpeta + "Productos.txt"));
-            // Lists 1 and 3 are the customers'; list 3 is column 1 times 0.8 by the item's price policy.
-            Assert.Equal(new[] { "1||P001|100|" + Relleno, "3||P001|80|" + Relleno, "1||P002|40|16" + Relleno },
+            // Lists 1 and 3 are the customers'; list 3 derives from list 1 by its factor (1.1, kept as a whole 1).
+            Assert.Equal(new[] { "1||P001|100|" + Relleno, "3||P001|100|" + Relleno, "1||P002|40|16" + Relleno, "3||P002|40|16" + Relleno },
                 File.ReadAllLines(carpeta + "PreciosProductos.txt"));
             Assert.Equal(new[] { "1|Bebidas", "2|Almacen" }, File.ReadAllLines(carpeta + "RubrosProducto.txt"));
             Assert.Equal(new[] { "CTD|Contado", "30D|30 dias" }, File.ReadAllLines(carpeta + "CondicionesVenta.txt"));
