@@ -53,9 +53,9 @@ namespace NorraRa
 
                 //Evitar que el Radio del Borde sea superior al semí-alto o semi-ancho de la barra de progreso
                 int tamaño;
-                // The limit uses the larger half-dimension. Example: 190x26 caps the radius at 95,
-                // and any larger value is clamped to 94.
-                if (Width >= Height)
+                // The limit uses the smaller half-dimension. Example: 190x26 caps the radius at 13,
+                // and any larger value is clamped to 12.
+                if (Width <= Height)
                     tamaño = Convert.ToInt32(Width / 2);
                 else
                     tamaño = Convert.ToInt32(Height / 2);
@@ -286,9 +286,9 @@ namespace NorraRa
                 GenerarBorde();
                 graficoEnPantalla.Clear(BackColor);
 
-                // With a value of zero or below no fill is drawn, only the background, border and
+                // With a value at or below the minimum no fill is drawn, only the background, border and
                 // text.
-                if (_Valor > 0)
+                if (_Valor > _Minimo)
                 {
                     int ancho = Width;
                     int alto = Height;
@@ -306,24 +306,26 @@ namespace NorraRa
                     TextureBrush cepillo = new TextureBrush(fondo);
                     if (Orientacion == OrientacionBarra.Horizontal)
                     {
-                        // Fill length scales the raw value, not value minus minimum, so with a
-                        // non-zero minimum the fill is offset. Example: Width 200, Minimo 0,
-                        // Maximo 100, Valor 25 gives 200 / 100 * 25 = 50 pixels.
-                        ancho = Convert.ToInt32(((float)Width / (_Maximo - _Minimo)) * _Valor);
+                        // Fill length scales the value minus the minimum over the range. Example:
+                        // Width 200, Minimo 0, Maximo 100, Valor 25 gives 200 / 100 * 25 = 50 pixels.
+                        ancho = Convert.ToInt32(((float)Width / (_Maximo - _Minimo)) * (_Valor - _Minimo));
                         graficoTemporal.FillRectangle(cepillo, new Rectangle(0, 0, ancho, alto));
                     }
                     else
                     {
-                        alto = Convert.ToInt32(((float)Height / (_Maximo - _Minimo)) * _Valor);
+                        alto = Convert.ToInt32(((float)Height / (_Maximo - _Minimo)) * (_Valor - _Minimo));
                         // The vertical bar fills from the bottom up, so the rectangle starts at
                         // Height - alto.
                         graficoTemporal.FillRectangle(cepillo, new Rectangle(0, Height - alto, ancho, alto));
                     }
                     graficoTemporal.Dispose();
+                    cepillo.Dispose();
                     cepillo = new TextureBrush(fondoTemporal);
                     // The clipped bitmap becomes the texture for the outline polygon, so rounded
                     // corners also clip the fill.
                     graficoEnPantalla.FillPolygon(cepillo, puntosArcos.ToArray());
+                    cepillo.Dispose();
+                    fondoTemporal.Dispose();
 
                     #endregion
                 }
@@ -332,7 +334,8 @@ namespace NorraRa
 
                 if (EstiloDeBorde != EstiloBorde.Ninguno)
                 {
-                    graficoEnPantalla.DrawPolygon(new Pen(_ColorDeBorde), puntosArcos.ToArray());
+                    using (Pen lapiz = new Pen(_ColorDeBorde))
+                        graficoEnPantalla.DrawPolygon(lapiz, puntosArcos.ToArray());
                 }
 
                 #endregion
@@ -346,17 +349,18 @@ namespace NorraRa
                     mensaje = Valor.ToString();
                     if (_MostrarPorcentaje)
                     {
-                        // The percentage divides by Maximo only and ignores Minimo. Example: Valor
-                        // 30, Maximo 120 gives 25 %. The percentage replaces the plain value when
+                        // The percentage is measured over the range from Minimo to Maximo. Example: Valor
+                        // 30, Minimo 0, Maximo 120 gives 25 %. The percentage replaces the plain value when
                         // both are enabled.
-                        mensaje = Convert.ToInt32(((float)Valor / Maximo) * 100).ToString() + " %";
+                        mensaje = Convert.ToInt32(((float)(Valor - Minimo) / (Maximo - Minimo)) * 100).ToString() + " %";
                     }
 
                     SizeF tamañoDeMensaje = graficoEnPantalla.MeasureString(mensaje, Font);
                     // Text is centred on the whole control whatever the orientation or fill.
                     float posX = (Width - tamañoDeMensaje.Width) / 2;
                     float posY = (Height - tamañoDeMensaje.Height) / 2;
-                    graficoEnPantalla.DrawString(mensaje, Font, new SolidBrush(ForeColor), posX, posY);
+                    using (SolidBrush pincel = new SolidBrush(ForeColor))
+                        graficoEnPantalla.DrawString(mensaje, Font, pincel, posX, posY);
                 }
 
                 #endregion
@@ -463,8 +467,16 @@ namespace NorraRa
         {
             // A new bitmap and Graphics are created on every resize or radius change, and all
             // cached drawing is invalidated.
-            bitmapEnPantalla = new Bitmap(Width, Height);
-            graficoEnPantalla = Graphics.FromImage(bitmapEnPantalla);
+            if (Width > 0 && Height > 0)
+            {
+                bitmapEnPantalla = new Bitmap(Width, Height);
+                graficoEnPantalla = Graphics.FromImage(bitmapEnPantalla);
+            }
+            else
+            {
+                bitmapEnPantalla = null;
+                graficoEnPantalla = null;
+            }
             fondo = null;
             puntosArcos.Clear();
         }
