@@ -226,9 +226,11 @@ namespace NorraRa
         public void AgregarOpcion(Opcion Opcion)
         {
             _Opciones.Add(Opcion);
-            // The last option added becomes the selection, with no redraw and no SeleccionCambiada
+            Opcion.CambioVisibilidad += Dibujar;
+            // The last option added becomes the selection, with no SeleccionCambiada
             // event.
             _OpcionSeleccionada = Opcion;
+            Dibujar();
         }
 
         public class ParametrosOpcion : EventArgs, System.ComponentModel.ISupportInitialize
@@ -401,8 +403,12 @@ namespace NorraRa
         {
             try
             {
-                // Controls.Clear removes the old children without disposing them.
+                // Controls.Clear removes the old children, which are then disposed.
+                Control[] Anteriores = new Control[this.Controls.Count];
+                this.Controls.CopyTo(Anteriores, 0);
                 this.Controls.Clear();
+                foreach (Control Anterior in Anteriores)
+                    Anterior.Dispose();
                 if (Desplazamiento == TipoDesplazamiento.Vertical)
                 {
                     TopActual = 0;
@@ -670,7 +676,9 @@ namespace NorraRa
 
         public void SeleccionarPrimera()
         {
-            this.TopLevelControl.SuspendLayout();
+            // Before the bar is on a form there is no top-level control to suspend.
+            Control Superior = this.TopLevelControl;
+            if (Superior != null) Superior.SuspendLayout();
             // Draws first so the buttons exist before Refrescar marks and scrolls to the
             // selection.
             Dibujar();
@@ -679,7 +687,8 @@ namespace NorraRa
                 _OpcionSeleccionada = _Opciones[0];
                 // If the first option is hidden, OpcionAnterior falls through to OpcionSiguiente
                 // and finds the first visible one.
-                OpcionAnterior();
+                if (_Opciones.Exists(O => O.Visible))
+                    OpcionAnterior();
             }
             Refrescar();
             ParametrosOpcion PO = new ParametrosOpcion();
@@ -690,7 +699,7 @@ namespace NorraRa
                 this.SeleccionCambiada(this, PO);
             }
             catch { }
-            this.TopLevelControl.ResumeLayout(true);
+            if (Superior != null) Superior.ResumeLayout(true);
         }
 
         public void SeleccionarUltima()
@@ -856,12 +865,13 @@ namespace NorraRa
         #endregion
         #region Manejo de Opciones
         /// <summary>
-        /// Removing does not redraw and does not clear the selection, even when the removed option
+        /// Removing redraws but does not clear the selection, even when the removed option
         /// was selected.
         /// </summary>
         public void EliminarOpcion(int indiceOpcion)
         {
             _Opciones.RemoveAt(indiceOpcion);
+            Dibujar();
         }
 
         public void EliminarOpcion(string nombreOpcion)
@@ -883,8 +893,8 @@ namespace NorraRa
             try
             {
                 _Opciones.Clear();
-                // Walks backwards because Remove shifts later children down; disposes them, unlike
-                // Dibujar.
+                // Walks backwards because Remove shifts later children down; disposes them, as
+                // Dibujar also does.
                 for (int i = this.Controls.Count - 1; i >= 0; i--)
                 {
                     Control ctrl = this.Controls[i];
@@ -1085,13 +1095,13 @@ namespace NorraRa
                         if (Cantidad > 1)
                         {
                             // Setting Separacion redraws, so the layout uses the new spacing.
-                            Separacion = (this.Size.Width - Cantidad * AnchoImagen) / (Cantidad - 1);
                             OpcionCentro = Cantidad / 2;
+                            Separacion = (this.Size.Width - Cantidad * AnchoImagen) / (Cantidad - 1);
                         }
                         else if (Cantidad == 1)
                         {
-                            Separacion = (this.Size.Width - Cantidad * AnchoImagen) / 2;
                             OpcionCentro = 0;
+                            Separacion = (this.Size.Width - Cantidad * AnchoImagen) / 2;
                         }
                     }
                     catch { }
@@ -1105,13 +1115,13 @@ namespace NorraRa
                             Cantidad--;
                         if (Cantidad > 1)
                         {
-                            Separacion = (this.Size.Height - Cantidad * AltoImagen) / (Cantidad - 1);
                             OpcionCentro = Cantidad / 2;
+                            Separacion = (this.Size.Height - Cantidad * AltoImagen) / (Cantidad - 1);
                         }
                         else if (Cantidad == 1)
                         {
-                            Separacion = (this.Size.Height - Cantidad * AltoImagen) / 2;
                             OpcionCentro = 0;
+                            Separacion = (this.Size.Height - Cantidad * AltoImagen) / 2;
                         }
                     }
                     catch { }

@@ -31,5 +31,22 @@ namespace PriraZo.Tests.NorraRa
             boton.RadioBorde = 5;
             Assert.Equal(5, boton.RadioBorde);
         }
+
+        [Fact]
+        public void BarraOpciones_toma_sus_opciones_antes_del_formulario_y_puede_ocultarlas_todas()
+        {
+            var primera = new BarraOpciones.Opcion("A", "Uno");
+            var segunda = new BarraOpciones.Opcion("B", "Dos");
+            var barra = new BarraOpciones { Width = 300, Height = 60 };
+            barra.Opciones = new[] { primera, segunda };     // as a designer sets it, before the form
+            Assert.Same(primera, barra.OpcionSeleccionada);
+            using (Ui.Mostrar(barra))
+            {
+                primera.Visible = false;
+                segunda.Visible = false;
+                barra.SeleccionarPrimera();
+                Assert.Same(primera, barra.OpcionSeleccionada);
+            }
+        }
     }
 }
