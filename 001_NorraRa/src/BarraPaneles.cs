@@ -182,7 +182,10 @@ namespace NorraRa
             set 
             {
                 // The list is copied, so later changes to the caller's array do not affect the
-                // control. Each panel is hidden and parented here before index 0 is drawn.
+                // control. The panels it replaces are taken off the control; each new panel is
+                // hidden and parented here before index 0 is drawn.
+                foreach (Panel panel in _Paneles)
+                    Controls.Remove(panel);
                 _Paneles = new List<Panel>(value);
                 foreach (Panel panel in _Paneles)
                 {
@@ -223,8 +226,7 @@ namespace NorraRa
             }
             if (_Paneles.Count > 0)
             {
-                // A negative index (for example, after removing the last panel) draws nothing. An
-                // index at or past Count would throw here.
+                // A negative index draws nothing. An index at or past Count would throw here.
                 if (_IndicePanelActual > -1)
                 {
                     foreach (Panel panel in _Paneles)
@@ -295,9 +297,11 @@ namespace NorraRa
                 DesplazamientoHaciaAdelante = true;
                 if (_UtilizarDesplazamiento)
                 {
-                    // A new Timer is created on every move, and the earlier one is not disposed
-                    // here. DibujarPanelActual and the tick handlers only disable whichever timer
+                    // A new Timer is created on every move, after the earlier one is stopped and
+                    // disposed here. DibujarPanelActual and the tick handlers only disable whichever timer
                     // the field holds at that moment.
+                    TimerDesplazamiento.Enabled = false;
+                    TimerDesplazamiento.Dispose();
                     TimerDesplazamiento = new Timer();
                     if (Desplazamiento == TipoDesplazamiento.Horizontal)
                     {
@@ -369,6 +373,8 @@ namespace NorraRa
                 DesplazamientoHaciaAdelante = false;
                 if (_UtilizarDesplazamiento)
                 {
+                    TimerDesplazamiento.Enabled = false;
+                    TimerDesplazamiento.Dispose();
                     TimerDesplazamiento = new Timer();
                     if (Desplazamiento == TipoDesplazamiento.Horizontal)
                     {
@@ -435,15 +441,19 @@ namespace NorraRa
         {
             try
             {
+                Panel eliminado = _Paneles[indicePanel];
                 _Paneles.RemoveAt(indicePanel);
+                Controls.Remove(eliminado);
                 // Indices after the removed panel shift down by one. Removing the current panel
-                // itself also moves the selection back one, which can give -1 when index 0 is
+                // itself also moves the selection back one, or keeps it at 0 when index 0 is
                 // removed.
-                if (IndicePanelMoverJunto >= indicePanel)
+                if (IndicePanelMoverJunto > indicePanel || (IndicePanelMoverJunto == indicePanel && indicePanel > 0))
                     IndicePanelMoverJunto--;
                 // Uses the property, so the panel is redrawn at its new index.
-                if (IndicePanelActual >= indicePanel)
+                if (IndicePanelActual > indicePanel || (IndicePanelActual == indicePanel && indicePanel > 0))
                     IndicePanelActual--;
+                else if (IndicePanelActual == indicePanel)
+                    IndicePanelActual = 0;
             }
             catch
             { }
@@ -465,6 +475,8 @@ namespace NorraRa
 
         public void EliminarPaneles()
         {
+            foreach (Panel panel in _Paneles)
+                Controls.Remove(panel);
             _Paneles.Clear();
             _Paneles = new List<Panel>();
             // Goes through the setter, so the current index is reset to 0 with nothing left to
