@@ -227,6 +227,7 @@ namespace NorraRa
 
                 // Copying the finished bitmap in one call avoids flicker from drawing the layers
                 // directly on screen.
+                g.Dispose();
                 e.Graphics.DrawImage(BitmapBoton, 0, 0);
                 base.OnPaint(e);
             }
