@@ -243,7 +243,12 @@ namespace NorraRa
         {
             // Adds the number shown on the display, not an operand, so it also works right after
             // "=".
-            Memoria += Convert.ToDouble(LBL1visor.Text);
+            double valorVisor;
+            if (!double.TryParse(LBL1visor.Text, out valorVisor))
+            {
+                return;
+            }
+            Memoria += valorVisor;
             // The "M" is drawn white on white, so it only becomes visible when the background
             // turns red.
             LBL1estadoMemoria.BackColor = Color.Red;

@@ -32,6 +32,7 @@ namespace PriraZo.Tests.NorraRa
         [InlineData("1 . 5 * 2 =", "3")]
         [InlineData("1 2 3 <", "12")]           // backspace
         [InlineData("5 / 0 =", "Infinity")]
+        [InlineData("C M+ MR", "0")]            // an empty display adds nothing to the memory
         public void Las_teclas_calculan(string teclas, string visor)
         {
             using (Ui.Invariante())
