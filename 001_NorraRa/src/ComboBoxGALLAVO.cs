@@ -36,7 +36,7 @@ public class ComboBoxGALLAVO : Control
                 }
                 catch { return -1; }
             }
-            // Moves focus to the item at value. The shown text is read from the currently selected
+            // Selects and focuses the item at value. The shown text is read from the currently selected
             // item, and any failure, such as having no selection, is swallowed.
             set {
                 try
@@ -46,9 +46,11 @@ public class ComboBoxGALLAVO : Control
                         if (LSVlista.Items.IndexOf(LSVlista.Items[i]) == value)
                         {
                             LSVlista.Items[i].Focused = true;
+                            LSVlista.Items[i].Selected = true;
                         }
                         else {
                             LSVlista.Items[i].Focused = false;
+                            LSVlista.Items[i].Selected = false;
                         }
                     }
                     TXTseleccion.Text = string.Join(" ", (from ListViewItem.ListViewSubItem i in LSVlista.Items[LSVlista.SelectedIndices[0]].SubItems
@@ -67,8 +69,8 @@ public class ComboBoxGALLAVO : Control
                 }
                 catch { return null; }
             }
-            // Selects and focuses the item that is this same reference; every other item only
-            // loses focus.
+            // Selects and focuses the item that is this same reference; every other item loses
+            // focus and selection.
             set {
                 try
                 {
@@ -81,6 +83,7 @@ public class ComboBoxGALLAVO : Control
                         }
                         else {
                             LSVlista.Items[i].Focused = false;
+                            LSVlista.Items[i].Selected = false;
                         }
                     }
                     TXTseleccion.Text = string.Join(" ", (from ListViewItem.ListViewSubItem i in LSVlista.Items[LSVlista.SelectedIndices[0]].SubItems
@@ -435,7 +438,7 @@ public class ComboBoxGALLAVO : Control
                                 LSVlista.Columns[j].Width = Convert.ToInt32(itemAltura);
                             }
                             else {
-                                if (relacionDeProporcion > 1)
+                                if (relacionDeProporcion > 1 && i == 0)
                                 {
                                     LSVlista.Columns[j].Width += ((UsarCheckBoxes) ? 20 * relacionDeProporcion : 0);
                                 }
@@ -582,6 +585,8 @@ public class ComboBoxGALLAVO : Control
                 Graphics graph;
                 graph = Graphics.FromImage(buffer);
                 graph.Clear(BackColor);
+                graph.Dispose();
+                buffer.Dispose();
             }
             catch
             {
