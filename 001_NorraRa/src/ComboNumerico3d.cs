@@ -424,6 +424,13 @@ namespace NorraRa
 			// handlers, so the key is still applied.
 			try
 			{
+				Boton.BotonOprimido = (BotonComboNumerico3D)System.Convert.ToInt32((sender as BotonGrafico).Text);
+			}
+			catch
+			{
+			}
+			try
+			{
 				this.BotonSeleccionadoEvent(sender, Boton);
 			}
 			catch
@@ -436,8 +443,9 @@ namespace NorraRa
 			// OnClick put back.
 			if (this.SeleccionarAlEntrar | TextBoxNumericoInterno.SelectionLength > 0)
 			{
+				bool tmpAuxSeleccionarAlEntrar = AuxSeleccionarAlEntrar;
 				SeleccionarAlEntrar = false;
-				AuxSeleccionarAlEntrar = true;
+				AuxSeleccionarAlEntrar = tmpAuxSeleccionarAlEntrar;
 				TextBoxNumericoInterno.SelectAll();
 				// This is the same save, clear and restore of FormatoNumeros as in LimpiarTexto;
 				// keep both sequences alike.
@@ -468,6 +476,7 @@ namespace NorraRa
 			catch
 			{
 			}
+			if (PosicionCursor > TextBoxNumericoInterno.TextLength) { PosicionCursor = TextBoxNumericoInterno.TextLength; }
 			if (this.TextBoxNumericoInterno.SelectionLength > 0)
 			{
 				// With a selection, the whole selection is removed and the caret goes to its
@@ -665,6 +674,7 @@ namespace NorraRa
 			// PosicionCursor must lie in 0..Text.Length or Insert throws
 			// ArgumentOutOfRangeException. It advances by one, so numero is expected to be a
 			// single character.
+			if (PosicionCursor > TextBoxNumericoInterno.TextLength) { PosicionCursor = TextBoxNumericoInterno.TextLength; }
 			TextBoxNumericoInterno.Text = TextBoxNumericoInterno.Text.Insert(PosicionCursor, numero);
 			PosicionCursor += 1;
 			try
