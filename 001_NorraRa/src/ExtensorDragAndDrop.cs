@@ -133,7 +133,7 @@ namespace NorraRa
             if (Moviendo)
             {
                 ControlMover.SuspendLayout();
-                Point PocisionPantallaContenedor = ControlMover.TopLevelControl.PointToScreen(ControlMover.Location);
+                Point PocisionPantallaContenedor = ControlMover.Parent != null ? ControlMover.Parent.PointToScreen(ControlMover.Location) : ControlMover.TopLevelControl.PointToScreen(ControlMover.Location);
                 // Control.MousePosition is in screen coordinates, so the control's location is
                 // converted to screen space first and the grab offset is subtracted; the control
                 // moves by the distance the grab point has drifted from the cursor. Example:
@@ -148,11 +148,11 @@ namespace NorraRa
             {
                 ControlExtender.SuspendLayout();
                 Point PocisionPantallaContenedor = ControlMover.TopLevelControl.PointToScreen(ControlMover.Location);
-                // These hold absolute screen coordinates while Left and Top are relative to the
-                // parent, so the width only matches the cursor when the parent's client area
-                // starts at the screen origin.
-                int AnchoNuevo = Control.MousePosition.X;
-                int AltoNuevo = Control.MousePosition.Y;
+                // The cursor is converted to the parent's client coordinates so that it can be
+                // compared with Left and Top, which are relative to the parent.
+                Point PosicionCursor = ControlMover.Parent != null ? ControlMover.Parent.PointToClient(Control.MousePosition) : Control.MousePosition;
+                int AnchoNuevo = PosicionCursor.X;
+                int AltoNuevo = PosicionCursor.Y;
                 int AnchoFinal = ControlMover.Width;
                 int AltoFinal = ControlMover.Height;
 
