@@ -92,7 +92,9 @@ namespace NorraRa
             #endregion
             Rectangle r = this.ClientRectangle;
             // A fresh bitmap is created because Size may have just changed above. The first bitmap
-            // and its Graphics are not used past this point.
+            // and its Graphics are released here.
+            g.Dispose();
+            b.Dispose();
             b = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             g = Graphics.FromImage(b);
             g.Clear(this.Parent.BackColor);
@@ -160,9 +162,8 @@ namespace NorraRa
 
             if (this.Icono != null)
             {
-                // The icon is placed at Left/Top, which is the control's position within its
-                // parent, not a point inside the control.
-                g.DrawIcon(this.Icono, this.Left, this.Top);
+                // The icon is placed at the top-left corner of the control.
+                g.DrawIcon(this.Icono, 0, 0);
             }            
 
             #region Texto
@@ -346,7 +347,7 @@ namespace NorraRa
         {
             if (this.LadosDePoligono > 2)
             {
-                this.Puntos = new Punto[0];
+                this._Puntos = new List<Punto>();
                 double ang;
                 double radio = 0;
                 int centroX;
@@ -384,7 +385,7 @@ namespace NorraRa
         {
             if (this.LadosDeArco > 2)
             {
-                this.Puntos = new Punto[0];
+                this._Puntos = new List<Punto>();
                 double ang;
                 double radio = 0;
                 int centroX;
