@@ -205,7 +205,7 @@ namespace NorraRa
             {
                 // E.g. Width 205, pen 1: 200/10 gives a tick every 20 pixels.
                 divisionesHorizantales = Convert.ToInt32((this.Width - 4 - this.Borde.Width) / 10f);
-                for (int i = 2 + divisionesHorizantales; i < this.Width - 4; i += divisionesHorizantales)
+                for (int i = 2 + divisionesHorizantales; divisionesHorizantales > 0 && i < this.Width - 4; i += divisionesHorizantales)
                 {
                     this.AreaGrafica.DrawLine(this.Borde, i, this.Height - 4, i, this.Height);
                 }
@@ -216,7 +216,7 @@ namespace NorraRa
                 // which the catch in OnPaint swallows, so nothing is painted. E.g. Height 106, pen
                 // 1, three bars: 99/6 = 16.5, which rounds to even, giving 16.
                 divisionesVerticales = Convert.ToInt32((this.Height - 6 - this.Borde.Width) / (this._Porcentajes.Count * 2));
-                for (int j = this.Height - 2 - divisionesVerticales; j > 2; j -= divisionesVerticales)
+                for (int j = this.Height - 2 - divisionesVerticales; divisionesVerticales > 0 && j > 2; j -= divisionesVerticales)
                 {
                     this.AreaGrafica.DrawLine(this.Borde, 0, j, 4, j);
                 }
@@ -226,7 +226,7 @@ namespace NorraRa
             else
             {
                 divisionesHorizantales = Convert.ToInt32((this.Width - 6 - this.Borde.Width) / (this._Porcentajes.Count * 2));
-                for (int i = 2 + divisionesHorizantales; i < this.Width - 4; i += divisionesHorizantales)
+                for (int i = 2 + divisionesHorizantales; divisionesHorizantales > 0 && i < this.Width - 4; i += divisionesHorizantales)
                 {
                     this.AreaGrafica.DrawLine(this.Borde, i, this.Height - 4, i, this.Height);
                 }
@@ -234,7 +234,7 @@ namespace NorraRa
                 this.AreaGrafica.DrawLine(this.Borde, 2, this.Height - 2, this.Width - 2, this.Height - 2);
 
                 divisionesVerticales = Convert.ToInt32((this.Height - 4 - this.Borde.Width) / 10f);
-                for (int i = this.Height - 2 - divisionesVerticales; i > 2; i -= divisionesVerticales)
+                for (int i = this.Height - 2 - divisionesVerticales; divisionesVerticales > 0 && i > 2; i -= divisionesVerticales)
                 {
                     this.AreaGrafica.DrawLine(this.Borde, 0, i, 4, i);
                 }

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using NorraRa;
 using Xunit;
 
@@ -17,6 +19,18 @@ namespace PriraZo.Tests.NorraRa
             var cincuenta = new GraficosGALLAVO.Porcentaje(50, Color.Blue);
             Assert.Throws<Exception>(() => grafico.Porcentajes = new[] { cuarenta, cincuenta, new GraficosGALLAVO.Porcentaje(20, Color.Green) });
             Assert.Equal(new[] { cuarenta, cincuenta }, grafico.Porcentajes);   // the ones that fit stay
+        }
+
+        [Theory]
+        [InlineData(GraficosGALLAVO.TipoGrafico.BarrasHorizontales, 9, 100)]
+        [InlineData(GraficosGALLAVO.TipoGrafico.BarrasVerticales, 100, 9)]
+        public void Un_grafico_sin_lugar_para_las_marcas_se_dibuja(GraficosGALLAVO.TipoGrafico tipo, int ancho, int alto)
+        {
+            var grafico = new GraficosGALLAVO { TipoDeGrafico = tipo, Size = new Size(ancho, alto) };
+            grafico.Porcentajes = new[] { new GraficosGALLAVO.Porcentaje(50, Color.Red) };
+            using (var imagen = new Bitmap(ancho, alto))
+            using (var g = Graphics.FromImage(imagen))
+                Assert.True(Task.Run(() => Ui.Raise(grafico, "OnPaint", new PaintEventArgs(g, grafico.ClientRectangle))).Wait(5000));
         }
     }
 }
