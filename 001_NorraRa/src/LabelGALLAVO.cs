@@ -237,6 +237,9 @@ namespace NorraRa
                         break;
                 }
                 e.Graphics.DrawImage(imagen, 0, 0);
+                g.Dispose();
+                imagen.Dispose();
+                p.Dispose();
             }
             catch
             { 
