@@ -254,10 +254,10 @@ namespace NorraRa
                 Int32 Diferencia_X;
                 Int32 Diferencia_Y;
 
-                // The form's PointToScreen is applied to this control's Location, so the location
-                // is taken as relative to the top-level form. The offset saved at MouseDown keeps
+                // The parent's PointToScreen is applied to this control's Location, so the location
+                // is taken as relative to the parent container. The offset saved at MouseDown keeps
                 // the button in the same place under the pointer while it is dragged.
-                Point PuntoOriginal = this.TopLevelControl.PointToScreen(this.Location);
+                Point PuntoOriginal = this.Parent.PointToScreen(this.Location);
                 Diferencia_X = (Cursor.Position.X - this.PosicionMouseX) - PuntoOriginal.X;
                 Diferencia_Y = (Cursor.Position.Y - this.PosicionMouseY) - PuntoOriginal.Y;
 
@@ -316,6 +316,7 @@ namespace NorraRa
                 if (this.TopLevelControl != null)
                 {
                     this.OcultarOpciones();
+                    this._OpcionesVisibles = true;
 
                     if (this.OpcionMostrada.OpcionPadre != null)
                     {
@@ -380,12 +381,13 @@ namespace NorraRa
                     // Radius of the circle, two button sizes out, measured from this control's
                     // top-left corner. With size 50 the radius is 100.
                     Double Distancia = Convert.ToDouble(this.TamañoOpciones) * Convert.ToDouble(2);
+                    Point Origen = this.TopLevelControl.PointToClient(this.Parent.PointToScreen(this.Location));
                     for (int i = 0; i < BotonesAsociados.Count; i++)
                     {
                         // The -π/2 offset puts index 0 straight up, and the rest follow clockwise
                         // in screen coordinates.
-                        BotonesAsociados[i].Top = Convert.ToInt32(Distancia * Math.Sin(Giro * Convert.ToDouble(i) - (Math.PI / 2))) + this.Top;
-                        BotonesAsociados[i].Left = Convert.ToInt32(Distancia * Math.Cos(Giro * Convert.ToDouble(i) - (Math.PI / 2))) + this.Left;
+                        BotonesAsociados[i].Top = Convert.ToInt32(Distancia * Math.Sin(Giro * Convert.ToDouble(i) - (Math.PI / 2))) + Origen.Y;
+                        BotonesAsociados[i].Left = Convert.ToInt32(Distancia * Math.Cos(Giro * Convert.ToDouble(i) - (Math.PI / 2))) + Origen.X;
                         BotonesAsociados[i].Show();
                         BotonesAsociados[i].BringToFront();
                         this.TopLevelControl.Refresh();
@@ -424,6 +426,7 @@ namespace NorraRa
         protected override void OnResize(EventArgs e)
         {
             this.OcultarOpciones();
+            base.OnResize(e);
         }
         private void OnClicOpcion(object sender, EventArgs e)
         {
