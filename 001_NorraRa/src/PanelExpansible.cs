@@ -801,7 +801,7 @@ namespace NorraRa
                     {
                         //posicionReal: pos desde el Top
                         //puntoDisparador: pos relativa al TopControl
-                        posicionReal = new Point(posicionReal.X + _AgregarX, puntoDisparador.Y + tamañoDisparador.Height + _AgregarY);
+                        posicionReal = new Point(posicionReal.X, puntoDisparador.Y + tamañoDisparador.Height + _AgregarY);
                     }
                     else
                     {
@@ -809,7 +809,7 @@ namespace NorraRa
                         {
                             // Y is set to the trigger's top. The upward animation then moves the
                             // panel up by its height, so it ends just above the trigger.
-                            posicionReal = new Point(posicionReal.X + _AgregarX, puntoDisparador.Y + _AgregarY);
+                            posicionReal = new Point(posicionReal.X, puntoDisparador.Y + _AgregarY);
 
                             if (LugarDespliege == TiposDesplegados.AbajoDerecha)
                             {
@@ -819,7 +819,7 @@ namespace NorraRa
                             {
                                 // For upward-left, X is shifted right by the panel width because
                                 // the upward-left opening starts from that side.
-                                posicionReal = new Point(posicionReal.X + Width + _AgregarX, posicionReal.Y + _AgregarY);
+                                posicionReal = new Point(posicionReal.X + Width, posicionReal.Y);
                                 LugarDespliege = TiposDesplegados.ArribaIzquierda;
 
                             }
