@@ -234,7 +234,7 @@ namespace NorraRa
                         //Especiales
                         if (it.Control.GetType() == typeof(RepetidorGALLAVO))
                         {
-                            if ((it.Control as RepetidorGALLAVO).GRTvalores.DatosActuales.Count == -1)
+                            if ((it.Control as RepetidorGALLAVO).GRTvalores.DatosActuales.Count == 0)
                             {
                                 lista.Add(it.Etiqueta.Text.ToUpper());
                             }
