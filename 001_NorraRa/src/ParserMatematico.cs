@@ -146,7 +146,8 @@ namespace NorraRa
             else
             {
                 // MasMenos holds the sign of each term and starts with +1 for the first term. It
-                // always has exactly one more entry than there are top-level + and - signs, which
+                // always has exactly one more entry than there are top-level + and - signs that
+                // split terms (a sign right after * / ^ √ belongs to the operand), which
                 // keeps it aligned with Ops.
                 int parent = 0;
                 List<string> Ops = new List<string>();
@@ -159,7 +160,7 @@ namespace NorraRa
                         parent += 1;
                     if (currChar == ')')
                         parent -= 1;
-                    if ((currChar == '+' | currChar == '-') & parent == 0)
+                    if ((currChar == '+' | currChar == '-') & parent == 0 & (opActual == "" || "*/^√".IndexOf(opActual[opActual.Length - 1]) == -1))
                     {
                         Ops.Add(opActual);
                         // Builds "+1" or "-1" and parses it to the term's sign. A doubled "--"
@@ -238,6 +239,8 @@ namespace NorraRa
                     }
                     if (OpActual2 == "")
                     {
+                        if (OpActual == Operacion)
+                            throw new Exception("Se ha detectado una expresión sin operador entre sus términos. \r\nVerifique los valores de la Operación y de los Parámetros");
                         Resultado = Resolver(OpActual);
                     }
                     else

@@ -11,6 +11,7 @@ namespace PriraZo.Tests.NorraRa
         [InlineData("(2+3)*4", 20)]
         [InlineData("-3+5", 2)]        // a leading minus has an empty (zero) left operand
         [InlineData("5*(-3)", -15)]    // a negative operand goes in parentheses
+        [InlineData("2*-3", -6)]       // or right after the operator
         [InlineData("2^3*2", 16)]      // ^ * / √ ~ share one level, left to right
         [InlineData("8√3", 2)]         // radicand √ degree
         [InlineData("5~", -5)]         // ~ negates
@@ -31,6 +32,7 @@ namespace PriraZo.Tests.NorraRa
         [InlineData("(2+3")]
         [InlineData("2+3)")]
         [InlineData("2$3")]
+        [InlineData("2(3)")]           // no operator between the terms
         public void Calcular_rechaza_parentesis_desparejos_y_caracteres_invalidos(string operacion)
         {
             Assert.Throws<Exception>(() => ParserMatematico.Calcular(operacion));
