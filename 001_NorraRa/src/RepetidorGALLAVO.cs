@@ -128,7 +128,7 @@ namespace NorraRa
             try
             {
                 _Opciones.Clear();
-                this.Controls.Clear();
+                PNLagregarOpciones.Controls.Clear();
                 GRTvalores.DatosActuales = new List<string[]>();
                 GRTvalores.Actualizar(true);
                 PNLagregarOpciones.Refresh();
@@ -255,13 +255,13 @@ namespace NorraRa
 
         #region Manejadores de Eventos
         /// <summary>
-        /// Panel controls come in input and caption pairs, so half the count is the number of
-        /// options. With 3 options the panel holds 6 controls and each row gets 3 values.
+        /// Every option adds one caption to the panel, so the caption count is the number of
+        /// options. With 3 options the panel holds 3 captions and each row gets 3 values.
         /// </summary>
         private void BTNagregar_Click(object sender, EventArgs e)
         {
             //Toma todos los valores de texto que se ingresaron en los controles de opciones y los sube a la lista de datos actuales
-            string[] tmpArrayStrings = new string[PNLagregarOpciones.Controls.Count / 2];
+            string[] tmpArrayStrings = new string[PNLagregarOpciones.Controls.OfType<Label>().Count()];
             List<Control> tmpListaControles = (from Control c in PNLagregarOpciones.Controls where c.GetType() != typeof(Label) select c).ToList<Control>();
 
             foreach (Control controlActual in tmpListaControles)
