@@ -900,10 +900,10 @@ namespace NorraRa
             SIPINFO SI = new SIPINFO();
             SI.cbSize = Marshal.SizeOf(typeof(SIPINFO));
             SipGetInfo(ref SI);
+            SI.rcSipRect.right = left + (SI.rcSipRect.right - SI.rcSipRect.left);
             SI.rcSipRect.left = left;
-            SI.rcSipRect.right = left;
+            SI.rcSipRect.bottom = top + (SI.rcSipRect.bottom - SI.rcSipRect.top);
             SI.rcSipRect.top = top;
-            SI.rcSipRect.bottom = top;
             SipSetInfo(ref SI);
         }
 
