@@ -67,7 +67,7 @@ namespace NorraRa
                 try
                 {
                     // The control takes the full width of the top-level form and 54% of its
-                    // height. A width change drops the alphabetic bitmap so it is rebuilt at the
+                    // height. A width change drops both layout bitmaps so they are rebuilt at the
                     // new size. The inner catch keeps painting going when TopLevelControl is not
                     // yet available.
                     if (TopLevelControl.Width != Width)
@@ -76,6 +76,8 @@ namespace NorraRa
                             TopLevelControl.Width,
                             Convert.ToInt32(TopLevelControl.Height * 0.54));
                         this.tecladoAlfabetico = null;
+                        this.tecladoNumerico = null;
+                        this.tipoTecladoActual = TiposDeTeclados.Alfabetico;
                     }
                 }
                 catch { }
