@@ -226,7 +226,7 @@ namespace NorraRa
                 if (this.FormatoNumeros.Trim().Length > 0 && formatearTexto)
                 {
                     double val = this.Valor();
-                    if (this.Text != val.ToString(this.FormatoNumeros))
+                    if (this.Text != val.ToString(this.FormatoNumeros, FormatoSeparadores()))
                     {
                         // Reformatting rewrites Text, which raises OnTextChanged again. Once the
                         // text matches the format, the inequality above stops the recursion.
@@ -240,7 +240,7 @@ namespace NorraRa
                             int Long = this.Text.Split(this.SeparadorDeMiles()).Length - 1;
 
                             int indexsep = this.Text.IndexOf(this.SeparadorDecimales());
-                            this.Text = val.ToString(this.FormatoNumeros);
+                            this.Text = val.ToString(this.FormatoNumeros, FormatoSeparadores());
 
                             // The caret is shifted only when it sits left of the decimal separator
                             // or there is none, since separators are only inserted in the integer
@@ -265,7 +265,7 @@ namespace NorraRa
             {
                 // Pads to CifrasDecimales digits. Example: with 2, "3.5" becomes "3.50".
                 // Unparsable text becomes zero with that many zeros.
-                string dato = this.Text.Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+                string dato = this.Text.Replace(SeparadorDeMiles().ToString(), "").Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                 string formato = "";
                 for (int i = 0; i < this.CifrasDecimales; i++) { formato += "0"; }
                 try { dato = Convert.ToDouble(dato).ToString("0." + formato); }
@@ -323,9 +323,17 @@ namespace NorraRa
                 return this.SeparadorMiles;
         }
 
+        private NumberFormatInfo FormatoSeparadores()
+        {
+            NumberFormatInfo nfi = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
+            nfi.NumberDecimalSeparator = SeparadorDecimales().ToString();
+            nfi.NumberGroupSeparator = SeparadorDeMiles().ToString();
+            return nfi;
+        }
+
         public Double Valor()
         {
-            string dato = this.Text.Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+            string dato = this.Text.Replace(SeparadorDeMiles().ToString(), "").Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
             try
             {
                 if (dato.Trim() == string.Empty)

@@ -69,6 +69,12 @@ namespace PriraZo.Tests.NorraRa
                 caja.CifrasDecimales = 1;        // unreadable text becomes zero
                 Assert.Equal("0.0", caja.Text);
 
+                // The box's own separators, not the culture's, read and write its text.
+                var propia = new TextBoxNumerico { Regional = false, SeparadorDecimal = ',', SeparadorMiles = '.', Text = "1.234,5" };
+                Assert.Equal(1234.5, propia.Valor());
+                propia.CifrasDecimales = 2;
+                Assert.Equal("1234,50", propia.Text);
+
                 var formateada = new TextBoxNumerico { FormatoNumeros = "#,##0" };
                 formateada.Text = "1234";
                 Assert.Equal("1,234", formateada.Text);
