@@ -287,10 +287,10 @@ namespace NorraRa
                                     simbolos.Add(letras[b], (double)graficos.MeasureString(letras[b].ToString(), fuente).Width);
                                 }
 
-                                if (simboloActual + simbolos[letras[b]] >= tamaño.Width)
+                                if (b > 0 && simboloActual + simbolos[letras[b]] >= tamaño.Width)
                                 {
-                                    resultado.Add(letras.Substring(0, b - 1));
-                                    letras = letras.Remove(0, b - 1);
+                                    resultado.Add(letras.Substring(0, Math.Max(1, b - 1)));
+                                    letras = letras.Remove(0, Math.Max(1, b - 1));
                                     simboloActual = 0;
                                     b = 0;
                                 }
@@ -336,10 +336,10 @@ namespace NorraRa
                                 simbolos.Add(letras[b], (double)graficos.MeasureString(letras[b].ToString(), fuente).Width);
                             }
 
-                            if (simboloActual + simbolos[letras[b]] >= tamaño.Width)
+                            if (b > 0 && simboloActual + simbolos[letras[b]] >= tamaño.Width)
                             {
-                                resultado.Add(letras.Substring(0, b - 1));
-                                letras = letras.Remove(0, b - 1);
+                                resultado.Add(letras.Substring(0, Math.Max(1, b - 1)));
+                                letras = letras.Remove(0, Math.Max(1, b - 1));
                                 simboloActual = 0;
                                 b = 0;
                             }
@@ -462,13 +462,13 @@ namespace NorraRa
         /// </summary>
         public static Color InterpolarLineas(double posicion, double inicio, double fin, params Color[] colores)
         {
-            int distancia = Convert.ToInt32((fin - inicio) / (colores.Length - 1));
-            int ini = Convert.ToInt32(inicio + distancia);
+            double distancia = (fin - inicio) / (colores.Length - 1);
+            double ini = inicio + distancia;
             int color1 = Convert.ToInt32(Math.Floor(posicion / distancia));
             if (color1 >= colores.Length - 1)
                 color1 = colores.Length - 2;
             int color2 = color1 + 1;
-            int posi = Convert.ToInt32(posicion - (color1 * distancia));
+            double posi = posicion - (color1 * distancia);
             try
             {
                 //Interpolacion lineal
