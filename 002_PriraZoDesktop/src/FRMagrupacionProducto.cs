@@ -315,7 +315,7 @@ namespace PriraZo.Desktop
                     AgrupacionProducto.Actual.Precio = Convert.ToDouble(NUDprecioTotal.Value);
                     AgrupacionProducto.Actual.ListasAsociadas = TXTlistasAsociadas.Text;
                     AgrupacionProducto.Actual.CantidadDisponible = Convert.ToInt32(NUDcantidadDisponible.Value);
-                    AgrupacionProducto.Actual.Destino = CMBdestino.SelectedItem.ToString();
+                    AgrupacionProducto.Actual.Destino = CMBdestino.SelectedItem != null ? CMBdestino.SelectedItem.ToString() : string.Empty;
 
                     // Builds the same ';'-separated format that Load splits. Every day but Domingo
                     // ends with ';', so Monday and Sunday give "Lunes;Domingo".
@@ -533,7 +533,7 @@ namespace PriraZo.Desktop
                         TipoAgrupacionProducto.ObtenerCodigo(CMBtiposAgrupacion.SelectedItem.ToString()) : "";
 
                         AgrupacionProducto.Actual.CantidadDisponible = Convert.ToInt32(NUDcantidadDisponible.Value);
-                        AgrupacionProducto.Actual.Destino = CMBdestino.SelectedItem.ToString();
+                        AgrupacionProducto.Actual.Destino = CMBdestino.SelectedItem != null ? CMBdestino.SelectedItem.ToString() : string.Empty;
 
                         string diasVigencia = CHKlunes.Checked ? "Lunes;" : "";
                         diasVigencia += CHKmartes.Checked ? "Martes;" : "";
