@@ -169,13 +169,14 @@ namespace PriraZo.Desktop
 					BonificacionAgrupacionProducto.EliminarTabla(AgrupacionProducto.Actual.Codigo);
 					BeneficioAgrupacionProducto.EliminarTabla(AgrupacionProducto.Actual.Codigo);
 					EscalaAgrupacionProducto.EliminarTabla(AgrupacionProducto.Actual.Codigo);
-					// The flag is reset only if every removal succeeds. Any exception is
-					// swallowed.
+					// The flag is reset whether or not every removal succeeds. Any exception is
+					// reported to the user.
 					cancelarCarga = false;
 				}
-				catch
+				catch (Exception ex)
 				{
-
+					cancelarCarga = false;
+					MessageBox.Show("No se pudo cancelar la carga de la agrupación.\r\n" + ex.Message, "Nueva agrupación de productos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 
 			}
