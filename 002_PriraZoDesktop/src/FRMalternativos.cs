@@ -21,6 +21,7 @@ namespace PriraZo.Desktop
 		{
 			LSBalterntativos.Items.Clear();
 			LBLproducto.Text = string.Empty;
+			codigoProductoActual = string.Empty;
 			FRMbusqueda formulario = new FRMbusqueda("Producto");
 			formulario.ShowDialog();
 			if (productoBuscado.Length > 0)
@@ -48,8 +49,10 @@ namespace PriraZo.Desktop
 			if (LBLproducto.Text.Length > 0)
 			{
 				FRMbusqueda formulario = new FRMbusqueda("Producto");
+				productoBuscado = string.Empty;
 				formulario.ShowDialog();
-				LSBalterntativos.Items.Add(productoBuscado);
+				if (productoBuscado.Length > 0)
+					LSBalterntativos.Items.Add(productoBuscado);
 			}
 		}
 
@@ -77,6 +80,7 @@ namespace PriraZo.Desktop
 				MessageBox.Show("Asociación guardada correctamente","Información",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				LSBalterntativos.Items.Clear();
 				LBLproducto.Text = string.Empty;
+				codigoProductoActual = string.Empty;
 				
 			}
 			catch(Exception ex)
