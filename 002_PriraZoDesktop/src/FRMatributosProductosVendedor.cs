@@ -66,6 +66,10 @@ namespace PriraZo.Desktop
         }
         private void BTNagregar_Click(object sender, EventArgs e)
         {
+            if (LSTatributos.CheckedItems.Count == 0 || LSTvendedores.CheckedItems.Count == 0)
+            {
+                return;
+            }
             for (int i = 0; i < LSTvaloresAtributos.CheckedItems.Count; i++)
             {
                 GALLAVO_AtributosProductosVendedor atributoProductoVendedor = new GALLAVO_AtributosProductosVendedor();
@@ -228,8 +232,12 @@ namespace PriraZo.Desktop
                         continue;
                     }
 
-                    // Replaces the working list with the rows stored for the seller just checked.
-                    atributosDeProductosVendedor = (from a in BasCs.GALLAVO_AtributosProductosVendedor where a.CodigoVendedor == LSTvendedores.CheckedItems[0].SubItems[0].Text select a).ToList();
+                    // Replaces the working list with the rows stored for the seller just checked,
+                    // plus the inserts still pending for that seller and minus the pending deletes.
+                    var cambios = BasCs.GetChangeSet();
+                    atributosDeProductosVendedor = (from a in BasCs.GALLAVO_AtributosProductosVendedor where a.CodigoVendedor == LSTvendedores.CheckedItems[0].SubItems[0].Text select a).ToList()
+                        .Except(cambios.Deletes.OfType<GALLAVO_AtributosProductosVendedor>())
+                        .Concat(cambios.Inserts.OfType<GALLAVO_AtributosProductosVendedor>().Where(a => a.CodigoVendedor == LSTvendedores.CheckedItems[0].SubItems[0].Text)).ToList();
                     CargarAtributosVendedor();
                 }
             }
