@@ -295,7 +295,7 @@ namespace PriraZo.Desktop
             // The token date is replaced only when one was set in this session and it differs from
             // the date read at load. DateTime.MinValue means "not set", so a stored date is never
             // overwritten with MinValue.
-            if(fechaToken != DateTime.MinValue && fechaToken != ConfiguracionDesktopLeida.FechaToken)
+            if(fechaToken != DateTime.MinValue && (ConfiguracionDesktopLeida == null || fechaToken != ConfiguracionDesktopLeida.FechaToken))
             {
                 cd.FechaToken = fechaToken;
             }
