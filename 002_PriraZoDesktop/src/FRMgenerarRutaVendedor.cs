@@ -63,10 +63,11 @@ namespace PriraZo.Desktop
                 CMBcodigo.Visible = true;
 
                 CMBcodigo.Items.Clear();
-                foreach (string codigo in SincronizadorDesktop.ConectorDiscv.RutasVendedor(VendedorActual.Codigo))
-                {
-                    CMBcodigo.Items.Add(codigo);
-                }
+                if (VendedorActual != null)
+                    foreach (string codigo in SincronizadorDesktop.ConectorDiscv.RutasVendedor(VendedorActual.Codigo))
+                    {
+                        CMBcodigo.Items.Add(codigo);
+                    }
 
                 if (CMBcodigo.Items.Count > 0)
                     CMBcodigo.SelectedIndex = 0;
@@ -174,7 +175,7 @@ namespace PriraZo.Desktop
             DatosGenerar.AnticipoGastos = Convert.ToDouble(NUDanticipoGastos.Value);
 
             if (ConfiguracionDesktop.Leer().UsaRutasDiscv)
-                DatosGenerar.Codigo = CMBcodigo.Text.Substring(0, CMBcodigo.Text.IndexOf('-'));
+                DatosGenerar.Codigo = CMBcodigo.Text.IndexOf('-') >= 0 ? CMBcodigo.Text.Substring(0, CMBcodigo.Text.IndexOf('-')) : CMBcodigo.Text;
             else
                 DatosGenerar.Codigo = TXTcodigo.Text;
 
