@@ -109,6 +109,12 @@ namespace PriraZo.Desktop
 				this.TXTdescripcion.Focus();
 				return;
 			}
+			if (!Enum.IsDefined(typeof(MedioPago.Tipos), this.CMBtipo.Text))
+			{
+				this.ERPdatos.SetError(this.CMBtipo, "Debe seleccionar un tipo para el medio de pago");
+				this.CMBtipo.Focus();
+				return;
+			}
 			this.MedioPagoActual.Codigo = this.TXTcodigo.Text.Trim();
 			this.MedioPagoActual.Descripcion = this.TXTdescripcion.Text.Trim();
 			this.MedioPagoActual.AceptaNegativos = this.CHKaceptaNegativos.Checked;
