@@ -109,7 +109,7 @@ namespace PriraZo.Desktop
                     {
                         // Item text begins with the vendor code. The first match is checked and
                         // the search stops.
-                        if (LSVvendedores.Items[i].Text.StartsWith(columnas[4]))
+                        if (LSVvendedores.Items[i].Text.Split('(')[0].Trim() == columnas[4].Trim())
                         {
                             LSVvendedores.Items[i].Checked = true;
                             break;
@@ -154,14 +154,16 @@ namespace PriraZo.Desktop
                 return;
             }
 
-            // A save goes ahead when editing, or when ComprobarDescripcion returns nothing for the
-            // description.
-            bool nuevo = (this.Modificacion || MensajeVendedor.ComprobarDescripcion(this.TXTdescripcion.Text).Length == 0);
+            // A save goes ahead when editing under the same description (the database may compare
+            // it without case or trailing spaces), or when ComprobarDescripcion returns nothing for it.
+            bool nuevo = ((this.Modificacion && string.Equals(this.TXTdescripcion.Text.TrimEnd(), this.mensajeVendedor.Descripcion.TrimEnd(), StringComparison.OrdinalIgnoreCase)) || MensajeVendedor.ComprobarDescripcion(this.TXTdescripcion.Text).Length == 0);
             if (nuevo)
             {
                 // Every record with this description is deleted first, then one is written per
                 // checked vendor, so an edit replaces the whole recipient set.
                 MensajeVendedor.Eliminar(this.TXTdescripcion.Text);
+                if (this.Modificacion && this.mensajeVendedor.Descripcion.Length > 0 && this.mensajeVendedor.Descripcion != this.TXTdescripcion.Text)
+                    MensajeVendedor.Eliminar(this.mensajeVendedor.Descripcion);
 
                 for (int i = 0; i < LSVvendedores.Items.Count; i++)
                 {
