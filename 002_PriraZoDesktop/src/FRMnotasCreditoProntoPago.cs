@@ -85,6 +85,7 @@ namespace PriraZo.Desktop
         private void BTNgenerar_Click(object sender, EventArgs e)
         {
             bool sePaso = false;
+            var procesadas = new System.Collections.Generic.List<DataGridViewRow>();
 
             try
             {
@@ -111,6 +112,7 @@ namespace PriraZo.Desktop
                             InsertarEnEntrada(ArmarNotaCredito(fila));
                             
                             RegistrarComprobanteAplicado(fila);
+                            procesadas.Add(fila);
                         }
                     }
 
@@ -140,6 +142,11 @@ namespace PriraZo.Desktop
             }
             finally
             {
+                foreach (var procesada in procesadas)
+                {
+                    DGVdatosPP.Rows.Remove(procesada);
+                }
+
                 this.Cursor = Cursors.Default;
             }
         }
@@ -281,6 +288,8 @@ namespace PriraZo.Desktop
             catch (Exception er)
             {
                 Log.Error(er);
+                Conexion.Actual = conexionBas;
+                throw;
             }
         }
 

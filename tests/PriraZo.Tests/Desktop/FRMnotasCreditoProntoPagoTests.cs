@@ -46,6 +46,8 @@ namespace PriraZo.Tests.Desktop
                 Modales.Control<TextBox>(frm, "TXTservicio").Text = "P001";
                 Modales.Clic(frm, "BTNseleccionarTodo");
                 Assert.Equal(new[] { "Las notas de crédito se generaron correctamente" }, Modales.Responder(() => Modales.Clic(frm, "BTNgenerar")));
+                // The rows sent leave the grid, so a second click sends nothing again.
+                Assert.Equal(new[] { "No se ha seleccionado ninguna fila" }, Modales.Responder(() => Modales.Clic(frm, "BTNgenerar")));
                 // A recorded invoice is not offered again.
                 Buscar(frm, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30));
                 Assert.Empty(comprobantes());
