@@ -53,6 +53,7 @@ namespace PriraZo.Desktop
         bool escalaConBeneficios = false;
         bool beneficioIndividual = false;
         bool modificacion = false;
+        string nivelBeneficios = string.Empty;
         private System.ComponentModel.IContainer components = null;
 
 
@@ -81,7 +82,7 @@ namespace PriraZo.Desktop
                 // new-row placeholder.
                 if (DGVescalas.Rows[i].Cells[0].Value != null & DGVescalas.Rows[i].Cells[2].Value != null)
                 {
-                    if (CaracteresNumericos(DGVescalas.Rows[i].Cells[2].Value.ToString()))
+                    if (ValorNumerico(DGVescalas.Rows[i].Cells[2].Value))
                     {                        
                         // An empty Idi marks a row added by Agregar nivel that has never been
                         // saved.
@@ -140,7 +141,7 @@ namespace PriraZo.Desktop
 
         private void BTNregalos_Click(object sender, EventArgs e)
         {
-            if (DGVescalas.SelectedRows.Count > 0)
+            if (DGVescalas.SelectedRows.Count > 0 && DGVescalas.SelectedRows[0].Cells[0].Value != null)
             {
                 using (FRMbusqueda frmBuscarProductos = new FRMbusqueda("Producto"))
                 {
@@ -197,6 +198,7 @@ namespace PriraZo.Desktop
             {                  
                 DGVbeneficios.Rows.Clear();  
                 GPBbeneficios.Enabled = true;
+                nivelBeneficios = DGVescalas.SelectedRows[0].Cells[0].Value.ToString();
                 DataTable beneficiosDefinidos = BeneficioAgrupacionProducto.TablaPorAgrupacion(AgrupacionProducto.Actual.Codigo, DGVescalas.SelectedRows[0].Cells[0].Value.ToString());
                 foreach (DataRow row in beneficiosDefinidos.Rows)
                 {
@@ -221,7 +223,7 @@ namespace PriraZo.Desktop
             {
                 if (DGVbeneficios.Rows[i].Cells[1].Value != null | DGVbeneficios.Rows[i].Cells[2].Value != null)
                 {
-                    if (CaracteresNumericos(DGVbeneficios.Rows[i].Cells[1].Value.ToString()) & CaracteresNumericos(DGVbeneficios.Rows[i].Cells[2].Value.ToString()))
+                    if (ValorNumerico(DGVbeneficios.Rows[i].Cells[1].Value) & ValorNumerico(DGVbeneficios.Rows[i].Cells[2].Value))
                     {
                         BeneficioAgrupacionProducto beneficio;
                         if (DGVbeneficios.Rows[i].Cells[4].Value != null & DGVbeneficios.Rows[i].Cells[4].Value.ToString() != "")
@@ -237,9 +239,9 @@ namespace PriraZo.Desktop
                         }
 
                         beneficio.Agrupacion = AgrupacionProducto.Actual.Codigo;
-                        // The level is taken from the tier row selected when Guardar is pressed,
-                        // not from the row that was selected when the benefits were loaded.
-                        beneficio.Nivel = Convert.ToInt32(DGVescalas.SelectedRows[0].Cells[0].Value);
+                        // The level is taken from the tier row that was selected when the benefits
+                        // were loaded, not from the row selected when Guardar is pressed.
+                        beneficio.Nivel = Convert.ToInt32(nivelBeneficios);
                         // A conjunto benefit row carries an empty product code, and that empty
                         // code is what gets stored.
                         beneficio.Producto = DGVbeneficios.Rows[i].Cells[3].Value.ToString();
@@ -407,6 +409,12 @@ namespace PriraZo.Desktop
                 }
             }
             return ok;
+        }
+
+        private bool ValorNumerico(object valor)
+        {
+            double numero;
+            return valor != null && CaracteresNumericos(valor.ToString()) && double.TryParse(valor.ToString(), out numero);
         }
 
         private void BTNeliminarNivel_Click(object sender, EventArgs e)
