@@ -15,8 +15,8 @@ namespace PriraZo.Desktop
         /// </summary>
         private string atributoActual=string.Empty;
         /// <summary>
-        /// Maps value text to value code. It is filled only when the attribute box is left, and
-        /// deletion looks up the grid's value text here, so it relies on that having run.
+        /// Maps value text to value code. It is filled when stored mappings are loaded and when the
+        /// attribute box is left, and deletion looks up the grid's value text here.
         /// </summary>
         private Dictionary<string, string> diccionarioValores = new Dictionary<string, string>();
         public FRMppcPorTipoCliente()
@@ -47,11 +47,13 @@ namespace PriraZo.Desktop
                     }
                     else
                     {
+                        CMBvalorAtributo.DataSource = null;
                         MessageBox.Show("El atributo seleccionado es diferente al atributo usado anteriormente");
                     }
                 }
                 else
                 {
+                    CMBvalorAtributo.DataSource = null;
                     MessageBox.Show("El atributo ingresado no se encontró");
                 }
             }
@@ -106,6 +108,13 @@ namespace PriraZo.Desktop
                     DGVppcTipoCliente.Rows.Add(new string[]{tabla.GetString(0),
                         Negocio.Atributo.ValorAtributo.DescripcionValor(tabla.GetString(0),tabla.GetString(1)),
                         tabla.GetInt32(2).ToString()});
+                }
+            }
+            if (atributoActual.Length > 0)
+            {
+                foreach (DataRow fila in Negocio.Atributo.Valores(atributoActual).Rows)
+                {
+                    diccionarioValores[fila[1].ToString()] = fila[0].ToString();
                 }
             }
         }
