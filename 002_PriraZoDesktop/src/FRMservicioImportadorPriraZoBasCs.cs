@@ -38,6 +38,7 @@ namespace PriraZo.Desktop
                 // When installation did not happen, Status throws for the unknown service. The
                 // empty catch skips the folder dialog and the settings copy, yet the status
                 // refresh and completion log below still run.
+                bool instalado = false;
                 try
                 {
                     System.ServiceProcess.ServiceController s = new System.ServiceProcess.ServiceController(servicioImportador);
@@ -45,9 +46,13 @@ namespace PriraZo.Desktop
                     {
                         
                     }
-                    CopiarConfiguracion();
+                    instalado = true;
                 }
                 catch { }
+                if (instalado)
+                {
+                    CopiarConfiguracion();
+                }
                 EstadoServicio();
                 ServicioImportador.Log.Ok();
             }
@@ -64,8 +69,7 @@ namespace PriraZo.Desktop
         /// </summary>
         private void CopiarConfiguracion()
         {
-            FBDconfiguracion.ShowDialog();
-            if (FBDconfiguracion.SelectedPath.Length > 0)
+            if (FBDconfiguracion.ShowDialog() == DialogResult.OK && FBDconfiguracion.SelectedPath.Length > 0)
             {
                 GuardarConfiguracion(FBDconfiguracion.SelectedPath);
                 MessageBox.Show("La configuración fue copiada correctamente", "Información");
