@@ -66,6 +66,10 @@ namespace PriraZo.Desktop
                     {
                         CMBvendedor.Items.Add(vendedor.Codigo + "  (" + vendedor.Nombre + ")");
                     }
+                    else
+                    {
+                        vendedoresRemover.Add(vendedoresUsuario[i]);
+                    }
                 }
                 else
                 {
@@ -239,10 +243,11 @@ namespace PriraZo.Desktop
                             }
                             // The writers are disposed before CrearThumbnail, so the file is
                             // complete and unlocked when Image.FromFile opens it.
+                            byte[] contenido = servicio.BajarArchivo(archivo, vendedor.PathWebService);
                             StreamWriter fs = new StreamWriter(pathFotosCompleto + archivo);
                             Stream stream = fs.BaseStream;
                             BinaryWriter bdrImagen = new BinaryWriter(stream);
-                            bdrImagen.Write(servicio.BajarArchivo(archivo, vendedor.PathWebService));
+                            bdrImagen.Write(contenido);
                             fs.Dispose();
                             stream.Dispose();
                             bdrImagen.Close();
