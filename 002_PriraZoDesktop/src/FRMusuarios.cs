@@ -218,6 +218,17 @@ namespace PriraZo.Desktop
                         {
                             MenuUsuario.Buscar(num).Eliminar();
                         }
+                        list.Clear();
+                        reader = ReporteUsuario.TablaPorUsuario(Conexion.Actual, elemento.Codigo, new string[] { "Idi" });
+                        while (reader.Read())
+                        {
+                            list.Add(reader.GetInt32(0));
+                        }
+                        reader.Close();
+                        foreach (int num in list)
+                        {
+                            ReporteUsuario.Buscar(num).Eliminar();
+                        }
                         elemento.Eliminar();
                         this.ActualizarLista();
                     }
