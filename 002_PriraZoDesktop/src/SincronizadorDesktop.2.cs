@@ -110,9 +110,8 @@ namespace PriraZo.Desktop
         {
           Log.Escribir("Ejecutar el conversor de entrada");
           this.Mensaje("Ejecutando conversor de entrada...");
-          // Process.Start returns without waiting for the converter to exit, so the converter runs
-          // at the same time as the imports that follow.
-          Process.Start("ConversorEntrada.exe", pathEntrada + " " + vendedor.Codigo);
+          // The converter is waited for, so the imports that follow read its finished output.
+          Process.Start("ConversorEntrada.exe", pathEntrada + " " + vendedor.Codigo).WaitForExit();
           Log.Escribir("Listo");
         }
         Log.Escribir("Crea una base de datos nueva para las tablas temporales");
@@ -1883,9 +1882,8 @@ namespace PriraZo.Desktop
           dataTable.Dispose();
         }
         Log.Escribir("Generación de lineas de pagos de recibos históricos");
-        // The file name here is the same as in the previous section. The header and target type
-        // below are for payment lines.
-        string archivoPagosHistorico = pathEntrada + "LineasRecibosImputacionesHistorico.txt";
+        // The header and target type below are for payment lines.
+        string archivoPagosHistorico = pathEntrada + "LineasRecibosPagosHistorico.txt";
         if (File.Exists(archivoPagosHistorico))
         {
           Log.Escribir("Archivo TXT de entrada presente");

@@ -91,12 +91,14 @@ namespace PriraZo.Tests.Desktop
                 Assert.Contains(estado.Items.Cast<string>(), m => m.StartsWith("Error"));
                 Assert.Same(Conexion.Conexiones.Single(), Conexion.Actual);
                 File.WriteAllText(Ftp + "entrada/Productos.txt", productos);
+                File.WriteAllText(Ftp + "entrada/LineasRecibosPagosHistorico.txt", "2|0|5|EF|150||\r\n");
                 estado.Items.Clear();
 
                 Generar(generador);
 
                 Assert.Equal(new[] { "C1", "C2" }, Codigos(Ftp + "EntradaPPC.sdf"));
                 Assert.Equal(new[] { "EF" }, Codigos(Ftp + "EntradaPPC.sdf", "MediosPago"));
+                Assert.Equal("5\tEF\t150", TestDb.Sql(Escritorio.Base, "SELECT Recibo, MedioPago, Importe FROM LineasRecibosPagosHistorico"));
             }
         }
 
