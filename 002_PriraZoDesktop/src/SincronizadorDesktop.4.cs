@@ -40,15 +40,15 @@ namespace PriraZo.Desktop
 
                     if (i == 0)
                     {
-                        // Insert(0, ...) puts the new text at the start of the line, not the end.
-                        // For example, "A|B" becomes "|Bonificacion2A|B".
-                        lineas[i] = lineas[i].Insert(0, "|Bonificacion2");
+                        // The new column goes at the end of the line.
+                        // For example, "A|B" becomes "A|B|Bonificacion2".
+                        lineas[i] = lineas[i] + "|Bonificacion2";
                     }
                     else
                     {
-                        // Each data row gets the same leading text, so "1|2" becomes "|0.001|2".
+                        // Each data row gets the same trailing text, so "1|2" becomes "1|2|0.00".
                         // This keeps the number of separators the same as in the header.
-                        lineas[i] = lineas[i].Insert(0, "|0.00");
+                        lineas[i] = lineas[i] + "|0.00";
                     }
 
                     i++;
@@ -89,9 +89,7 @@ namespace PriraZo.Desktop
                 var readerLPs = new StreamReader(pathArchivosSalida + "LineasPedidos.txt");
                 while (!readerLPs.EndOfStream)
                 {
-                    // The array has one slot per header column (16). Slot 15 is never assigned, so
-                    // string.Join writes it as an empty field and every output row still has 16
-                    // columns.
+                    // The array has one slot per header column (16), and every slot is filled below.
                     var lineaNueva = new string[cabecera.Split('|').Length];
 
                     var linea = readerLPs.ReadLine().Split('|');
@@ -121,7 +119,7 @@ namespace PriraZo.Desktop
 
                     // This is a fixed remap from source positions to header positions. For
                     // example, source column 7 becomes Cantidad and source column 3 becomes
-                    // Producto. A source row with fewer than 15 fields throws
+                    // Producto. A source row with fewer than 16 fields throws
                     // IndexOutOfRangeException here.
                     lineaNueva[0] = numIdiPedido;
                     lineaNueva[1] = linea[3];
@@ -135,9 +133,10 @@ namespace PriraZo.Desktop
                     lineaNueva[9] = linea[12];
                     lineaNueva[10] = linea[13];
                     lineaNueva[11] = linea[14];
-                    lineaNueva[12] = numIdiLinea;
-                    lineaNueva[13] = linea[1];
-                    lineaNueva[14] = linea[11];
+                    lineaNueva[12] = linea[15];
+                    lineaNueva[13] = numIdiLinea;
+                    lineaNueva[14] = linea[1];
+                    lineaNueva[15] = linea[11];
 
                     salida = salida + string.Join("|", lineaNueva) + "\r\n";
 
@@ -885,15 +884,19 @@ namespace PriraZo.Desktop
                         break;
                     }
 
-                    // Only the header is changed here. The old UltimoNumeroRemito column is
-                    // renamed to UltimoNumeroRemitoDevolucion, then the two new names are
-                    // appended. Data rows get no new values in this step.
+                    // The old UltimoNumeroRemito column is renamed to
+                    // UltimoNumeroRemitoDevolucion in the header, then the two new names are
+                    // appended. Data rows get 0 for both new values.
                     if (i == 0)
                     {
                         // Replace acts on every occurrence in the header, so any column name that
                         // starts with UltimoNumeroRemito also gets the suffix.
                         lineas = lineas.Replace("UltimoNumeroRemito", "UltimoNumeroRemitoDevolucion");
                         lineas += "|UltimoNumeroCotizacion|UltimoNumeroRemito\r\n";
+                    }
+                    else
+                    {
+                        lineas += "|0|0\r\n";
                     }
 
                     i++;
@@ -1026,7 +1029,8 @@ namespace PriraZo.Desktop
             var precioTotal = 0.0;
             foreach (DataRow linea in lineasPedidos.Rows)
             {
-                precioTotal = precioTotal + PrecioProducto.Buscar(linea[0].ToString(), lista, "").PrecioLista1 * Convert.ToDouble(linea[1]);
+                var precioComponente = PrecioProducto.Buscar(linea[0].ToString(), lista, "");
+                if (precioComponente != null) precioTotal = precioTotal + precioComponente.PrecioLista1 * Convert.ToDouble(linea[1]);
             }
             return precioTotal / cantidadAgrupaciones;
         }
@@ -1049,10 +1053,9 @@ namespace PriraZo.Desktop
                     foreach (var path in filePath)
                     {
                         // The substring keeps the leading backslash of the file name, so the
-                        // target is PathEntrada + "\name". File.Copy without the overwrite flag
-                        // throws if the file is already in the dependent's folder, which stops the
-                        // rest of the copies.
-                        File.Copy(path, vendedor.PathEntrada + path.Substring(path.LastIndexOf(@"\"), path.Length - path.LastIndexOf(@"\")));
+                        // target is PathEntrada + "\name". A file already in the dependent's folder
+                        // is overwritten.
+                        File.Copy(path, vendedor.PathEntrada + path.Substring(path.LastIndexOf(@"\"), path.Length - path.LastIndexOf(@"\")), true);
                     }
                 }
             }
