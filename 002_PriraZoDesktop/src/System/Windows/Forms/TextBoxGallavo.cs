@@ -74,7 +74,7 @@ namespace System.Windows.Forms
             }
             else
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
         }
 
@@ -91,6 +91,7 @@ namespace System.Windows.Forms
                     Rectangle Área = new Rectangle(0, 0, Width, Height);
                     IntPtr hdc = GetWindowDC(Handle);
                     Graphics g = Graphics.FromHdc(hdc);
+                    DibujarBorde(g);
                     ReleaseDC(Handle, hdc);
                     g.Dispose();
                     break;
