@@ -286,7 +286,7 @@ namespace System.Windows.Forms
                 if (FormatoNumeros.Trim().Length > 0 && formatearTexto)
                 {
                     var valorIngresado = Valor();
-                    if (this.Text != valorIngresado.ToString(FormatoNumeros))
+                    if (this.Text != valorIngresado.ToString(FormatoNumeros, FormatoSeparadores()))
                     {
                         try
                         {
@@ -301,7 +301,7 @@ namespace System.Windows.Forms
                             // caret after the decimal separator is not shifted.
                             var cantidadMilesDeUsuario = this.Text.Split(this.SeparadorDeMiles()).Length - 1;
                             var IndiceSeparadorDecimal = this.Text.IndexOf(SeparadorDecimales());
-                            this.Text = valorIngresado.ToString(FormatoNumeros);
+                            this.Text = valorIngresado.ToString(FormatoNumeros, FormatoSeparadores());
                             if (posicionActual <= IndiceSeparadorDecimal || IndiceSeparadorDecimal == -1)
                             {
                                 cantidadMilesDeUsuario = this.Text.Split(this.SeparadorDeMiles()).Length - 1 - cantidadMilesDeUsuario;
@@ -326,7 +326,7 @@ namespace System.Windows.Forms
             // value parses, then swapped back for display.
             if (_CifrasDecimales >= 0)
             {
-                string valor = Text.Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+                string valor = Text.Replace(SeparadorDeMiles().ToString(), "").Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                 string decimales = "";
 
                 for (int i = 0, loopTo = CifrasDecimales - 1; i <= loopTo; i++)
@@ -402,6 +402,14 @@ namespace System.Windows.Forms
             }
         }
 
+        private NumberFormatInfo FormatoSeparadores()
+        {
+            var formato = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
+            formato.NumberDecimalSeparator = SeparadorDecimales().ToString();
+            formato.NumberGroupSeparator = SeparadorDeMiles().ToString();
+            return formato;
+        }
+
         /// <summary>
         /// Never throws. Empty or unparseable text gives 0. A leading decimal separator gets a "0"
         /// in front, and a leading group separator is dropped.
@@ -416,7 +424,7 @@ namespace System.Windows.Forms
                     valor = "0" + valor;
                 if (valor.StartsWith(SeparadorDeMiles().ToString()))
                     valor = valor.Remove(0, 1);
-                string valor2 = valor.Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+                string valor2 = valor.Replace(SeparadorDeMiles().ToString(), "").Replace(SeparadorDecimales(), Convert.ToChar(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                 if (valor2.Trim() == string.Empty)
                 {
                     valorRetorno = 0d;
