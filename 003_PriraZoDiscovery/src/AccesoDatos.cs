@@ -108,6 +108,7 @@ namespace PriraZo.Discovery
         public void liberarlibreria()
         {
             FreeLibrary(pEasySoftDtos);
+            pEasySoftDtos = IntPtr.Zero;
         }
     }
 }
