@@ -128,8 +128,8 @@ namespace PriraZo.Discovery
             SqlCommand cmd = new SqlCommand(), cmd2 = new SqlCommand();
             #endregion
             // Builds a SQL login connection from the current Negocio.Conexion settings; the
-            // connection and both commands are opened here and never closed or disposed in this
-            // method.
+            // connection and both commands are opened here and released once the customer scan
+            // ends.
             cn.ConnectionString = "Server = " + Negocio.Conexion.Actual.Servidor + "; Initial Catalog = " + Negocio.Conexion.Actual.BaseDatos + "; User ID= " + Negocio.Conexion.Actual.Usuario + "; Password = " + Negocio.Conexion.Actual.Contraseña + ";";
             cn.Open();
             cmd.Connection = cn;
@@ -521,6 +521,13 @@ namespace PriraZo.Discovery
             }
             catch (Exception)
             {
+                throw;
+            }
+            finally
+            {
+                cmd.Dispose();
+                cmd2.Dispose();
+                cn.Dispose();
             }
             return list;
         }
