@@ -58,8 +58,11 @@ namespace PriraZo.Negocio
 			// cantidad is an int, so it is concatenated as digits rather than bound as a
 			// parameter.
 			IDataReader lector = Conexion.Actual.EjecutarResultSet("SELECT MAX(PorcentajeBonificado) FROM " + NombreTabla + " WHERE TipoBonificacionCliente = @TipoBonificacionCliente AND TipoBonificacionProducto = @TipoBonificacionProducto AND Cantidad <= " + cantidad.ToString(), new IDbDataParameter[] { TipoCliente, TipoProducto });
-			if (lector.Read())
-				resultado = lector.IsDBNull(0) ? 0 : lector.GetDouble(0);
+			using (lector)
+			{
+				if (lector.Read())
+					resultado = lector.IsDBNull(0) ? 0 : lector.GetDouble(0);
+			}
 			return resultado;
 		}
 	}
