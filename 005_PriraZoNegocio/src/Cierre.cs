@@ -26,13 +26,13 @@ namespace PriraZo.Negocio
 		private string _Vendedor = "";
 
 		/// <summary>
-		/// Negative id built from the two-digit year, the three-digit day of year and the
-		/// five-digit second of day. Example: day 45 of a '24 year at 3600 s gives -2404503600,
-		/// which is below int.MinValue, so Convert.ToInt32 throws for years from 22 on.
+		/// Negative id built from the last digit of the year, the three-digit day of year and the
+		/// five-digit second of day. Example: day 45 of a '24 year at 3600 s gives -404503600,
+		/// which stays within the int range.
 		/// </summary>
 		public static int NuevoIdi(DateTime creacion)
 		{
-			return -(Convert.ToInt32(creacion.ToString("yy") + creacion.DayOfYear.ToString("000") + Convert.ToInt32(creacion.TimeOfDay.TotalSeconds).ToString("00000")));
+			return -(Convert.ToInt32(creacion.ToString("yy").Substring(1) + creacion.DayOfYear.ToString("000") + Convert.ToInt32(creacion.TimeOfDay.TotalSeconds).ToString("00000")));
 		}
 
 		[FieldAttributes(Key = true, dbType = DbType.Int32)]
