@@ -117,11 +117,11 @@ namespace PriraZo.Negocio {
 		/// <param name="columnas">Columnas a obtener, sino obtiene *</param>
 		/// <returns></returns>
 		public static IDataReader Tabla(params string[] columnas) {
-			// Column names are joined verbatim into the SELECT, so callers pass at least one name
-			// or "*". With an empty list there is no column list at all. Rows come in Numero
+			// Column names are joined verbatim into the SELECT. With an empty list all columns
+			// are selected. Rows come in Numero
 			// order.
-			return (Conexion.Actual.EjecutarResultSet("SELECT " + String.Join(", ",
-			 columnas) + " FROM " + NombreTabla + " ORDER BY Numero"));
+			return (Conexion.Actual.EjecutarResultSet("SELECT " + (columnas.Length == 0 ? "*" : String.Join(", ",
+			 columnas)) + " FROM " + NombreTabla + " ORDER BY Numero"));
 		}
 
 		/// <summary>
@@ -344,8 +344,8 @@ namespace PriraZo.Negocio {
 			public new static IDataReader Tabla(params string[] columnas) {
 				// Hides the inherited Tabla. Column names are joined verbatim. Rows come in Idi
 				// order, with the lines of all returns mixed together.
-				return (Conexion.Actual.EjecutarResultSet("SELECT " + String.Join(", ",
-				 columnas) + " FROM " + NombreTabla + " ORDER BY Idi"));
+				return (Conexion.Actual.EjecutarResultSet("SELECT " + (columnas.Length == 0 ? "*" : String.Join(", ",
+				 columnas)) + " FROM " + NombreTabla + " ORDER BY Idi"));
 			}
 
 			/// <summary>
