@@ -83,10 +83,10 @@ namespace PriraZo.Negocio {
 		/// <param name="columnas">Columnas a obtener, sino obtiene *</param>
 		/// <returns></returns>
 		public new static IDataReader Tabla(params string[] columnas) {
-			// Hides the inherited Tabla. Column names are joined verbatim, so pass at least one
-			// name or "*". Rows come in Idi order.
-			return (Conexion.Actual.EjecutarResultSet("SELECT " + String.Join(", ",
-				columnas) + " FROM " + NombreTabla + " ORDER BY Idi"));
+			// Hides the inherited Tabla. Column names are joined verbatim; with none, all
+			// columns are selected. Rows come in Idi order.
+			return (Conexion.Actual.EjecutarResultSet("SELECT " + (columnas.Length == 0 ? "*" : String.Join(", ",
+				columnas)) + " FROM " + NombreTabla + " ORDER BY Idi"));
 		}
 
 		/// <summary>
