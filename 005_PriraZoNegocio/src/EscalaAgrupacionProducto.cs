@@ -173,8 +173,7 @@ namespace PriraZo.Negocio
         }
 
         /// <summary>
-        /// Deletes all levels of the group; any failure is swallowed, so callers cannot tell if
-        /// rows remain.
+        /// Deletes all levels of the group; any failure is logged and passed on to the caller.
         /// </summary>
         public static void EliminarTabla(string codigoAgrupacion) {
             try {
@@ -184,7 +183,9 @@ namespace PriraZo.Negocio
 		                codigoAgrupacion
 		            );
                 Conexion.Actual.DataBase.NonQuery("DELETE FROM EscalasAgrupacionesProductos WHERE Agrupacion = @Agrupacion", new IDbDataParameter[] { param });
-            } catch {
+            } catch (Exception e) {
+                Log.Error(e);
+                throw;
             }
         }
 
