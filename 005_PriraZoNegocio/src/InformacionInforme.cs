@@ -104,9 +104,9 @@ namespace PriraZo.Negocio
         public static InformacionInforme[] LeerTodosInformacion(string usuario) {
             VerificarPath(usuario);
             List<InformacionInforme> informes = new List<InformacionInforme>();
-            // Scans only the root folder, not the user subfolder, while LeerInformacion reads from
-            // the user path; the two must agree on where files live.
-            foreach (string filename in Directory.GetFiles(ConfiguracionLocal.Actual.PathInformes))
+            // Scans the same folder LeerInformacion reads from; the two must agree on where files
+            // live.
+            foreach (string filename in Directory.GetFiles(ConfiguracionLocal.Actual.PathInformes + (PriraZo.Negocio.Usuario.Actual == null ? string.Empty : usuario)))
             {
                 if (filename.EndsWith(Extension))
                 {
