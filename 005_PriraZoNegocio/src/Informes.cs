@@ -1359,7 +1359,7 @@ namespace PriraZo.Negocio
 					// Obtener el IDataReader de retorno...
 					if (vendedor == null)
 					{
-						listaEventos = Conexion.Actual.EjecutarResultSet("SELECT " + String.Join(", ", columnas) + " FROM Remitos P INNER JOIN Visitas V ON V.Idi = P.Visita INNER JOIN Vendedores VEN ON VEN.Codigo = V.Vendedor WHERE " + (filtroNumero.Length > 0 ? filtroNumero : "") + " ORDER BY V.Vendedor, P.Numero");
+						listaEventos = Conexion.Actual.EjecutarResultSet("SELECT " + String.Join(", ", columnas) + " FROM Remitos P INNER JOIN Visitas V ON V.Idi = P.Visita INNER JOIN Vendedores VEN ON VEN.Codigo = V.Vendedor " + (filtroNumero.Length > 0 ? " WHERE " + filtroNumero : "") + " ORDER BY V.Vendedor, P.Numero");
 					}
 					else
 					{
@@ -1540,7 +1540,9 @@ namespace PriraZo.Negocio
             IDbDataParameter anuladoParametro = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Anulado", false);
 			IDbDataParameter monedaParametro = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Moneda", moneda);
 			
-            IDbDataParameter loteParametro2 = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Lote", loteActual);
+            IDbDataParameter loteParametro2 = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Lote", loteSeleccionado);
+            IDbDataParameter loteSeleccionadoParametro = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Lote", loteSeleccionado);
+			loteSeleccionadoParametro.ParameterName = "@LoteSeleccionado";
             IDbDataParameter anuladoParametro2 = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Anulado", false);
 			IDbDataParameter monedaParametro2 = Conexion.Actual.DataBase.ParameterFromField(typeof(Recibo), "Moneda", moneda);
 
@@ -1650,11 +1652,11 @@ namespace PriraZo.Negocio
 					"JOIN Recibos R ON R.Idi = P.Recibo AND R.Moneda = @Moneda " +
 					"JOIN Visitas V ON V.Idi = R.Visita " +
 					"JOIN Clientes C ON V.Cliente = C.Idi " +
-					"WHERE R.Lote = @Lote " +
+					"WHERE R.Lote = @LoteSeleccionado " +
 					"GROUP BY R.Idi, R.Numero, C.Codigo, C.Boca, R.Inicio, R.Lote, R.Anulado, R.Impresiones, R.Prefijo, R.SuperaPPC " +
 					"ORDER BY R.Inicio";
 						
-					listaRecibos = Conexion.Actual.EjecutarResultSet(sql, loteParametro, anuladoParametro, monedaParametro);
+					listaRecibos = Conexion.Actual.EjecutarResultSet(sql, loteParametro, anuladoParametro, monedaParametro, loteSeleccionadoParametro);
 
 					sql = "SELECT " +
 					"P.Recibo, " +
@@ -1693,11 +1695,11 @@ namespace PriraZo.Negocio
 					"JOIN Recibos R ON R.Idi = P.Recibo " +
 					"JOIN Visitas V ON V.Idi = R.Visita " +
 					"JOIN Clientes C ON V.Cliente = C.Idi " +
-					"WHERE R.Lote = @Lote " +
+					"WHERE R.Lote = @LoteSeleccionado " +
 					"GROUP BY R.Idi, R.Numero, C.Codigo, C.Boca, R.Inicio, R.Lote, R.Anulado, R.Impresiones, R.Prefijo, R.SuperaPPC " +
 					"ORDER BY R.Inicio";
 
-					listaRecibos = Conexion.Actual.EjecutarResultSet(sql, loteParametro, anuladoParametro);
+					listaRecibos = Conexion.Actual.EjecutarResultSet(sql, loteParametro, anuladoParametro, loteSeleccionadoParametro);
 
 					sql = "SELECT " +
 					"P.Recibo, " +
