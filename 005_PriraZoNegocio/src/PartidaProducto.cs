@@ -42,13 +42,12 @@ namespace PriraZo.Negocio
         }
 
         /// <summary>
-        /// Orders by TipoCliente, which is not a column of this record; the query works only if
-        /// that column exists in the table.
+        /// Orders by the key columns Producto and Partida.
         /// </summary>
         public static IDataReader Tabla(params string[] columnas)
         {
             return Conexion.Actual.EjecutarResultSet("SELECT " +
-                String.Join(", ", columnas) + " FROM " + PartidaProducto.NombreTabla + " ORDER BY TipoCliente, Producto");
+                String.Join(", ", columnas) + " FROM " + PartidaProducto.NombreTabla + " ORDER BY Producto, Partida");
         }
 
         /// <summary>
