@@ -1146,9 +1146,25 @@ namespace PriraZo.Negocio
                         Log.Separar();
                         Log.Escribir("Restaurar copia temporal de la base de datos actual");
 
-                        File.Copy(PathCopiaTemporalBaseDatos, Conexion.Actual.PathBaseDatos, true);
+                        try
+                        {
+                            Conexion.Actual.Desconectar();
+                        }
+                        catch (Exception ex3)
+                        {
+                            Log.Error(ex3);
+                        }
 
-                        Log.Ok();
+                        try
+                        {
+                            File.Copy(PathCopiaTemporalBaseDatos, Conexion.Actual.PathBaseDatos, true);
+
+                            Log.Ok();
+                        }
+                        finally
+                        {
+                            Conexion.Actual.Conectar();
+                        }
                     }
                     catch (Exception ex2)
                     {
