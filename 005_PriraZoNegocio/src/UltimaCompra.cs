@@ -51,7 +51,7 @@ namespace PriraZo.Negocio
         {
             return Conexion
             	.Actual
-            	.EjecutarResultSet("SELECT " + string.Join(", ", columnas) + " FROM UltimasCompras ORDER BY Producto, Fecha");
+            	.EjecutarResultSet("SELECT " + string.Join(", ", columnas) + " FROM UltimasCompras ORDER BY Producto, Inicio");
         }
 
         /// <summary>
