@@ -412,11 +412,17 @@ namespace ServicioExportador
 				XmlSerializer xs = new XmlSerializer(typeof(ConfiguracionServicio));
 				ConfiguracionServicio ts;
 
-				ts = (ConfiguracionServicio)xs.Deserialize(stream);
-				// Must close before the delete below, because Windows will not delete a file that
-				// is still open.
-				stream.Close();
-				File.Delete(PathArchivoConfiguracionServicio);
+				try
+				{
+					ts = (ConfiguracionServicio)xs.Deserialize(stream);
+				}
+				finally
+				{
+					// Must close before the delete below, because Windows will not delete a file that
+					// is still open.
+					stream.Close();
+					File.Delete(PathArchivoConfiguracionServicio);
+				}
 				return ts;
 			}
 			else
@@ -439,6 +445,7 @@ namespace ServicioExportador
 			// Flushes and releases the file so that Encriptar reads the complete XML.
 			writer.Close();
 			Seguridad.Encriptar(PathArchivoConfiguracionServicio, PathArchivoConfiguracionServicioEncriptado, PathArchivoClavesEncriptacion);
+			File.Delete(PathArchivoConfiguracionServicio);
 		}
 
 		}

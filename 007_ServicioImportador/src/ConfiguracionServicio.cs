@@ -410,12 +410,19 @@ namespace ServicioImportador
                 System.IO.StreamReader stream = new System.IO.StreamReader(PathArchivoConfiguracionServicio);
                 System.Xml.Serialization.XmlSerializer deserializer = new
                     System.Xml.Serialization.XmlSerializer(typeof(ConfiguracionServicio));
-                ConfiguracionServicio configuracionServicio = (ConfiguracionServicio)deserializer.Deserialize(stream);
-                // Closes the reader so the decrypted file is no longer held open before it is
-                // deleted.
-                stream.Close();
-                //Al finalizar, borrar el archivo de configuración desencriptado
-                System.IO.File.Delete(PathArchivoConfiguracionServicio);
+                ConfiguracionServicio configuracionServicio;
+                try
+                {
+                    configuracionServicio = (ConfiguracionServicio)deserializer.Deserialize(stream);
+                }
+                finally
+                {
+                    // Closes the reader so the decrypted file is no longer held open before it is
+                    // deleted.
+                    stream.Close();
+                    //Al finalizar, borrar el archivo de configuración desencriptado
+                    System.IO.File.Delete(PathArchivoConfiguracionServicio);
+                }
                 return configuracionServicio;
             }
             else
