@@ -21,8 +21,8 @@ namespace ServicioExportador
             try
             {
                 Log.Escribir("Iniciando el servicio exportador");
-                // Errors here are only logged, so OnStart still returns normally and the service
-                // reports as started.
+                // Errors here are logged and rethrown, so the service does not report as
+                // started.
                 configuracionLeida = ConfiguracionServicio.Leer();
 
                 // Hours to milliseconds: an interval of 2 gives 7,200,000 ms.
@@ -39,6 +39,7 @@ namespace ServicioExportador
             catch (Exception Excepcion)
             {
                 Log.Error(Excepcion);
+                throw;
             }
         }
 

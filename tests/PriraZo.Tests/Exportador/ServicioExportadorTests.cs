@@ -145,12 +145,12 @@ namespace PriraZo.Tests.Exportador
         }
 
         [Fact]
-        public void Sin_configuracion_o_ilegible_registra_el_error_y_el_servicio_arranca()
+        public void Sin_configuracion_o_ilegible_registra_el_error_y_el_servicio_no_arranca()
         {
             Preparar(false, false, "stubs/SqlServer/sql/BAS.sql");
-            Llamar(new global::ServicioExportador.ServicioExportador(), "OnStart", (object)new string[0]);
+            Assert.ThrowsAny<Exception>(() => Llamar(new global::ServicioExportador.ServicioExportador(), "OnStart", (object)new string[0]));
             File.WriteAllText(ConfiguracionServicio.PathArchivoConfiguracionServicioEncriptado, "no es un archivo cifrado");
-            Llamar(new global::ServicioExportador.ServicioExportador(), "OnStart", (object)new string[0]);
+            Assert.ThrowsAny<Exception>(() => Llamar(new global::ServicioExportador.ServicioExportador(), "OnStart", (object)new string[0]));
             string log = File.ReadAllText(Log.ArchivoLog);
             Assert.Contains("No existe el archivo xml de datos generales.", log);
             Assert.Equal(2, log.Split(new[] { "ERROR:" }, StringSplitOptions.None).Length - 1);
