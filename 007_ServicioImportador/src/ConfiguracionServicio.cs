@@ -444,8 +444,9 @@ namespace ServicioImportador
             stream.Close();
 
             // Leer only reads the .sec file, so changes are seen only after this encryption step
-            // has run. The plain .iwpc file written above stays on disk after this call.
+            // has run. The plain .iwpc file written above is deleted once it has been encrypted.
             Seguridad.Encriptar(PathArchivoConfiguracionServicio, PathArchivoConfiguracionServicioEncriptado, PathArchivoClavesEncriptacion);
+            System.IO.File.Delete(PathArchivoConfiguracionServicio);
         }
     }
 }
