@@ -111,7 +111,7 @@ namespace ServicioSincronizador
                 if (File.Exists("ConversorEntrada.exe"))
                 {
                     Log.Escribir("Ejecutar el conversor de entrada");
-                    Process.Start("ConversorEntrada.exe", Directorio + " " + vendedor.Codigo);
+                    Process.Start("ConversorEntrada.exe", Directorio + " " + vendedor.Codigo).WaitForExit();
                     Log.Escribir("Listo");
                 }
 
