@@ -34,11 +34,10 @@ namespace ServicioSincronizador
                     {
                         // The substring keeps the leading backslash, so PathEntrada of the
                         // dependent must not end in one; e.g. "C:\in\a.zip" yields "\a.zip".
-                        // File.Copy does not overwrite, so a file already present at the
-                        // destination throws.
+                        // File.Copy overwrites a file already present at the destination.
                         File.Copy(item,
                             dependiente.PathEntrada +
-                            item.Substring(item.LastIndexOf(@"\"), item.Length - item.LastIndexOf(@"\")));
+                            item.Substring(item.LastIndexOf(@"\"), item.Length - item.LastIndexOf(@"\")), true);
                     } 
                 }
 
