@@ -28,9 +28,8 @@ namespace ServicioSincronizador
                 StreamReader fileLineasPedidosAgrupaciones = new StreamReader(pathArchivosSalida + "LineasPedidos.txt");
                 while (!fileLineasPedidosAgrupaciones.EndOfStream)
                 {
-                    // The output has 16 columns, taken from the header split. Only indexes 0 to 14
-                    // are filled below, so the last column (Observaciones) is always written as an
-                    // empty field.
+                    // The output has 16 columns, taken from the header split; the export's
+                    // Bonificacion2 (field 15) goes to column 12.
                     string[] vectorLineasPedidosAgrupaciones = new string[cabeceraLineasPedidosAgrupaciones.Split('|').Length];
 
                     string[] lineaEnArchivoLineasPedidos = fileLineasPedidosAgrupaciones.ReadLine().Split('|');
@@ -60,7 +59,7 @@ namespace ServicioSincronizador
                     }
 
                     // The columns are reordered from the exported layout into the header order
-                    // above. Any input line with fewer than 15 fields throws
+                    // above. Any input line with fewer than 16 fields throws
                     // IndexOutOfRangeException, and the method stops without writing anything.
                     vectorLineasPedidosAgrupaciones[0] = lotePedido;
                     vectorLineasPedidosAgrupaciones[1] = lineaEnArchivoLineasPedidos[3];
@@ -74,9 +73,10 @@ namespace ServicioSincronizador
                     vectorLineasPedidosAgrupaciones[9] = lineaEnArchivoLineasPedidos[12];
                     vectorLineasPedidosAgrupaciones[10] = lineaEnArchivoLineasPedidos[13];
                     vectorLineasPedidosAgrupaciones[11] = lineaEnArchivoLineasPedidos[14];
-                    vectorLineasPedidosAgrupaciones[12] = idiLineaPedido;
-                    vectorLineasPedidosAgrupaciones[13] = lineaEnArchivoLineasPedidos[1];
-                    vectorLineasPedidosAgrupaciones[14] = lineaEnArchivoLineasPedidos[11];
+                    vectorLineasPedidosAgrupaciones[12] = lineaEnArchivoLineasPedidos[15];
+                    vectorLineasPedidosAgrupaciones[13] = idiLineaPedido;
+                    vectorLineasPedidosAgrupaciones[14] = lineaEnArchivoLineasPedidos[1];
+                    vectorLineasPedidosAgrupaciones[15] = lineaEnArchivoLineasPedidos[11];
 
                     datosLineasPedidosAgrupaciones += String.Join("|", vectorLineasPedidosAgrupaciones) + "\r\n";
                     cantidadDetalles++;
@@ -147,7 +147,8 @@ namespace ServicioSincronizador
                 // divided by Q. For example, rows (A, 2) and (B, 1) with prices 10 and 4 give (20
                 // + 4) / 3 = 8 when Q is 3. If Q is 0, the double division gives Infinity or NaN
                 // rather than throwing.
-                total += PrecioProducto.Buscar(row[0].ToString(), lista, "").PrecioLista1 * Convert.ToDouble(row[1]);
+                var precioComponente = PrecioProducto.Buscar(row[0].ToString(), lista, "");
+                if (precioComponente != null) total += precioComponente.PrecioLista1 * Convert.ToDouble(row[1]);
             }
             // The result is the average unit price across the grouped units, not the bundle total.
             return (total / cantidadPedida);
@@ -737,11 +738,12 @@ namespace ServicioSincronizador
                     {
                         // Only the header line is touched: it renames every occurrence of
                         // UltimoNumeroRemito to UltimoNumeroRemitoDevolucion and then appends the
-                        // two new headers. Data rows get nothing appended, so after this step they
-                        // have two fewer fields than the header.
+                        // two new headers. Data rows get only their line end back, so after this
+                        // step they have two fewer fields than the header.
                         datos = datos.Replace("UltimoNumeroRemito", "UltimoNumeroRemitoDevolucion");
                         datos += "|UltimoNumeroCotizacion|UltimoNumeroRemito\r\n";
                     }
+                    else datos += "\r\n";
                     cont++;
                 }
                 file.Close();
