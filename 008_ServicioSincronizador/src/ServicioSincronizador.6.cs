@@ -273,6 +273,8 @@ namespace ServicioSincronizador
             string dato = "";
             List<string> itemsSeparados = new List<string>();
 
+            try
+            {
             while (!lector.EndOfStream)
             {
                 dato = "";
@@ -324,10 +326,19 @@ namespace ServicioSincronizador
                 }
                 escritor.WriteLine(dato);
             }
+            }
+            catch
+            {
+                escritor.Close();
+                lector.Close();
+                File.Copy(pathArchivo + "2", pathArchivo, true);
+                File.Delete(pathArchivo + "2");
+                throw;
+            }
             escritor.Close();
             lector.Close();
             // The copy is removed only after both streams close. If any conversion throws, the
-            // streams stay open, the original is left partly written, and the copy remains.
+            // streams are closed, the original is restored from the copy, and the copy is removed.
             File.Delete(pathArchivo + "2");
         }
         #endregion
@@ -359,8 +370,16 @@ namespace ServicioSincronizador
                     // The lot and route files are worked on in the application's data folder.
                     if (pathDatos.PathDatos.Length > 0) conn.PathAplicacion = pathDatos.PathDatos;
 
-                    conn.Inicializar();
-                    Conexion.Actual.Conectar();
+                    try
+                    {
+                        conn.Inicializar();
+                        Conexion.Actual.Conectar();
+                    }
+                    catch
+                    {
+                        Conexion.Conexiones.Remove(conn);
+                        throw;
+                    }
 
                     Log.Ok();
                 }

@@ -17,10 +17,19 @@ namespace PriraZo.Tests.Sincronizador
         [Fact]
         public void UnaPasadaProcesaElLoteDelVendedorEnElFtp()
         {
-            Preparar(ftp: true, webService: false);
+            var configuracion = Preparar(ftp: true, webService: false);
             File.Copy(Lote(), Ftp + Conexion.NombreArchivoSalida(1));
+            // A pass while the database refuses the login finds nothing; the next one connects again.
+            string contraseña = configuracion.Contraseña;
+            configuracion.Contraseña = "otra";
+            Guardar(configuracion);
+            Pasada(cerrar: false);
+            Assert.Equal(0, Filas("Pedidos"));
+            configuracion.Contraseña = contraseña;
+            Guardar(configuracion);
 
-            Pasada();
+            Pasada(cerrar: false);
+            Cerrar();
 
             Assert.Equal(1, Filas("Visitas", "Vendedor = 'V1' AND Lote = 1"));
             Assert.Equal(1, Filas("Pedidos", "Numero = 7"));

@@ -191,12 +191,15 @@ namespace PriraZo.Tests.Sincronizador
             typeof(Servicio).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servicio, null);
         }
 
-        /// <summary>One pass of the service, as its timer runs it: search, then process what was found.</summary>
-        public static void Pasada()
+        /// <summary>
+        /// One pass of the service, as its timer runs it: search, then process what was found; without
+        /// <paramref name="cerrar"/>, with the connections that the passes before it left.
+        /// </summary>
+        public static void Pasada(bool cerrar = true)
         {
-            Cerrar();
+            if (cerrar) Cerrar();
             typeof(Servicio).GetMethod("TIMtemporizador_Elapsed", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, null });
-            Cerrar();
+            if (cerrar) Cerrar();
         }
 
         /// <summary>The number of rows of a table of the PriraZo database.</summary>
