@@ -32,7 +32,6 @@ namespace NorraRa
                 Graphics g = Graphics.FromImage(b);
                 Rectangle drect = this.ClientRectangle;
 
-                g = Graphics.FromImage(b);
                 g.Clear(this.BackColor);
 
                 System.Drawing.Imaging.ImageAttributes ia =

@@ -115,6 +115,7 @@ namespace NorraRa
                     imagenToggle.Height, GraphicsUnit.Pixel, imageTransparence);
                 }
 
+                GRPgraficos.Dispose();
                 e.Graphics.DrawImage(BitmapBoton, 0, 0);
                 base.OnPaint(e);
             }          
