@@ -25,10 +25,10 @@ namespace ServicioImportador
         protected override void OnStart(string[] args)
         {
             base.OnStart(args);
-            if (Iniciar())
-            {
-                ThreadPool.QueueUserWorkItem(_ => Importar());
-            }
+            // Without settings nothing would ever run, so the service does not report as started.
+            if (!Iniciar())
+                throw new Exception("No se pudo iniciar el servicio importador.");
+            ThreadPool.QueueUserWorkItem(_ => Importar());
         }
 
         /// <summary>Reads the settings and arms the timer; a missing or unreadable file is logged and nothing runs.</summary>

@@ -86,7 +86,7 @@ namespace ServicioSincronizador
                 {
                     // MinutosEntreBusquedas is in minutes and Interval is in milliseconds, so 5
                     // minutes gives 5 * 60000 = 300000 ms. A value of zero makes the assignment
-                    // throw, and the catch below only logs it, so the timer is never enabled.
+                    // throw, and the catch below logs and rethrows it, so the service does not start.
                     TIMtemporizador.Interval = configuracionLeida._ConfiguracionPalActual.MinutosEntreBusquedas * 60000;
                     TIMtemporizador.Elapsed += new ElapsedEventHandler(TIMtemporizador_Elapsed);
                     TIMtemporizador.Enabled = true;
@@ -102,6 +102,7 @@ namespace ServicioSincronizador
             catch (Exception ex)
             {
                 Log.Error(ex);
+                throw;
             }
         }
 
