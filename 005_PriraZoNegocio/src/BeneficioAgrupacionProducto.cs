@@ -78,7 +78,7 @@ namespace PriraZo.Negocio
 			return resultado;
 		}
 		/// <summary>
-		/// Removes every row of the group at all levels; any error is silently swallowed.
+		/// Removes every row of the group at all levels; any failure is logged and passed on to the caller.
 		/// </summary>
 		public static void EliminarTabla(string codigoAgrupacion)
 		{
@@ -87,8 +87,11 @@ namespace PriraZo.Negocio
 				IDbDataParameter Agrupacion = Conexion.Actual.DataBase.Parameter("Agrupacion", DbType.String, codigoAgrupacion);
 				Conexion.Actual.DataBase.NonQuery("DELETE FROM " + BeneficioAgrupacionProducto.NombreTabla + " WHERE Agrupacion = @Agrupacion", new IDbDataParameter[] { Agrupacion });
 			}
-			catch
-			{}
+			catch (Exception e)
+			{
+				Log.Error(e);
+				throw;
+			}
 		}
 		public static void EliminarPorNivel(string codigoAgrupacion, string nivel)
 		{
@@ -98,8 +101,11 @@ namespace PriraZo.Negocio
                 IDbDataParameter Nivel = Conexion.Actual.DataBase.Parameter("Nivel", DbType.Int32, nivel);
                 Conexion.Actual.DataBase.NonQuery("DELETE FROM " + BeneficioAgrupacionProducto.NombreTabla + " WHERE Agrupacion = @Agrupacion and Nivel = @Nivel", new IDbDataParameter[] { Agrupacion ,Nivel});
 			}
-			catch
-			{}
+			catch (Exception e)
+			{
+				Log.Error(e);
+				throw;
+			}
 		}
 	}
 }

@@ -65,7 +65,7 @@ namespace PriraZo.Negocio
 			return resultado;
 		}
 		/// <summary>
-		/// Errors while deleting are swallowed, so a failed delete cannot be told from success.
+		/// Any failure while deleting is logged and passed on to the caller.
 		/// </summary>
 		public static void EliminarTabla(string codigoAgrupacion)
 		{
@@ -74,8 +74,11 @@ namespace PriraZo.Negocio
 				IDbDataParameter Agrupacion = Conexion.Actual.DataBase.Parameter("Agrupacion", DbType.String, codigoAgrupacion);
 				Conexion.Actual.DataBase.NonQuery("DELETE FROM " + BonificacionAgrupacionProducto.NombreTabla + " WHERE Agrupacion = @Agrupacion", new IDbDataParameter[] { Agrupacion });
 			}
-			catch
-			{}
+			catch (Exception e)
+			{
+				Log.Error(e);
+				throw;
+			}
 		}
 	}
 }
