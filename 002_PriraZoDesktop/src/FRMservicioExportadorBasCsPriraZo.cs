@@ -37,6 +37,7 @@ namespace PriraZo.Desktop
                 // If the installer was cancelled or failed, reading Status throws because no such
                 // service exists. The empty catch then skips the folder dialog and settings copy,
                 // but the status refresh and the completion log still run.
+                bool instalado = false;
                 try
                 {
                     System.ServiceProcess.ServiceController s = new System.ServiceProcess.ServiceController(servicioExportador);
@@ -44,9 +45,13 @@ namespace PriraZo.Desktop
                     {
                         
                     }
-                    CopiarConfiguracion();
+                    instalado = true;
                 }
                 catch { }
+                if (instalado)
+                {
+                    CopiarConfiguracion();
+                }
                 EstadoServicio();
                 PriraZo.Negocio.Log.Ok();
             }
@@ -63,8 +68,7 @@ namespace PriraZo.Desktop
         /// </summary>
         private void CopiarConfiguracion()
         {
-            FBDconfiguracion.ShowDialog();
-            if (FBDconfiguracion.SelectedPath.Length > 0)
+            if (FBDconfiguracion.ShowDialog() == DialogResult.OK && FBDconfiguracion.SelectedPath.Length > 0)
             {
                 GuardarConfiguracion(FBDconfiguracion.SelectedPath);
                 MessageBox.Show("La configuración fue copiada correctamente", "Información");
