@@ -112,11 +112,11 @@ namespace PriraZo.Desktop
             int bajado = 0;
             request.UsePassive = pasivo;
 
-            // Archivo a escribir
-            FileStream file = new FileStream(pathLocal, FileMode.Create, FileAccess.Write, FileShare.None);
-
             //Stream ftp
             Stream ftp = request.GetResponse().GetResponseStream();
+
+            // Archivo a escribir, once the server has answered, so a failed download leaves no empty file
+            FileStream file = new FileStream(pathLocal, FileMode.Create, FileAccess.Write, FileShare.None);
             using (ftp)
             {
                 read = ftp.Read(buffer, 0, bufferSize);
