@@ -1,7 +1,7 @@
 -- PriraZo database tables that the synchronizing service (008) writes with its own SQL and no class
 -- maps (the mapped tables come with 005_PriraZoNegocio/sql/PriraZo.sql or Conexion.CrearBaseDatos).
--- Transmisiones: one row per lot processed, with what it brought (ServicioSincronizador.4.cs); its columns in
--- the order the desktop's INSERT without a column list gives them (SincronizadorDesktop.3.cs).
+-- Transmisiones: one row per lot processed, with what it brought (ServicioSincronizador.ProcesarLote.cs); its columns in
+-- the order the desktop's INSERT without a column list gives them (SincronizadorDesktop.ProcesarLote.cs).
 CREATE TABLE IF NOT EXISTS [Transmisiones] (
   [Idi] INT NOT NULL,
   [Lote] INT NULL,
