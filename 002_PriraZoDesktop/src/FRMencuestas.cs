@@ -126,12 +126,12 @@ namespace PriraZo.Desktop
                 {
                     // The content is stored before the survey record itself.
                     GuardarContenidoEncuesta(item, secciones, preguntas, campos, valores);
-                    ((Persistido)item).Guardar();
+                    item.Guardar();
                     ActualizarLista();
                 }
                 else
                 {
-                    ((Persistido)item).Leer();
+                    item.Leer();
                     MessageBox.Show(
                         "Ya existe una encuesta con código " + item.Codigo + "\r" +
                         "\r" +
@@ -222,7 +222,7 @@ namespace PriraZo.Desktop
                 frm.TXTcodigo.ReadOnly = true;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    ((Persistido)encuesta).Guardar();
+                    encuesta.Guardar();
                     ActualizarLista();
                 }
             }
@@ -251,7 +251,7 @@ namespace PriraZo.Desktop
                 {
                     secciones[i].Encuesta = encuesta.Codigo;
                     secciones[i].Numero = Seccion.SiguienteNumero();
-                    ((Persistido)secciones[i]).Guardar();
+                    secciones[i].Guardar();
                     foreach (Pregunta pregunta in preguntas)
                     {
                         if (pregunta.Seccion == n)
@@ -267,7 +267,7 @@ namespace PriraZo.Desktop
                 if (n < 0)
                 {
                     preguntas[i].Numero = Pregunta.SiguienteNumero();
-                    ((Persistido)preguntas[i]).Guardar();
+                    preguntas[i].Guardar();
                     foreach (CampoPregunta campoPregunta in campos)
                     {
                         if (campoPregunta.Pregunta == n)
@@ -283,7 +283,7 @@ namespace PriraZo.Desktop
                 if (n < 0)
                 {
                     campos[i].Numero = CampoPregunta.SiguienteNumero();
-                    ((Persistido)campos[i]).Guardar();
+                    campos[i].Guardar();
                     foreach (ValorCampo valorCampo in valores)
                     {
                         if (valorCampo.CampoPregunta == n)
@@ -300,7 +300,7 @@ namespace PriraZo.Desktop
                 if (n < 0)
                 {
                     valores[i].Numero = ValorCampo.SiguienteNumero();
-                    ((Persistido)valores[i]).Guardar();
+                    valores[i].Guardar();
                 }
             }
             Cursor = Cursors.Default;

@@ -444,11 +444,11 @@ namespace PriraZo.Desktop
             // A single Cliente instance is reused for every row. DataRowToObject overwrites its
             // fields from each row before the save.
             GallavoDal.DataBase.DataRowToObject(row, cliente);
-            ((Persistido) cliente).Guardar();
+            cliente.Guardar();
             // The same client is saved a second time to the temporary base. Entities saved only
             // to the desktop base below never reach "_Temp".
             Conexion.Actual = conexion;
-            ((Persistido) cliente).Guardar();
+            cliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -486,9 +486,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, domicilioEntrega);
-            ((Persistido) domicilioEntrega).Guardar();
+            domicilioEntrega.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) domicilioEntrega).Guardar();
+            domicilioEntrega.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -527,7 +527,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, contacto);
-            ((Persistido) contacto).Guardar();
+            contacto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -565,9 +565,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, alertaCliente);
-            ((Persistido) alertaCliente).Guardar();
+            alertaCliente.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) alertaCliente).Guardar();
+            alertaCliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -591,7 +591,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, alertaCliente);
-            ((Persistido) alertaCliente).Guardar();
+            alertaCliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -631,9 +631,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, condicionVenta);
-            ((Persistido) condicionVenta).Guardar();
+            condicionVenta.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) condicionVenta).Guardar();
+            condicionVenta.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -655,7 +655,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, condicionVenta);
-            ((Persistido) condicionVenta).Guardar();
+            condicionVenta.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -706,9 +706,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, ventaCliente);
-            ((Persistido) ventaCliente).Guardar();
+            ventaCliente.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) ventaCliente).Guardar();
+            ventaCliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -746,9 +746,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, listaPrecios);
-            ((Persistido) listaPrecios).Guardar();
+            listaPrecios.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) listaPrecios).Guardar();
+            listaPrecios.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -786,9 +786,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, visitaDevolucion);
-            ((Persistido) visitaDevolucion).Guardar();
+            visitaDevolucion.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) visitaDevolucion).Guardar();
+            visitaDevolucion.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -810,7 +810,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, visitaDevolucion);
-            ((Persistido) visitaDevolucion).Guardar();
+            visitaDevolucion.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -850,9 +850,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, observacionNoVisita);
-            ((Persistido) observacionNoVisita).Guardar();
+            observacionNoVisita.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) observacionNoVisita).Guardar();
+            observacionNoVisita.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -874,7 +874,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, observacionNoVisita);
-            ((Persistido) observacionNoVisita).Guardar();
+            observacionNoVisita.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -914,9 +914,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, observacionPedido);
-            ((Persistido) observacionPedido).Guardar();
+            observacionPedido.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) observacionPedido).Guardar();
+            observacionPedido.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -938,7 +938,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, observacionPedido);
-            ((Persistido) observacionPedido).Guardar();
+            observacionPedido.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1007,9 +1007,9 @@ namespace PriraZo.Desktop
               row[3] = colorTexto[1];
             }
             GallavoDal.DataBase.DataRowToObject(row, rubroProducto);
-            ((Persistido) rubroProducto).Guardar();
+            rubroProducto.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) rubroProducto).Guardar();
+            rubroProducto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1031,7 +1031,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, rubroProducto);
-            ((Persistido) rubroProducto).Guardar();
+            rubroProducto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1071,9 +1071,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, medioPago);
-            ((Persistido) medioPago).Guardar();
+            medioPago.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) medioPago).Guardar();
+            medioPago.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1095,7 +1095,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, medioPago);
-            ((Persistido) medioPago).Guardar();
+            medioPago.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1135,9 +1135,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoComprobante);
-            ((Persistido) tipoComprobante).Guardar();
+            tipoComprobante.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) tipoComprobante).Guardar();
+            tipoComprobante.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1159,7 +1159,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoComprobante);
-            ((Persistido) tipoComprobante).Guardar();
+            tipoComprobante.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1199,9 +1199,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoGasto);
-            ((Persistido) tipoGasto).Guardar();
+            tipoGasto.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) tipoGasto).Guardar();
+            tipoGasto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1223,7 +1223,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoGasto);
-            ((Persistido) tipoGasto).Guardar();
+            tipoGasto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1263,9 +1263,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoVisita);
-            ((Persistido) tipoVisita).Guardar();
+            tipoVisita.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) tipoVisita).Guardar();
+            tipoVisita.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1287,7 +1287,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoVisita);
-            ((Persistido) tipoVisita).Guardar();
+            tipoVisita.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1327,9 +1327,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, tipoCliente);
-            ((Persistido) tipoCliente).Guardar();
+            tipoCliente.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) tipoCliente).Guardar();
+            tipoCliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1351,7 +1351,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, tipoCliente);
-            ((Persistido) tipoCliente).Guardar();
+            tipoCliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1391,9 +1391,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, provincia);
-            ((Persistido) provincia).Guardar();
+            provincia.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) provincia).Guardar();
+            provincia.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1415,7 +1415,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, provincia);
-            ((Persistido) provincia).Guardar();
+            provincia.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1455,9 +1455,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, banco);
-            ((Persistido) banco).Guardar();
+            banco.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) banco).Guardar();
+            banco.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1479,7 +1479,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, banco);
-            ((Persistido) banco).Guardar();
+            banco.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1519,9 +1519,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, destinoDevolucion);
-            ((Persistido) destinoDevolucion).Guardar();
+            destinoDevolucion.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) destinoDevolucion).Guardar();
+            destinoDevolucion.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1543,7 +1543,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, destinoDevolucion);
-            ((Persistido) destinoDevolucion).Guardar();
+            destinoDevolucion.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1583,9 +1583,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, documentoCtaCte);
-            ((Persistido) documentoCtaCte).Guardar();
+            documentoCtaCte.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) documentoCtaCte).Guardar();
+            documentoCtaCte.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1623,7 +1623,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, estadisticaVenta);
-            ((Persistido) estadisticaVenta).Guardar();
+            estadisticaVenta.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1661,9 +1661,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, ultimaCompra);
-            ((Persistido) ultimaCompra).Guardar();
+            ultimaCompra.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) ultimaCompra).Guardar();
+            ultimaCompra.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1701,9 +1701,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, cantidadesMaximas);
-            ((Persistido) cantidadesMaximas).Guardar();
+            cantidadesMaximas.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) cantidadesMaximas).Guardar();
+            cantidadesMaximas.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1725,7 +1725,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, cantidadesMaximas);
-            ((Persistido) cantidadesMaximas).Guardar();
+            cantidadesMaximas.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1774,9 +1774,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, destinoMercaderia);
-            ((Persistido) destinoMercaderia).Guardar();
+            destinoMercaderia.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) destinoMercaderia).Guardar();
+            destinoMercaderia.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1798,7 +1798,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, destinoMercaderia);
-            ((Persistido) destinoMercaderia).Guardar();
+            destinoMercaderia.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1838,7 +1838,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, reciboHistorico);
-            ((Persistido) reciboHistorico).Guardar();
+            reciboHistorico.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1876,7 +1876,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, imputacionHistorico);
-            ((Persistido) imputacionHistorico).Guardar();
+            imputacionHistorico.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -1915,7 +1915,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, reciboPagoHistorico);
-            ((Persistido) reciboPagoHistorico).Guardar();
+            reciboPagoHistorico.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2009,9 +2009,9 @@ namespace PriraZo.Desktop
           {
             AgrupacionProducto agrupacionProducto = new AgrupacionProducto();
             ((Enumerado) agrupacionProducto).Codigo = codigoEnRuta;
-            ((Persistido) agrupacionProducto).Leer();
+            agrupacionProducto.Leer();
             agrupacionProducto.Modificable = false;
-            ((Persistido) agrupacionProducto).Guardar();
+            agrupacionProducto.Guardar();
           }
           // The writer is closed only after the groupings are appended, so they are included in
           // the import.
@@ -2034,9 +2034,9 @@ namespace PriraZo.Desktop
             if (alternativosProductos.ContainsKey(row["Codigo"].ToString()) && row["Alternativos"].ToString().Trim().Length == 0)
               row["Alternativos"] = alternativosProductos[row["Codigo"].ToString()];
             GallavoDal.DataBase.DataRowToObject(row, producto);
-            ((Persistido) producto).Guardar();
+            producto.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) producto).Guardar();
+            producto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2060,7 +2060,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaProductosEstrella.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, productoEstrella);
-          ((Persistido) productoEstrella).Guardar();
+          productoEstrella.Guardar();
         }
         Log.Ok();
         tablaProductosEstrella.Dispose();
@@ -2121,7 +2121,7 @@ namespace PriraZo.Desktop
               ProductoMasComprado masCompradoProducto = new ProductoMasComprado();
               masCompradoProducto.CodigoProducto = row[1].ToString();
               masCompradoProducto.IdiCliente = Convert.ToInt32(tablaClientesRuta.Rows[indiceCliente]["Idi"]);
-              ((Persistido) masCompradoProducto).Guardar();
+              masCompradoProducto.Guardar();
               // The desktop connection is made current again after each save, in case Guardar
               // changed it.
               Conexion.Actual = conexionActual;
@@ -2177,9 +2177,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, precioProducto);
-            ((Persistido) precioProducto).Guardar();
+            precioProducto.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) precioProducto).Guardar();
+            precioProducto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2257,9 +2257,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, presentacionProducto);
-            ((Persistido) presentacionProducto).Guardar();
+            presentacionProducto.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) presentacionProducto).Guardar();
+            presentacionProducto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2297,9 +2297,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, bonificacion);
-            ((Persistido) bonificacion).Guardar();
+            bonificacion.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) bonificacion).Guardar();
+            bonificacion.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2326,7 +2326,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, encuesta);
-            ((Persistido) encuesta).Guardar();
+            encuesta.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2351,7 +2351,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, seccion);
-            ((Persistido) seccion).Guardar();
+            seccion.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2378,7 +2378,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, pregunta);
-            ((Persistido) pregunta).Guardar();
+            pregunta.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2403,7 +2403,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, campoPregunta);
-            ((Persistido) campoPregunta).Guardar();
+            campoPregunta.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2428,7 +2428,7 @@ namespace PriraZo.Desktop
           foreach (DataRow row in dataTable.Rows)
           {
             GallavoDal.DataBase.DataRowToObject(row, valorCampo);
-            ((Persistido) valorCampo).Guardar();
+            valorCampo.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2454,7 +2454,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaUnidades.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, unidad);
-          ((Persistido) unidad).Guardar();
+          unidad.Guardar();
         }
         Log.Ok();
         tablaUnidades.Dispose();
@@ -2480,7 +2480,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaUnidadesProducto.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, unidadProducto);
-          ((Persistido) unidadProducto).Guardar();
+          unidadProducto.Guardar();
         }
         Log.Ok();
         tablaUnidadesProducto.Dispose();
@@ -2513,7 +2513,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaOfertas.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, oferta);
-          ((Persistido) oferta).Guardar();
+          oferta.Guardar();
         }
         Log.Ok();
         tablaOfertas.Dispose();
@@ -2539,7 +2539,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaOfertasCliente.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, ofertaCliente);
-          ((Persistido) ofertaCliente).Guardar();
+          ofertaCliente.Guardar();
         }
         Log.Ok();
         tablaOfertasCliente.Dispose();
@@ -2578,9 +2578,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, transporte);
-            ((Persistido) transporte).Guardar();
+            transporte.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) transporte).Guardar();
+            transporte.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2600,13 +2600,13 @@ namespace PriraZo.Desktop
         {
           Conexion.Actual = conexionActual;
           GallavoDal.DataBase.DataRowToObject(row, agrupacionRuta);
-          ((Persistido) agrupacionRuta).Guardar();
+          agrupacionRuta.Guardar();
           // Every enabled grouping is saved to the desktop base, but only those written into the
           // products file go to the temporary base.
           if (agrupacionesEnRuta.Contains(((Enumerado) agrupacionRuta).Codigo))
           {
             Conexion.Actual = conexion;
-            ((Persistido) agrupacionRuta).Guardar();
+            agrupacionRuta.Guardar();
           }
         }
         Log.Ok();
@@ -2628,13 +2628,13 @@ namespace PriraZo.Desktop
         {
           Conexion.Actual = conexionActual;
           GallavoDal.DataBase.DataRowToObject(row, lineaAgrupacionProducto);
-          ((Persistido) lineaAgrupacionProducto).Guardar();
+          lineaAgrupacionProducto.Guardar();
           // Grouping lines follow the same rule as their grouping: "_Temp" only receives lines of
           // groupings that are in the route.
           if (agrupacionesEnRuta.Contains(lineaAgrupacionProducto.Agrupacion))
           {
             Conexion.Actual = conexion;
-            ((Persistido) lineaAgrupacionProducto).Guardar();
+            lineaAgrupacionProducto.Guardar();
           }
         }
         Log.Ok();
@@ -2659,7 +2659,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaTiposAgrupaciones.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, tipoAgrupacionProducto);
-          ((Persistido) tipoAgrupacionProducto).Guardar();
+          tipoAgrupacionProducto.Guardar();
         }
         Log.Ok();
         tablaTiposAgrupaciones.Dispose();
@@ -2683,9 +2683,9 @@ namespace PriraZo.Desktop
         {
           Conexion.Actual = conexionActual;
           GallavoDal.DataBase.DataRowToObject(row, bonificacionAgrupacionProducto);
-          ((Persistido) bonificacionAgrupacionProducto).Guardar();
+          bonificacionAgrupacionProducto.Guardar();
           Conexion.Actual = conexion;
-          ((Persistido) bonificacionAgrupacionProducto).Guardar();
+          bonificacionAgrupacionProducto.Guardar();
         }
         Log.Ok();
         tablaBonificacionesAgrupaciones.Dispose();
@@ -2735,7 +2735,7 @@ namespace PriraZo.Desktop
                 clienteAgrupacionProducto = new AgrupacionProducto.ClienteAgrupacionProducto();
                 clienteAgrupacionProducto.Agrupacion = row["Codigo"].ToString().Trim();
                 clienteAgrupacionProducto.Cliente = codigoCliente.Trim();
-                ((Persistido) clienteAgrupacionProducto).Guardar();
+                clienteAgrupacionProducto.Guardar();
               }
             }
             Log.Ok();
@@ -2756,7 +2756,7 @@ namespace PriraZo.Desktop
             // temporary base.
             GallavoDal.DataBase.DataRowToObject(row, clienteAgrupacionProducto);
             Conexion.Actual = conexion;
-            ((Persistido) clienteAgrupacionProducto).Guardar();
+            clienteAgrupacionProducto.Guardar();
           }
         }
         Log.Ok();
@@ -2781,9 +2781,9 @@ namespace PriraZo.Desktop
         {
           Conexion.Actual = conexionActual;
           GallavoDal.DataBase.DataRowToObject(row, escalaAgrupacionProducto);
-          ((Persistido) escalaAgrupacionProducto).Guardar();
+          escalaAgrupacionProducto.Guardar();
           Conexion.Actual = conexion;
-          ((Persistido) escalaAgrupacionProducto).Guardar();
+          escalaAgrupacionProducto.Guardar();
         }
         Log.Ok();
         tablaEscalas.Dispose();
@@ -2807,9 +2807,9 @@ namespace PriraZo.Desktop
         {
           Conexion.Actual = conexionActual;
           GallavoDal.DataBase.DataRowToObject(row, beneficioAgrupacionProducto);
-          ((Persistido) beneficioAgrupacionProducto).Guardar();
+          beneficioAgrupacionProducto.Guardar();
           Conexion.Actual = conexion;
-          ((Persistido) beneficioAgrupacionProducto).Guardar();
+          beneficioAgrupacionProducto.Guardar();
         }
         Log.Ok();
         tablaBeneficios.Dispose();
@@ -2833,7 +2833,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaCompetencia.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, competencia);
-          ((Persistido) competencia).Guardar();
+          competencia.Guardar();
         }
         Log.Ok();
         tablaCompetencia.Dispose();
@@ -2872,9 +2872,9 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, partidaProducto);
-            ((Persistido) partidaProducto).Guardar();
+            partidaProducto.Guardar();
             Conexion.Actual = conexion;
-            ((Persistido) partidaProducto).Guardar();
+            partidaProducto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2912,7 +2912,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, atributoProducto);
-            ((Persistido) atributoProducto).Guardar();
+            atributoProducto.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2950,7 +2950,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, atributoCliente);
-            ((Persistido) atributoCliente).Guardar();
+            atributoCliente.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -2988,7 +2988,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, atributo);
-            ((Persistido) atributo).Guardar();
+            atributo.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -3026,7 +3026,7 @@ namespace PriraZo.Desktop
           {
             Conexion.Actual = conexionActual;
             GallavoDal.DataBase.DataRowToObject(row, valorAtributo);
-            ((Persistido) valorAtributo).Guardar();
+            valorAtributo.Guardar();
           }
           Log.Ok();
           dataTable.Dispose();
@@ -3049,7 +3049,7 @@ namespace PriraZo.Desktop
         foreach (DataRow row in tablaPPC.Rows)
         {
           GallavoDal.DataBase.DataRowToObject(row, ppcTipoCliente);
-          ((Persistido) ppcTipoCliente).Guardar();
+          ppcTipoCliente.Guardar();
         }
         Log.Ok();
         tablaPPC.Dispose();

@@ -169,7 +169,7 @@ namespace PriraZo.Desktop
                 loteProcesado.Vendedor = vendedor.Codigo;
                 loteProcesado.Lote = lote;
                 loteProcesado.Fecha = DateTime.Now;
-                ((Persistido)loteProcesado).Guardar();
+                loteProcesado.Guardar();
             }
             return procesado || loteYaProcesado;
         }

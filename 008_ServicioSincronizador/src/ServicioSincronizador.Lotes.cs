@@ -99,7 +99,7 @@ namespace ServicioSincronizador
                         lp.Vendedor = vendedor.Codigo;
                         lp.Lote = lote;
                         lp.Fecha = DateTime.Now;
-                        ((Persistido)lp).Guardar();
+                        lp.Guardar();
                         Log.Ok();
                     }
                 }
@@ -193,7 +193,7 @@ namespace ServicioSincronizador
                         lp.Vendedor = vendedor.Codigo;
                         lp.Lote = lote;
                         lp.Fecha = DateTime.Now;
-                        ((Persistido)lp).Guardar();
+                        lp.Guardar();
                         Log.Ok();
                     }
                 }
