@@ -84,34 +84,33 @@ namespace PriraZo.Desktop
 					if (Directory.Exists(this.pathFotos))
 					{
 						string[] files = Directory.GetFiles(this.pathFotos);
-						string[] array = files;
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < files.Length; i++)
 						{
-							string text = array[i];
+							string archivo = files[i];
 							// Photo file names are expected as idi_kind_yyyyMMdd plus an
 							// extension. This takes the file's name, and the
 							// next step drops the extension and splits on underscores. A name with
 							// no dot, or a matching name with fewer than three parts or a date not
 							// in yyyyMMdd form, throws.
-							string text2 = Path.GetFileName(text);
-							string[] array2 = text2.Substring(0, text2.LastIndexOf('.')).Split(new char[]
+							string nombreArchivo = Path.GetFileName(archivo);
+							string[] partes = nombreArchivo.Substring(0, nombreArchivo.LastIndexOf('.')).Split(new char[]
 							{
 								'_'
 							});
-							if (array2[0] == idi)
+							if (partes[0] == idi)
 							{
-								DateTime dateTime = DateTime.ParseExact(array2[2], "yyyyMMdd", CultureInfo.InvariantCulture);
+								DateTime dateTime = DateTime.ParseExact(partes[2], "yyyyMMdd", CultureInfo.InvariantCulture);
 								// Kind "I" is the indoor photo and any other kind goes to the
 								// outdoor tab. A later match for the same kind replaces the
 								// picture.
-								if (array2[1] == "I")
+								if (partes[1] == "I")
 								{
-									this.PBXfotoInterna.ImageLocation = text;
+									this.PBXfotoInterna.ImageLocation = archivo;
 									this.LBLfechaFotoInterna.Text += dateTime.ToString("dd/MM/yyyy");
 								}
 								else
 								{
-									this.PBXfotoExterna.ImageLocation = text;
+									this.PBXfotoExterna.ImageLocation = archivo;
 									this.LBLfechaFotoExterna.Text += dateTime.ToString("dd/MM/yyyy");
 								}
 							}

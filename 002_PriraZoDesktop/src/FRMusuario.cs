@@ -116,9 +116,9 @@ namespace PriraZo.Desktop
             {
                 this.modificacion = true;
             }
-            foreach (object obj2 in this.menuesFormDesktop.Items)
+            foreach (object item in this.menuesFormDesktop.Items)
             {
-                ToolStripDropDownItem menuActual = obj2 as ToolStripDropDownItem;
+                ToolStripDropDownItem menuActual = item as ToolStripDropDownItem;
                 if (menuActual != null)
                 {
                     TreeNode node = new TreeNode(menuActual.Text) {
@@ -138,9 +138,9 @@ namespace PriraZo.Desktop
 
         public void AgregarHijos(ToolStripDropDownItem menu, TreeNode nodo)
         {
-            foreach (object obj2 in menu.DropDownItems)
+            foreach (object item in menu.DropDownItems)
             {
-                ToolStripDropDownItem menuActual = obj2 as ToolStripDropDownItem;
+                ToolStripDropDownItem menuActual = item as ToolStripDropDownItem;
                 if (menuActual != null)
                 {
                     TreeNode node = new TreeNode(menuActual.Text) {

@@ -108,12 +108,9 @@ namespace PriraZo.Desktop
                             enumerator.Current.Guardar();
                         }
                     }
-                    using (List<MenuUsuario>.Enumerator enumerator2 = menuesHabilitados.GetEnumerator())
+                    foreach (MenuUsuario menu in menuesHabilitados)
                     {
-                        while (enumerator2.MoveNext())
-                        {
-                            enumerator2.Current.Guardar();
-                        }
+                        menu.Guardar();
                     }
                     this.ActualizarLista();
                 }
@@ -134,29 +131,29 @@ namespace PriraZo.Desktop
                 {
                     elemento.Codigo = this.ObtenerCodigo();
                     elemento.Leer();
-                    List<int> list = new List<int>();
+                    List<int> idisReportes = new List<int>();
                     IDataReader reader = ReporteUsuario.TablaPorUsuario(Conexion.Actual, elemento.Codigo, new string[] { "Idi" });
                     while (reader.Read())
                     {
-                        list.Add(reader.GetInt32(0));
+                        idisReportes.Add(reader.GetInt32(0));
                     }
                     reader.Close();
                     List<ReporteUsuario> reportesHbilitados = new List<ReporteUsuario>();
-                    foreach (int num in list)
+                    foreach (int idiReporte in idisReportes)
                     {
-                        reportesHbilitados.Add(ReporteUsuario.Buscar(num));
+                        reportesHbilitados.Add(ReporteUsuario.Buscar(idiReporte));
                     }
-                    List<int> list3 = new List<int>();
+                    List<int> idisMenues = new List<int>();
                     reader = MenuUsuario.TablaPorUsuario(Conexion.Actual, elemento.Codigo, new string[] { "Idi" });
                     while (reader.Read())
                     {
-                        list3.Add(reader.GetInt32(0));
+                        idisMenues.Add(reader.GetInt32(0));
                     }
                     reader.Close();
                     List<MenuUsuario> menuesHabilitados = new List<MenuUsuario>();
-                    foreach (int num2 in list3)
+                    foreach (int idiMenu in idisMenues)
                     {
-                        menuesHabilitados.Add(MenuUsuario.Buscar(num2));
+                        menuesHabilitados.Add(MenuUsuario.Buscar(idiMenu));
                     }
                     FRMusuario frmusuario = new FRMusuario(elemento, reportesHbilitados, menuesHabilitados, this.menuesFormDesktop) {
                         Text = "Modificar usuario"
@@ -165,27 +162,21 @@ namespace PriraZo.Desktop
                     if (frmusuario.ShowDialog() == DialogResult.OK)
                     {
                         elemento.Guardar();
-                        foreach (int num3 in list)
+                        foreach (int idiReporte in idisReportes)
                         {
-                            ReporteUsuario.Buscar(num3).Eliminar();
+                            ReporteUsuario.Buscar(idiReporte).Eliminar();
                         }
-                        using (List<ReporteUsuario>.Enumerator enumerator2 = reportesHbilitados.GetEnumerator())
+                        foreach (ReporteUsuario reporte in reportesHbilitados)
                         {
-                            while (enumerator2.MoveNext())
-                            {
-                                enumerator2.Current.Guardar();
-                            }
+                            reporte.Guardar();
                         }
-                        foreach (int num4 in list3)
+                        foreach (int idiMenu in idisMenues)
                         {
-                            MenuUsuario.Buscar(num4).Eliminar();
+                            MenuUsuario.Buscar(idiMenu).Eliminar();
                         }
-                        using (List<MenuUsuario>.Enumerator enumerator4 = menuesHabilitados.GetEnumerator())
+                        foreach (MenuUsuario menu in menuesHabilitados)
                         {
-                            while (enumerator4.MoveNext())
-                            {
-                                enumerator4.Current.Guardar();
-                            }
+                            menu.Guardar();
                         }
                         this.ActualizarLista();
                     }
