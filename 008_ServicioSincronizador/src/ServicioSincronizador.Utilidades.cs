@@ -275,57 +275,57 @@ namespace ServicioSincronizador
 
             try
             {
-            while (!lector.EndOfStream)
-            {
-                dato = "";
-                // Every line needs at least as many values as there are names in campos, or the
-                // indexing throws.
-                itemsSeparados = new List<string>(lector.ReadLine().Split('|'));
-
-                for (int ix = 0; ix < camposGenerar.Count; ix++)
+                while (!lector.EndOfStream)
                 {
-                    switch (fieldsCampos[ix].dbType)
+                    dato = "";
+                    // Every line needs at least as many values as there are names in campos, or the
+                    // indexing throws.
+                    itemsSeparados = new List<string>(lector.ReadLine().Split('|'));
+
+                    for (int ix = 0; ix < camposGenerar.Count; ix++)
                     {
-                        case System.Data.DbType.DateTime:
-                            // Always 14 digits, for example year, month, day, hour, minute and
-                            // second with no separators.
-                            dato += Convert.ToDateTime(itemsSeparados[ix]).ToString("yyyyMMddHHmmss");
-                            break;
-                        case System.Data.DbType.Double:
-                            // For example, 12.5 becomes "0000000012.5000". A negative value gains
-                            // a leading minus sign, and the decimal separator follows the current
-                            // culture, so the width is not fixed in those cases.
-                            dato += Convert.ToDouble(itemsSeparados[ix]).ToString("0000000000.0000");
-                            break;
-                        case System.Data.DbType.Int32:
-                            // Integers are written in the same 15-character decimal format as
-                            // doubles, for example 7 becomes "0000000007.0000".
-                            dato += Convert.ToDouble(itemsSeparados[ix]).ToString("0000000000.0000");
-                            break;
-                        case System.Data.DbType.String:
-                            // PadRight only pads, so a value longer than Size is written at full
-                            // length and shifts every later column.
-                            dato += itemsSeparados[ix].PadRight(fieldsCampos[ix].Size, ' ');
-                            break;
-                        case System.Data.DbType.Boolean:
-                            // Booleans take a single character, "1" or "0".
-                            if (Convert.ToBoolean(itemsSeparados[ix]))
-                            {
-                                dato += "1";
-                            }
-                            else
-                            {
-                                dato += "0";
-                            }
-                            break;
-                        default:
-                            // Types without a case are copied unchanged, with no padding.
-                            dato += itemsSeparados[ix];
-                            break;
+                        switch (fieldsCampos[ix].dbType)
+                        {
+                            case System.Data.DbType.DateTime:
+                                // Always 14 digits, for example year, month, day, hour, minute and
+                                // second with no separators.
+                                dato += Convert.ToDateTime(itemsSeparados[ix]).ToString("yyyyMMddHHmmss");
+                                break;
+                            case System.Data.DbType.Double:
+                                // For example, 12.5 becomes "0000000012.5000". A negative value gains
+                                // a leading minus sign, and the decimal separator follows the current
+                                // culture, so the width is not fixed in those cases.
+                                dato += Convert.ToDouble(itemsSeparados[ix]).ToString("0000000000.0000");
+                                break;
+                            case System.Data.DbType.Int32:
+                                // Integers are written in the same 15-character decimal format as
+                                // doubles, for example 7 becomes "0000000007.0000".
+                                dato += Convert.ToDouble(itemsSeparados[ix]).ToString("0000000000.0000");
+                                break;
+                            case System.Data.DbType.String:
+                                // PadRight only pads, so a value longer than Size is written at full
+                                // length and shifts every later column.
+                                dato += itemsSeparados[ix].PadRight(fieldsCampos[ix].Size, ' ');
+                                break;
+                            case System.Data.DbType.Boolean:
+                                // Booleans take a single character, "1" or "0".
+                                if (Convert.ToBoolean(itemsSeparados[ix]))
+                                {
+                                    dato += "1";
+                                }
+                                else
+                                {
+                                    dato += "0";
+                                }
+                                break;
+                            default:
+                                // Types without a case are copied unchanged, with no padding.
+                                dato += itemsSeparados[ix];
+                                break;
+                        }
                     }
+                    escritor.WriteLine(dato);
                 }
-                escritor.WriteLine(dato);
-            }
             }
             catch
             {
