@@ -115,7 +115,7 @@ namespace PriraZo.Desktop
             //Stream ftp
             Stream ftp = request.GetResponse().GetResponseStream();
 
-            // Archivo a escribir, once the server has answered, so a failed download leaves no empty file
+            // Archivo a escribir: created once the server has answered, so a failed download leaves no empty file.
             FileStream file = new FileStream(pathLocal, FileMode.Create, FileAccess.Write, FileShare.None);
             using (ftp)
             {
