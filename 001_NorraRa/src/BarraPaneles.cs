@@ -475,12 +475,8 @@ namespace NorraRa
 
         public void EliminarPaneles()
         {
-            foreach (Panel panel in _Paneles)
-                Controls.Remove(panel);
-            _Paneles.Clear();
-            _Paneles = new List<Panel>();
-            // Goes through the setter, so the current index is reset to 0 with nothing left to
-            // draw.
+            // Goes through the setter, which takes the panels off the control and resets the
+            // current index to 0 with nothing left to draw.
             this.Paneles = new Panel[0];
         }
 
