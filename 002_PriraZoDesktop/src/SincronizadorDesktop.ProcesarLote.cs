@@ -1810,7 +1810,7 @@ namespace PriraZo.Desktop
                             tabla.Columns.Add(campo);
                         }
                         Log.Escribir("Lee la tabla de respuestas de encuestas del lote");
-                        reader = RespuestaTemporal.Tabla("Idi");
+                        reader = RespuestaTemporal.Tabla("Idi", "Visita");
                         Log.Ok();
                         cantidad = 0;
                         #region Cantidad Encuestas Respondidas
