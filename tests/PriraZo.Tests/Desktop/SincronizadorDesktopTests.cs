@@ -154,6 +154,7 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM LineasPedidos WHERE Producto = 'P1' AND Cantidad = 2").Trim());
                 Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM LotesProcesados WHERE Vendedor = 'V15' AND Lote = 1").Trim());
                 Assert.Equal("1\t1", TestDb.Sql(Escritorio.Base, "SELECT Pedidos, Visitas FROM Transmisiones WHERE Vendedor = 'V15' AND Lote = 1"));
+                Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM Respuestas WHERE Lote = 1").Trim());
                 Assert.True(File.Exists(escritorio.Carpeta + "/Backup/V15/" + Conexion.NombreArchivoSalida(1)));
                 Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(1)));
                 // With Discv's routes the orders reach the ERP, and their copy the seller's FTP output folder.
@@ -203,6 +204,7 @@ namespace PriraZo.Tests.Desktop
             linea.Producto = "P1";
             linea.Cantidad = 2;
             linea.Guardar();
+            new Respuesta(visita) { Pregunta = 1 }.Guardar();
             string lote = carpeta + Conexion.NombreArchivoSalida(1);
             Sincronizacion.Progreso += p => { };
             Sincronizacion.Mensaje += m => { };
