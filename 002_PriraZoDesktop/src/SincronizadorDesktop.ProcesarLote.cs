@@ -1715,7 +1715,7 @@ namespace PriraZo.Desktop
                         {
                             Log.Escribir("Convertir TXT a longitud fija");
                             Mensaje("Convirtiendo a formato de longitud fija...");
-                            GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.Gasto));
+                            GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.DocumentoCtaCte));
                             Log.Ok();
                         }
                         #endregion
@@ -1752,7 +1752,7 @@ namespace PriraZo.Desktop
                             {
                                 Log.Escribir("Convertir TXT a longitud fija");
                                 Mensaje("Convirtiendo a formato de longitud fija...");
-                                GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.Gasto));
+                                GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.Producto));
                                 Log.Ok();
                             }
                         #endregion
@@ -1794,7 +1794,7 @@ namespace PriraZo.Desktop
                         {
                             Log.Escribir("Convertir TXT a longitud fija");
                             Mensaje("Convirtiendo a formato de longitud fija...");
-                            GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.Interdeposito));
+                            GenerarLongitudFija(nombreDestino, campos, typeof(PriraZo.Negocio.Cierre));
                             Log.Ok();
                         }
                         #endregion

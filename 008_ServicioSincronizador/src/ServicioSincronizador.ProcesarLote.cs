@@ -1929,7 +1929,7 @@ namespace ServicioSincronizador
                     if (configuracionSincronizador.ArchivosSalidaLogitudFija)
                     {
                         Log.Escribir("Convertir TXT a longitud fija");
-                        GenerarLongitudFija(archivoSalida, cabecera, typeof(PriraZo.Negocio.Gasto));
+                        GenerarLongitudFija(archivoSalida, cabecera, typeof(PriraZo.Negocio.DocumentoCtaCte));
                         Log.Ok();
                     }
 
@@ -1970,7 +1970,7 @@ namespace ServicioSincronizador
                     if (configuracionSincronizador.ArchivosSalidaLogitudFija)
                     {
                         Log.Escribir("Convertir TXT a longitud fija");
-                        GenerarLongitudFija(archivoSalida, cabecera, typeof(PriraZo.Negocio.Gasto));
+                        GenerarLongitudFija(archivoSalida, cabecera, typeof(PriraZo.Negocio.Producto));
                         Log.Ok();
                     }
 
@@ -2022,7 +2022,7 @@ namespace ServicioSincronizador
                     if (configuracionSincronizador.ArchivosSalidaLogitudFija)
                     {
                         Log.Escribir("Convertir TXT a longitud fija");
-                        GenerarLongitudFija(archivoSalida, cabecera, typeof(PriraZo.Negocio.Interdeposito));
+                        GenerarLongitudFija(archivoSalida, cabecera, typeof(PriraZo.Negocio.Cierre));
                         Log.Ok();
                     }
                     #endregion

@@ -210,7 +210,13 @@ namespace PriraZo.Tests.Sincronizador
             var configuracion = Preparar(ftp: true, webService: false);
             configuracion.ArchivosSalidaLogitudFija = true;
             Guardar(configuracion);
-            File.Copy(Lote(), Ftp + Conexion.NombreArchivoSalida(1));
+            File.Copy(Lote(ruta: () =>
+            {
+                // A document is sent when a receipt pays it.
+                new DocumentoCtaCte { Idi = 1, Cliente = 10 }.Guardar();
+                new Recibo.LineaReciboImputacion(new Recibo()) { Documento = 1 }.Guardar();
+                new Cierre { Idi = 1, Cliente = 10, Visita = 1, Lote = 1 }.Guardar();
+            }), Ftp + Conexion.NombreArchivoSalida(1));
 
             Pasada();
 
@@ -222,6 +228,9 @@ namespace PriraZo.Tests.Sincronizador
             string linea = File.ReadAllLines(Ftp + "salida/LineasPedidos.txt").Single();
             Assert.Equal("P1".PadRight(20), linea.Substring(45, 20));
             Assert.Equal("0000000002.0000", linea.Substring(145, 15));
+            // The account documents and closures each by their own class's columns.
+            foreach (string archivo in new[] { "DocumentosCtaCte.txt", "Cierres.txt" })
+                Assert.DoesNotContain("|", File.ReadAllLines(Ftp + "salida/" + archivo).Single());
         }
 
         /// <summary>The values of one column of a table file of a route package (header line, "|" between fields).</summary>
