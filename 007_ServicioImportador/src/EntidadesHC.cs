@@ -34,7 +34,7 @@ namespace ServicioImportador
 		
 		private int _HASTA;
 		
-		private char _SERIE;
+		private string _SERIE;
 		
 		private System.Data.Linq.Binary _TIMESTAMP;
 		
@@ -98,7 +98,7 @@ namespace ServicioImportador
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SERIE", DbType="Char(2) NULL", UpdateCheck=UpdateCheck.Never)]
-		public char SERIE
+		public string SERIE
 		{
 			get
 			{

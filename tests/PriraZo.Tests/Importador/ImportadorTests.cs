@@ -60,7 +60,7 @@ namespace PriraZo.Tests.Importador
             CrearDatos();
             TestDb.Sql(Bas, @"INSERT INTO TALONARIOSRANGOS (CODEMP, TALONARIO, DESDEVENC, PROXIMO, DESDE, HASTA, SERIE) VALUES
   (1, 7, '2000-01-01', 40, 1, 999, 'A'), (1, 7, '2020-01-01', 1000, 1000, 1999, 'A'), (1, 7, '2999-01-01', 5000, 5000, 5999, 'A'),
-  (1, 8, '2020-01-01', 7, 1, 99, 'A'), (1, 9, '2020-01-01', 3, 1, 99, 'A');");
+  (1, 8, '2020-01-01', 7, 1, 99, 'A'), (1, 9, '2020-01-01', 3, 1, 99, NULL);");
             var configuracion = Configuracion();
             configuracion.VersionSuperior460 = true;
 
