@@ -1619,6 +1619,7 @@ namespace PriraZo.Discv
                                 precioActual = diccionarioListasPrecios[ppp.First().listadepende.ToString() + codigoProducto2] * ppp.First().factor;
                                 if (ppp.First().incluyeIva)
                                 {
+                                    tasaIvaDouble = 0;
                                     foreach (RefContable refState in listaCondicionIva)
                                     {
                                         if (string.Compare(refState.codigo, tasaIva, false) == 0)

@@ -59,6 +59,14 @@ namespace PriraZo.Tests.Conectores
             // List 3 is list 1 times 1.1, except for policy A items: list 2 plus 21% VAT.
             Assert.Equal(new[] { "1||P001|100|" + Relleno, "1||P002|40|16" + Relleno, "3||P001|114.95|" + Relleno, "3||P002|44|17.6" + Relleno },
                 File.ReadAllLines(carpeta + "PreciosProductos.txt"));
+
+            // Made policy A, with a VAT code in no table, P002 takes list 2 without the VAT of P001 before it.
+            string erp = Carpeta();
+            Empresa(erp, "|0|0||R10|", "|0|0|A|R99|");
+            File.AppendAllText(erp + "EMP01/pre.txt", "2|P002|50\n");
+            Assert.True(conector.Iniciar(erp, "EMP01", "Dvy0008x.grp"));
+            conector.GenerarArchivos("V01", "1", carpeta, true, "SEL", "Bultos", true, new List<string> { "1", "3" });
+            Assert.Contains("3||P002|50|20" + Relleno, File.ReadAllLines(carpeta + "PreciosProductos.txt"));
         }
 
         [Fact]
