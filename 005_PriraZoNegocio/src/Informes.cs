@@ -1851,7 +1851,7 @@ namespace PriraZo.Negocio
 			if (resultadoOriginal.Rows.Count > 0)
 			{
 				DataColumn columnaExpresiones = new DataColumn("TotalConsulta", typeof(double));
-				columnaExpresiones.Expression = "SUM(" + columnaTotal + ")";
+				columnaExpresiones.Expression = "SUM([" + columnaTotal + "])";
 				resultadoOriginal.Columns.Add(columnaExpresiones);
 
 				// Obtener total de la consulta

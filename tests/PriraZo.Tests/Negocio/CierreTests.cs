@@ -81,6 +81,12 @@ namespace PriraZo.Tests.Negocio
             var devoluciones = Informes.TotalesDevolucionesPorProducto();
             Assert.Equal(4.0, devoluciones.ExtendedProperties[Informes.TotalKilos]);
             Assert.Equal(2.0, Assert.Single(devoluciones.Rows.Cast<System.Data.DataRow>())["UNIDADES"]);
+            // The top ten debtors total the column named by the route's currency symbol.
+            Ruta.ArchivoRuta ruta = Ruta.Leer();
+            ruta.DescripcionMoneda = "soles";
+            ruta.SimboloMoneda = "S/";
+            Ruta.Guardar(ruta);
+            Assert.Single(Informes.TopTen(Informes.TipoConsultaTopTen.Deudores, "soles").Rows);
         }
     }
 }
