@@ -71,9 +71,10 @@ namespace PriraZo.Negocio
 
         /// <summary>
         /// The product filter is a parameter, but the column list is still concatenated into the
-        /// SQL as given.
+        /// SQL as given. The columns come as an array, so that column names alone call the
+        /// unfiltered Tabla.
         /// </summary>
-        public static IDataReader Tabla(string producto, params string[] columnas)
+        public static IDataReader Tabla(string producto, string[] columnas)
         {
             IDbDataParameter parametroProducto = Conexion.Actual.DataBase.ParameterFromField(typeof(PresentacionProducto), "Producto", producto);
             return Conexion.Actual.EjecutarResultSet("SELECT " +

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using GallavoDal;
 using PriraZo.Negocio;
 using PriraZo.Tests.Common;
@@ -60,6 +61,16 @@ namespace PriraZo.Tests.Negocio
             Assert.True(partida.Eliminar());
             Assert.Null(PartidaProducto.Buscar("P1", "L-7"));
             Assert.False(partida.Eliminar());
+
+            // A table of column names lists every row; with a product first, that product's rows.
+            new PresentacionProducto { Idi = 1, Producto = "P1", Descripcion = "Caja" }.Guardar();
+            new PresentacionProducto { Idi = 2, Producto = "P2", Descripcion = "Pack" }.Guardar();
+            var todas = new DataTable();
+            todas.Load(PresentacionProducto.Tabla("Idi", "Descripcion"));
+            Assert.Equal(2, todas.Rows.Count);
+            var deP2 = new DataTable();
+            deP2.Load(PresentacionProducto.Tabla("P2", new[] { "Descripcion" }));
+            Assert.Equal("Pack", Assert.Single(deP2.Rows.Cast<DataRow>())[0]);
         }
 
         [Fact]
