@@ -157,8 +157,12 @@ namespace PriraZo.Desktop
             }
             catch (Exception error)
             {
-                // Failures are only logged; the list view and pickers are left as they were.
+                // The list view and pickers are left as they were. A link that failed to insert is
+                // taken back out of the shared context, so that the next Save does not send it again.
                 Log.Error(error);
+                foreach (GALLAVO_CuentasCliente pendiente in BasCs.GetChangeSet().Inserts.OfType<GALLAVO_CuentasCliente>())
+                    BasCs.GALLAVO_CuentasCliente.DeleteOnSubmit(pendiente);
+                MessageBox.Show("Se produjo un error al guardar la asociación.\r\n" + error.Message, "Atención", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -52,6 +52,21 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal("C001\t1\t2", TestDb.Sql("t_cuentas_bas", "SELECT Cliente, CuentaPrimeraMoneda, CuentaSegundaMoneda FROM GALLAVO_CuentasCliente"));
                 var fila = Modales.Control<ListView>(frm, "LSVcuentasClientes").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "C001", "1", "2" }, fila.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                Assert.Empty(moneda.Items);
+                // A second link for C001 is refused by the database: the user is told, and the next link is saved.
+                Modales.Control<TextBox>(frm, "TXTbusqueda").Text = "DON";
+                Modales.Clic(frm, "BTNbuscar");
+                clientes.SelectedIndex = 0;
+                Modales.Clic(frm, "BTNbuscar");
+                clientes.SelectedIndex = 0;
+                moneda.SelectedIndex = 0;
+                Assert.Single(Modales.Responder(() => Modales.Clic(frm, "BTNguardar")));
+                Modales.Control<TextBox>(frm, "TXTbusqueda").Text = "C002";
+                Modales.Clic(frm, "BTNbuscar");
+                clientes.SelectedIndex = 0;
+                moneda.SelectedIndex = 0;
+                Modales.Clic(frm, "BTNguardar");
+                Assert.Equal("C001\t1\t2\nC002\t1\t-1", TestDb.Sql("t_cuentas_bas", "SELECT Cliente, CuentaPrimeraMoneda, CuentaSegundaMoneda FROM GALLAVO_CuentasCliente ORDER BY Cliente"));
                 // Modificar after another search selects the client chosen, with its own accounts.
                 Modales.Control<TextBox>(frm, "TXTbusqueda").Text = "KIOSCO";
                 Modales.Clic(frm, "BTNbuscar");
