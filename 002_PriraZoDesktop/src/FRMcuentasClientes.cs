@@ -80,6 +80,9 @@ namespace PriraZo.Desktop
         {
             LSBmoneda.Items.Clear();
             LSBsegundaMoneda.Items.Clear();
+            // Clearing the customer list (a new search, or after Save) leaves no customer selected.
+            if (LSBclientes.SelectedIndex < 0)
+                return;
 
             this.codigoCliente = LSBclientes.Items[LSBclientes.SelectedIndex].ToString();
             // List items read "code - name"; the code is the trimmed text before the first '-'.
