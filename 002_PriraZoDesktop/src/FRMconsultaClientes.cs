@@ -79,8 +79,8 @@ namespace PriraZo.Desktop
 					this.LBLtipo.Text = TipoCliente.ObtenerDescripcion(this.clienteBuscado.TipoCliente);
 					this.LBLvendedor.Text = Vendedor.Buscar(this.clienteBuscado.Vendedor).Nombre;
 					// PathDatosCompartido is concatenated as is, so it has to end with a
-					// backslash.
-					this.pathFotos = this.pathDatosLeido.PathDatosCompartido + this.clienteBuscado.Vendedor + "\\Fotos\\";
+					// backslash. Without the settings file the seller's folder is taken from the working folder.
+					this.pathFotos = this.pathDatosLeido?.PathDatosCompartido + this.clienteBuscado.Vendedor + "\\Fotos\\";
 					if (Directory.Exists(this.pathFotos))
 					{
 						string[] files = Directory.GetFiles(this.pathFotos);
@@ -122,7 +122,7 @@ namespace PriraZo.Desktop
 
 		/// <summary>
 		/// pathDatosLeido stays null when the settings file is missing, and a later search then
-		/// fails while building the photo path.
+		/// looks for photos in the seller's folder under the working folder.
 		/// </summary>
 		private void FRMconsultaClientes_Load(object sender, EventArgs e)
 		{

@@ -48,6 +48,14 @@ namespace PriraZo.Tests.Desktop
                     Buscar(frm, "LUNA");
                     Assert.Null(fotoInterna.Image);
                 }
+                // Opened without the data folder's settings file, the screen shows the client without photos.
+                File.Delete(PathDatosAplicacion.PathArchivoDesktop);
+                using (var frm = new FRMconsultaClientes())
+                {
+                    frm.Show();
+                    Buscar(frm, "LUNA");
+                    Assert.Equal("JUAN PEREZ", Escritorio.Campo<Label>(frm, "LBLvendedor").Text);
+                }
             }
         }
     }
