@@ -306,8 +306,19 @@ namespace PriraZo.Desktop
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // A return's image whose row was not stored is logged and removed, so that the next
+                // synchronization downloads it again, and its insert is taken back out of the context,
+                // so that the images after it are still stored. Client photos, named by the client and
+                // not as a return, are kept as files only.
+                if (imagen.StartsWith("DEV"))
+                {
+                    Log.Error(ex);
+                    foreach (ImagenesComprobantes pendiente in PriraZo.GetChangeSet().Inserts.OfType<ImagenesComprobantes>())
+                        PriraZo.ImagenesComprobantes.DeleteOnSubmit(pendiente);
+                    File.Delete(pathFotos + imagen);
+                }
             }
         }
 
