@@ -1110,7 +1110,7 @@ namespace PriraZo.Desktop
                                             }
 
                                             linea += precioUnitarioaux.ToString("0.00") + "|";
-                                            linea += BonificacionAutomatica.ToString("0.00") + "|";
+                                            linea += bonificacionAux.ToString("0.00") + "|";
                                             // Line total is the net unit price times quantity.
                                             // Example: price 100, discount 28%, quantity 3 gives
                                             // (100 - 28) * 3 = 216.
