@@ -223,7 +223,10 @@ namespace NorraRa
             if (!(this.Text.Length == 0 && this.SeleccionarAlEntrar))
             {
 
-                if (this.FormatoNumeros.Trim().Length > 0 && formatearTexto)
+                // A decimal separator or a trailing decimal zero just typed is kept, since the
+                // format would drop it before the next digit can be typed.
+                string separador = this.SeparadorDecimales().ToString();
+                if (this.FormatoNumeros.Trim().Length > 0 && formatearTexto && !(this.Text.Contains(separador) && (this.Text.EndsWith(separador) || this.Text.EndsWith("0"))))
                 {
                     double val = this.Valor();
                     if (this.Text != val.ToString(this.FormatoNumeros, FormatoSeparadores()))

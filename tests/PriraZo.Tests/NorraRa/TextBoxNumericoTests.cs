@@ -79,6 +79,14 @@ namespace PriraZo.Tests.NorraRa
                 formateada.Text = "1234";
                 Assert.Equal("1,234", formateada.Text);
                 Assert.Equal(1234, formateada.Valor());
+
+                // With optional decimals, the separator and a zero are kept while the decimals are typed.
+                var decimales = new TextBoxNumerico { FormatoNumeros = "#,##0.##" };
+                foreach (string tecleado in new[] { "1,234.", "1,234.0", "1,234.05" })
+                {
+                    decimales.Text = tecleado;
+                    Assert.Equal(tecleado, decimales.Text);
+                }
             }
         }
     }

@@ -283,7 +283,10 @@ namespace System.Windows.Forms
                     Rango = MinMax.Máximo;
                     ValorFueraDeRango(this, Rango);
                 }
-                if (FormatoNumeros.Trim().Length > 0 && formatearTexto)
+                // A decimal separator or a trailing decimal zero just typed is kept, since the
+                // format would drop it before the next digit can be typed.
+                var separador = SeparadorDecimales().ToString();
+                if (FormatoNumeros.Trim().Length > 0 && formatearTexto && !(Text.Contains(separador) && (Text.EndsWith(separador) || Text.EndsWith("0"))))
                 {
                     var valorIngresado = Valor();
                     if (this.Text != valorIngresado.ToString(FormatoNumeros, FormatoSeparadores()))
