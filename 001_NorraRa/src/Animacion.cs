@@ -75,25 +75,27 @@ namespace NorraRa
 
 	public void TIManimacion_Tick(object sender, EventArgs e)
 	{
-            // The counter runs 0..Frames inclusive. When it wraps past Frames it goes back to 0.
+            // The counter runs 0..Frames inclusive. When it wraps past Frames it goes back to
+            // UltimoFrameMostrado.
             if (FrameActual < Frames)
             {
                 FrameActual = FrameActual + 1;
             }
             else
             {
-                FrameActual = 0;
+                FrameActual = UltimoFrameMostrado;
             }
 
             Refresh();
             // With Frames = 3 and UltimoFrameMostrado = 1, the ticks go 1, 2, 3, then 1, 2, 3
-            // while Repetir is true. A one-shot run stops after showing frame 3.
+            // while Repetir is true. A one-shot run stops after showing frame 3 and rests on
+            // UltimoFrameMostrado.
             if (Frames == FrameActual)
             {
 
-                FrameActual = UltimoFrameMostrado;
                 if (Repetir == false)
                 {
+                    FrameActual = UltimoFrameMostrado;
                     TIManimacion.Enabled = false;
                 }
 

@@ -23,6 +23,27 @@ namespace PriraZo.Tests.NorraRa
         }
 
         [Fact]
+        public void Animacion_repetida_vuelve_al_ultimo_frame_mostrado_y_la_unica_se_detiene_en_el()
+        {
+            var cuadro = typeof(Animacion).GetField("FrameActual", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var reloj = typeof(Animacion).GetField("TIManimacion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (bool repetir in new[] { true, false })
+            {
+                var animacion = new Animacion { Frames = 3, UltimoFrameMostrado = 1, Repetir = repetir };
+                animacion.Animar();
+                var vistos = new System.Collections.Generic.List<int>();
+                while (vistos.Count < 6 && ((System.Windows.Forms.Timer)reloj.GetValue(animacion)).Enabled)
+                {
+                    animacion.TIManimacion_Tick(null, System.EventArgs.Empty);
+                    vistos.Add((int)cuadro.GetValue(animacion));
+                }
+                // A one-shot run stops after frame 3 and rests on UltimoFrameMostrado.
+                Assert.Equal(repetir ? new[] { 1, 2, 3, 1, 2, 3 } : new[] { 1, 2, 1 }, vistos);
+                animacion.Detener();
+            }
+        }
+
+        [Fact]
         public void ButtonGALLAVO_limita_el_radio_del_borde()
         {
             var boton = new ButtonGALLAVO { Width = 80, Height = 20 };
