@@ -586,14 +586,16 @@ namespace NorraRa
                                 porcentajeConcavo = sector[2];
                                 esConcavo = true;
                             }
+                            // The arc, like the edges below, is drawn round the chart's centre and
+                            // moved along the slice's bisector, as its tip (xctr, yctr) is.
                             for (int i = sector[0]; i <= sector[1]; i++)
                             {
-                                x1 = Convert.ToInt32(rx * Math.Cos(-(i / 57.2957795130823208767981548141052))) + xctr;
-                                y1 = Convert.ToInt32(ry * Math.Sin(-(i / 57.2957795130823208767981548141052))) + yctr + this.Altura3D + 1;
+                                x1 = Convert.ToInt32(rx * Math.Cos(-(i / 57.2957795130823208767981548141052))) + x;
+                                y1 = Convert.ToInt32(ry * Math.Sin(-(i / 57.2957795130823208767981548141052))) + y + this.Altura3D + 1;
                                 if (this._SeparacionDelCentro > 0)
                                 {
-                                    x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                    y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                    x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                    y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                 }
                                 // These record the arc at 180° and 0°, the leftmost and rightmost
                                 // points, for the outer vertical edges drawn below.
@@ -648,12 +650,12 @@ namespace NorraRa
                                 {
                                     if (sector[0] >= 0 && sector[0] <= 90)
                                     {
-                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[0] / 57.2957795130823208767981548141052))) + xctr;
-                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[0] / 57.2957795130823208767981548141052))) + yctr + Altura3D;
+                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[0] / 57.2957795130823208767981548141052))) + x;
+                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[0] / 57.2957795130823208767981548141052))) + y + Altura3D;
                                         if (this._SeparacionDelCentro > 0)
                                         {
-                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                         }
                                         this.AreaGrafica.DrawLine(this.Borde, x1, y1, x1, y1 - _Altura3D + 1);
                                     }
@@ -663,12 +665,12 @@ namespace NorraRa
                                     if (sector[1] >= 0 && sector[1] < 90)
                                     {
                                         
-                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[1] / 57.2957795130823208767981548141052))) + xctr;
-                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[1] / 57.2957795130823208767981548141052))) + yctr + Altura3D;
+                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[1] / 57.2957795130823208767981548141052))) + x;
+                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[1] / 57.2957795130823208767981548141052))) + y + Altura3D;
                                         if (this._SeparacionDelCentro > 0)
                                         {
-                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                         }
                                         this.AreaGrafica.DrawLine(this.Borde, x1, y1, x1, y1 - _Altura3D + 1);
                                     }
@@ -680,12 +682,12 @@ namespace NorraRa
                                 {
                                     if (sector[0] >= 90 && sector[0] < 180)
                                     {
-                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[0] / 57.2957795130823208767981548141052))) + xctr;
-                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[0] / 57.2957795130823208767981548141052))) + yctr + Altura3D;
+                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[0] / 57.2957795130823208767981548141052))) + x;
+                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[0] / 57.2957795130823208767981548141052))) + y + Altura3D;
                                         if (this._SeparacionDelCentro > 0)
                                         {
-                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                         }
                                         this.AreaGrafica.DrawLine(this.Borde, x1, y1, x1, y1 - _Altura3D + 1);
                                     }
@@ -695,12 +697,12 @@ namespace NorraRa
                                 {
                                     if (sector[1] > 90 && sector[1] < 180)
                                     {
-                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[1] / 57.2957795130823208767981548141052))) + xctr;
-                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[1] / 57.2957795130823208767981548141052))) + yctr + Altura3D;
+                                        x1 = Convert.ToInt32(rx * Math.Cos(-(sector[1] / 57.2957795130823208767981548141052))) + x;
+                                        y1 = Convert.ToInt32(ry * Math.Sin(-(sector[1] / 57.2957795130823208767981548141052))) + y + Altura3D;
                                         if (this._SeparacionDelCentro > 0)
                                         {
-                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                            x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                            y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                         }
                                         this.AreaGrafica.DrawLine(this.Borde, x1, y1, x1, y1 - _Altura3D + 1);
                                     }
@@ -712,12 +714,12 @@ namespace NorraRa
                             {
                                 if (sector[0] >= 180 && sector[0] <= 360)
                                 {
-                                    x1 = Convert.ToInt32(rx * Math.Cos(-(sector[0] / 57.2957795130823208767981548141052))) + xctr;
-                                    y1 = Convert.ToInt32(ry * Math.Sin(-(sector[0] / 57.2957795130823208767981548141052))) + yctr + Altura3D;
+                                    x1 = Convert.ToInt32(rx * Math.Cos(-(sector[0] / 57.2957795130823208767981548141052))) + x;
+                                    y1 = Convert.ToInt32(ry * Math.Sin(-(sector[0] / 57.2957795130823208767981548141052))) + y + Altura3D;
                                     if (this._SeparacionDelCentro > 0)
                                     {
-                                        x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                        y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                        x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                        y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                     }
                                     this.AreaGrafica.DrawLine(this.Borde, x1, y1, x1, y1 - _Altura3D + 1);
                                 }
@@ -726,12 +728,12 @@ namespace NorraRa
                             {
                                 if (sector[1] >= 180 && sector[1] <= 360)
                                 {
-                                    x1 = Convert.ToInt32(rx * Math.Cos(-(sector[1] / 57.2957795130823208767981548141052))) + xctr;
-                                    y1 = Convert.ToInt32(ry * Math.Sin(-(sector[1] / 57.2957795130823208767981548141052))) + yctr + Altura3D;
+                                    x1 = Convert.ToInt32(rx * Math.Cos(-(sector[1] / 57.2957795130823208767981548141052))) + x;
+                                    y1 = Convert.ToInt32(ry * Math.Sin(-(sector[1] / 57.2957795130823208767981548141052))) + y + Altura3D;
                                     if (this._SeparacionDelCentro > 0)
                                     {
-                                        x1 += Convert.ToInt32(dSeparacion * Math.Cos(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
-                                        y1 += Convert.ToInt32(dy3d * Math.Sin(-((sector[1] - sector[0]) / 2) / 57.2957795130823208767981548141052));
+                                        x1 += Convert.ToInt32(dSeparacion * Math.Cos(-rotation / 57.2957795130823208767981548141052));
+                                        y1 += Convert.ToInt32(dy3d * Math.Sin(-rotation / 57.2957795130823208767981548141052));
                                     }
                                     this.AreaGrafica.DrawLine(this.Borde, x1, y1, x1, y1 - _Altura3D + 1);
                                 }

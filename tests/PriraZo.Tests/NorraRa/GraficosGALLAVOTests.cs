@@ -32,5 +32,20 @@ namespace PriraZo.Tests.NorraRa
             using (var g = Graphics.FromImage(imagen))
                 Assert.True(Task.Run(() => Ui.Raise(grafico, "OnPaint", new PaintEventArgs(g, grafico.ClientRectangle))).Wait(5000));
         }
+
+        [Fact]
+        public void Una_porcion_separada_se_aleja_del_centro_por_su_bisectriz()
+        {
+            // Two halves, 10 from the centre: the lower half (bisector 270°) moves down by 5 (10 scaled by 48/98),
+            // so its arc's lowest point goes from row 94 (5 + 43 + 50 + 1 - 5: radius 43 once the separation is taken) to 99.
+            var grafico = new GraficosGALLAVO { TipoDeGrafico = GraficosGALLAVO.TipoGrafico.Elipse, Size = new Size(200, 100), SeparacionDelCentro = 10 };
+            grafico.Porcentajes = new[] { new GraficosGALLAVO.Porcentaje(50, Color.Red), new GraficosGALLAVO.Porcentaje(50, Color.Blue) };
+            using (var imagen = new Bitmap(200, 100))
+            using (var g = Graphics.FromImage(imagen))
+            {
+                Ui.Raise(grafico, "OnPaint", new PaintEventArgs(g, grafico.ClientRectangle));
+                Assert.Equal(Color.Blue.ToArgb(), imagen.GetPixel(100, 96).ToArgb());
+            }
+        }
     }
 }
