@@ -178,15 +178,17 @@ namespace PriraZo.Desktop
         {
             if (RDBbeneficioIndividual.Checked)
             {
+                Dictionary<string, string> idis = IdisCargados();
                 DGVbeneficios.Rows.Clear();
                 if(DGVbeneficios.Rows.Count==0)
                 {
                     List<AgrupacionProducto.LineaAgrupacionProducto> componentesAgrupacion = AgrupacionProducto.ComponentesAgrupacion(AgrupacionProducto.Actual.Codigo);                
                     foreach(AgrupacionProducto.LineaAgrupacionProducto producto in componentesAgrupacion)
                     {
-                        // One row per component product, with BM and discount at 0 and an empty
-                        // Idi so that Guardar creates them.
-                        DGVbeneficios.Rows.Add(new string[] { Producto.Buscar(producto.Producto).Descripcion, "0", "0", producto.Producto, string.Empty});
+                        // One row per component product, with BM and discount at 0. The Idi is the
+                        // loaded benefit's for that product, so that Guardar updates it, or empty
+                        // so that Guardar creates it.
+                        DGVbeneficios.Rows.Add(new string[] { Producto.Buscar(producto.Producto).Descripcion, "0", "0", producto.Producto, idis.ContainsKey(producto.Producto) ? idis[producto.Producto] : string.Empty});
                     }
                 }
             }            
@@ -287,14 +289,27 @@ namespace PriraZo.Desktop
             //Si se elige conjunto se habilita solo una fila, de lo contrario, una por cada producto de la agrupacion            
             if (RDBbeneficioConjunto.Checked)
             {
+                Dictionary<string, string> idis = IdisCargados();
                 DGVbeneficios.Rows.Clear();
                 if (beneficioIndividual)
                     MessageBox.Show("No se puede establecer un beneficio conjunto porque otra escala tiene beneficio individual", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // A conjunto benefit uses a single row with no product.
-                DGVbeneficios.Rows.Add(new string[] { string.Empty, "0", "0", string.Empty, string.Empty});                                
+                // A conjunto benefit uses a single row with no product, and the loaded one's Idi.
+                DGVbeneficios.Rows.Add(new string[] { string.Empty, "0", "0", string.Empty, idis.ContainsKey(string.Empty) ? idis[string.Empty] : string.Empty});                                
             }
 
         }        
+
+        /// <summary>
+        /// The Idi of each benefit that BTNbeneficios loaded into the grid, by its product code.
+        /// </summary>
+        private Dictionary<string, string> IdisCargados()
+        {
+            Dictionary<string, string> idis = new Dictionary<string, string>();
+            foreach (DataGridViewRow fila in DGVbeneficios.Rows)
+                if (Convert.ToString(fila.Cells[4].Value) != string.Empty)
+                    idis[Convert.ToString(fila.Cells[3].Value)] = fila.Cells[4].Value.ToString();
+            return idis;
+        }
 
         private void BTNvolver_Click(object sender, EventArgs e)
         {

@@ -77,6 +77,11 @@ namespace PriraZo.Tests.Desktop
                         Modales.Control<RadioButton>(f, "RDBbeneficioConjunto").Checked = true;
                         Modales.Control<DataGridView>(f, "DGVbeneficios").Rows[0].Cells[1].Value = "5";
                         Modales.Clic(f, "BTNguardar");
+                        // Loaded again and given its kind again, the level's benefit is changed, not added.
+                        Modales.Clic(f, "BTNbeneficios");
+                        Modales.Control<RadioButton>(f, "RDBbeneficioConjunto").Checked = true;
+                        Modales.Control<DataGridView>(f, "DGVbeneficios").Rows[0].Cells[1].Value = "7";
+                        Modales.Clic(f, "BTNguardar");
                         Modales.Clic(f, "BTNsiguiente");
                     },
                     f =>
@@ -89,7 +94,7 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal(new object[] { "P1  (Promo verano)" }, Modales.Control<ListBox>(frm, "LSTdescripciones").Items.Cast<object>());
                 Assert.Equal(new[] { "A1", "G1" }, ComponentesAgrupacion("P1").Select(l => l.Producto).OrderBy(p => p));
                 Assert.Equal("1\t10", TestDb.Sql(Base, "SELECT Nivel, Valor FROM EscalasAgrupacionesProductos WHERE Agrupacion = 'P1'"));
-                Assert.Equal("1\t5", TestDb.Sql(Base, "SELECT Nivel, PorcentajeBM FROM BeneficiosAgrupacionesProductos WHERE Agrupacion = 'P1'"));
+                Assert.Equal("1\t7", TestDb.Sql(Base, "SELECT Nivel, PorcentajeBM FROM BeneficiosAgrupacionesProductos WHERE Agrupacion = 'P1'"));
                 Assert.Equal(new[] { "P1" }, VendedorAgrupacionProducto.AgrupacionesPorVendedor("V1").Select(a => a.Trim()));
                 Assert.Empty(VendedorAgrupacionProducto.AgrupacionesPorVendedor("V2"));
 
