@@ -146,6 +146,12 @@ namespace PriraZo.Tests.Desktop
         {
             using (Escritorio escritorio = Preparar(discv: true))
             {
+                // G1 is a dynamic group of the PriraZo database; C001 (10) buys at list 1.
+                TestDb.Sql(Escritorio.Base, "INSERT INTO TiposAgrupacionesProductos (Codigo, Dinamica) VALUES ('T1', 1);" +
+                    "INSERT INTO AgrupacionesProductos (Codigo, TipoAgrupacion, Precio) VALUES ('G1', 'T1', 0);" +
+                    "INSERT INTO Clientes (Idi, Codigo, ListaPrecios) VALUES (10, 'C001', '1');" +
+                    "INSERT INTO Productos (Codigo, Descripcion) VALUES ('P1', 'Yerba');" +
+                    "INSERT INTO PreciosProductos (Lista, SubLista, Producto, PrecioLista1) VALUES ('1', '', 'P1', 100);");
                 File.Copy(Lote(escritorio.Carpeta + "/dispositivo/"), Ftp + Conexion.NombreArchivoSalida(1));
 
                 Generar(new FRMgeneradorAutomatico());
@@ -155,6 +161,8 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM LotesProcesados WHERE Vendedor = 'V15' AND Lote = 1").Trim());
                 Assert.Equal("1\t1", TestDb.Sql(Escritorio.Base, "SELECT Pedidos, Visitas FROM Transmisiones WHERE Vendedor = 'V15' AND Lote = 1"));
                 Assert.Equal("1", TestDb.Sql(Escritorio.Base, "SELECT COUNT(*) FROM Respuestas WHERE Lote = 1").Trim());
+                // The group's part is exported at list price with the discount its total takes: 10% then 20%, 28%.
+                Assert.Contains("1001|1|1|P1|Yerba|100,00|28,00|3,00|UnidadMedida1|UNIDAD|216,00|||||0,00", File.ReadAllLines(Ftp + "salida/LineasPedidos.txt"));
                 Assert.True(File.Exists(escritorio.Carpeta + "/Backup/V15/" + Conexion.NombreArchivoSalida(1)));
                 Assert.False(File.Exists(Ftp + Conexion.NombreArchivoSalida(1)));
                 // With Discv's routes the orders reach the ERP, and their copy the seller's FTP output folder.
@@ -204,6 +212,14 @@ namespace PriraZo.Tests.Desktop
             linea.Producto = "P1";
             linea.Cantidad = 2;
             linea.Guardar();
+            // A dynamic group's line with a line and an automatic discount, and the part chosen on the handheld.
+            var grupo = pedido.AgregarLinea();
+            grupo.Producto = "G1";
+            grupo.Cantidad = 1;
+            grupo.Bonificacion = 10;
+            grupo.BonificacionAutomatica = 20;
+            grupo.Guardar();
+            new DetalleLineaPedidoAgrupacion { LineaPedido = grupo.Idi, Producto = "P1", Cantidad = 3 }.Guardar();
             new Respuesta(visita) { Pregunta = 1 }.Guardar();
             string lote = carpeta + Conexion.NombreArchivoSalida(1);
             Sincronizacion.Progreso += p => { };
