@@ -108,6 +108,10 @@ namespace PriraZo.Desktop
                 IniciarSesion();
                 if (Usuario.Actual != null)
                     HabilitarMenues(MenuesUsuario(Usuario.Actual.Codigo));
+                // The Discv store that the route and map screens read through SincronizadorDesktop.ConectorDiscv;
+                // opened after the session, so a store that fails to open leaves the user's menus as they are.
+                if (configuracionLeida.UsaRutasDiscv)
+                    PriraZo.Discovery.Clientes.Conexion(configuracionLeida.PathDiscv, configuracionLeida.PathEmpresaDiscv);
             }
             catch (Exception error)
             {
@@ -116,7 +120,7 @@ namespace PriraZo.Desktop
             }
         }
 
-        /// <summary>The PriraZo database of the configuration, as Conexion.Conexiones[0] and Conexion.Actual; and the Discv store when its routes are used.</summary>
+        /// <summary>The PriraZo database of the configuration, as Conexion.Conexiones[0] and Conexion.Actual.</summary>
         private void ConectarPriraZo()
         {
             Conexion conexion = new Conexion();
@@ -143,9 +147,6 @@ namespace PriraZo.Desktop
             Conexion.Actual = conexion;
             conexion.Inicializar();
             conexion.Conectar();
-            // The Discv store that the route and map screens read through SincronizadorDesktop.ConectorDiscv.
-            if (configuracionLeida.UsaRutasDiscv)
-                PriraZo.Discovery.Clientes.Conexion(configuracionLeida.PathDiscv, configuracionLeida.PathEmpresaDiscv);
         }
 
         /// <summary>

@@ -98,12 +98,11 @@ namespace PriraZo.Discovery
             StringBuilder _Carpeta = new StringBuilder(carpetaEmpresa);
             StringBuilder _Group = new StringBuilder((filegrp));
 
-            // On a load or Init failure the method just returns, so ad exists but its delegates
-            // may be null and later reads throw.
+            // A load or Init failure throws, so the caller reports it instead of reading nothing.
             nRes = ad.CargaEasySoftDtos();
             if (nRes != 0)
             {
-                return;
+                throw new Exception("No se pudo cargar la librería de datos de Discovery (EasySoft_dtos.DLL).");
             }
 
             nRes = ad.Init(_Dir, _Carpeta, _Group);
@@ -111,7 +110,7 @@ namespace PriraZo.Discovery
             {
                 if (nRet == 0)
                 {
-                    return;
+                    throw new Exception("No se pudo abrir la empresa " + carpetaEmpresa + " de Discovery en " + grupoEasySoft + " (error " + nRes + ").");
                 }
             }
         }

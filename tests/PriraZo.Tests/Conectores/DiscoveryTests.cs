@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using PriraZo.Discv;
@@ -34,6 +35,12 @@ namespace PriraZo.Tests.Conectores
             Assert.Equal("Av. Mitre 742", c1.Domicilio);
             Assert.Equal("30 dias", clientes[1].CondicionVta);
             Assert.Null(clientes[2].Domicilio);
+        }
+
+        [Fact]
+        public void Conexion_ConUnaEmpresaQueNoEstaFalla()
+        {
+            Assert.Contains("EMP02", Assert.Throws<Exception>(() => ClientesDiscovery.Conexion(ErpWindows + "\\Trabajo", ErpWindows + "\\EMP02\\Datos")).Message);
         }
 
         [Fact]

@@ -81,6 +81,20 @@ namespace PriraZo.Tests.Desktop
                 Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, principal.TSmenues.Items.OfType<ToolStripDropDownItem>()
                     .SelectMany(g => g.DropDownItems.Cast<ToolStripItem>().Prepend(g)).Where(i => i.Enabled).Select(i => i.Name));
                 principal.Close();
+
+                // A Discv company folder that is not there is reported, after the user's session and menus.
+                configuracion.PathEmpresaDiscv = escritorio.Carpeta + "\\EMP02\\";
+                ConfiguracionDesktop.Guardar(configuracion);
+                mensajes = Modales.Responder(() => (principal = new FRMprincipal()).Show(), f =>
+                {
+                    Modales.Control<TextBox>(f, "TXTcodigo").Text = "ana";
+                    Modales.Control<TextBox>(f, "TXTclave").Text = "secreta";
+                    Modales.Clic(f, "BTNaceptar");
+                });
+                Assert.Contains("EMP02", Assert.Single(mensajes));
+                Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, principal.TSmenues.Items.OfType<ToolStripDropDownItem>()
+                    .SelectMany(g => g.DropDownItems.Cast<ToolStripItem>().Prepend(g)).Where(i => i.Enabled).Select(i => i.Name));
+                principal.Close();
             }
         }
     }
