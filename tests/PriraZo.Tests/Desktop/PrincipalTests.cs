@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PriraZo.Desktop;
@@ -12,6 +13,11 @@ namespace PriraZo.Tests.Desktop
         internal static ToolStripItem Item(FRMprincipal principal, string nombre)
         {
             return principal.TSmenues.Items.OfType<ToolStripDropDownItem>().SelectMany(g => g.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == nombre);
+        }
+
+        static IEnumerable<string> Habilitados(FRMprincipal principal)
+        {
+            return principal.TSmenues.Items.OfType<ToolStripDropDownItem>().SelectMany(g => g.DropDownItems.Cast<ToolStripItem>().Prepend(g)).Where(i => i.Enabled).Select(i => i.Name);
         }
 
         /// <summary>
@@ -78,8 +84,7 @@ namespace PriraZo.Tests.Desktop
                     Modales.Clic(f, "BTNaceptar");
                 });
                 Assert.Equal(new[] { "El usuario o la clave no son correctos." }, mensajes);
-                Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, principal.TSmenues.Items.OfType<ToolStripDropDownItem>()
-                    .SelectMany(g => g.DropDownItems.Cast<ToolStripItem>().Prepend(g)).Where(i => i.Enabled).Select(i => i.Name));
+                Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, Habilitados(principal));
                 principal.Close();
 
                 // A Discv company folder that is not there is reported, after the user's session and menus.
@@ -92,8 +97,7 @@ namespace PriraZo.Tests.Desktop
                     Modales.Clic(f, "BTNaceptar");
                 });
                 Assert.Contains("EMP02", Assert.Single(mensajes));
-                Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, principal.TSmenues.Items.OfType<ToolStripDropDownItem>()
-                    .SelectMany(g => g.DropDownItems.Cast<ToolStripItem>().Prepend(g)).Where(i => i.Enabled).Select(i => i.Name));
+                Assert.Equal(new[] { "TSDconfiguracion", "TSMIusuarios" }, Habilitados(principal));
                 principal.Close();
             }
         }
